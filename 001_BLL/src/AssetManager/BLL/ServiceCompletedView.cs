@@ -1,0 +1,71 @@
+#region Using directives
+
+using System;
+using System.Data;
+using MyGeneration.dOOdads;
+
+#endregion
+
+namespace AssetManager.BLL
+{
+	public class SERVICECOMPLETEDVIEW : AssetManager.DAL._SERVICECOMPLETEDVIEW
+	{
+        public SERVICECOMPLETEDVIEW()
+        {
+            this.ConnectionString = TelreRo.Common.DAL.TelreRoDatabase.ConnectionString;
+        }
+
+
+        public void UpdateNotesField()
+        {
+            if (!this.DefaultView.Table.Columns.Contains("RTFNotes"))
+            {
+                this.DefaultView.Table.Columns.Add("RTFNotes");
+                if (RowCount > 0)
+                {
+                    do
+                    {
+                        DataRow["RTFNotes"] = TelreRo.Common.Utilities.ConvertByteArrayToString((Byte[])DataRow["NOTES"]);
+                    } while (MoveNext());
+                }
+            }
+        }
+
+        public void AddPurchaseOrderNumberField()
+        {
+            if (!this.DefaultView.Table.Columns.Contains("PurchaseOrderNumber"))
+            {
+                DataColumn dc = new DataColumn("PurchaseOrderNumber");
+                dc.Expression = "[PONumber]";
+                this.DefaultView.Table.Columns.Add(dc);
+            }
+        }
+
+        public void AddNextServiceDueDateField()
+        {
+            if (!this.DefaultView.Table.Columns.Contains("NextServiceDueDate"))
+            {
+                DataColumn dc = new DataColumn("NextServiceDueDate");
+                dc.Expression = "[NextDueDate]";
+                this.DefaultView.Table.Columns.Add(dc);
+            }
+        }
+        public void AddPersonnelNameAndNumberNumberField()
+        {
+            if (!this.DefaultView.Table.Columns.Contains("PERSONNELNAMEANDNUMBER"))
+            {
+                DataColumn dc = new DataColumn("PERSONNELNAMEANDNUMBER");
+                dc.Expression = "[SERVICEPERSONNELNAME]";
+                this.DefaultView.Table.Columns.Add(dc);
+            }
+        }
+
+        public bool LoadByPrimaryKey(int ServiceLogID)
+        {
+            this.Where.SERVICEID.Value = ServiceLogID;
+            this.Where.SERVICEID.Operator = WhereParameter.Operand.Equal;
+            return this.Query.Load();
+        }
+
+	}
+}

@@ -1,0 +1,4 @@
+namespace BLL.Entities
+{
+    public enum FolderType { AssetGroup, PersonnelGroup, Location, All };
+}

@@ -1,0 +1,9 @@
+using System.Data;
+
+namespace BLL.Entities
+{
+    public interface ILoanAgreementsRepository
+    {
+        DataView GetDataForLoanAgreements();
+    }
+}

@@ -1,0 +1,7 @@
+namespace BLL.Entities
+{
+    public interface ITotalRecordCounter
+    {
+        int GetTotalRecordCount();
+    }
+}

@@ -1,0 +1,12 @@
+namespace TelreRo.TrainingManager.BLL.SelectionFields
+{
+	public enum PersonnelScope
+	{
+		All = 0,
+		AllSupervisors,
+		AllTrainers,
+		Active,
+		ActiveSupervisors,
+		ActiveTrainers
+	}
+}

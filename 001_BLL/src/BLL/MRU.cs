@@ -1,0 +1,9 @@
+namespace AssetManager.BLL
+{
+    public class MRU : AssetManager.DAL._MRU
+    {
+        public MRU()
+        {
+        }
+    }
+}

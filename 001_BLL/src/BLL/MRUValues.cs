@@ -1,0 +1,9 @@
+namespace AssetManager.BLL
+{
+    public class MRUValues : AssetManager.DAL._MRUValues
+    {
+        public MRUValues()
+        {
+        }
+    }
+}

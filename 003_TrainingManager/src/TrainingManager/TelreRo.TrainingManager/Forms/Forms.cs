@@ -1,0 +1,14 @@
+namespace TelreRo.TrainingManager.Forms
+{
+    public enum FormMode
+    {
+        New = 0,
+        Edit = 1
+    }
+
+    public enum KZDialogType
+    {
+        Warning = 0,
+        Information = 1
+    }
+}
