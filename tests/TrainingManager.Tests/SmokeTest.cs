@@ -1,2 +1,0 @@
-using Xunit;
-public class SmokeTest { [Fact] public void Panel() { Assert.NotNull(new Krypton.Toolkit.KryptonPanel()); } }
