@@ -6,5 +6,6 @@ cd "$(dirname "$0")/.."
 bash scripts/setup.sh
 bash scripts/firebird-up.sh
 bash scripts/create-db.sh 001_BLL/db/TrainingManager.sql /var/lib/firebird/3.0/data/TrainingManager.fdb
-[ -f 003_TrainingManager/bin/Debug/TrainingManager.exe ] || dotnet build 003_TrainingManager/TrainingManager.csproj -nologo -v q
-exec mono 003_TrainingManager/bin/Debug/TrainingManager.exe "$@"
+bin="${BUILD_ROOT:-003_TrainingManager}/bin${BUILD_ROOT:+/TrainingManager}/Debug"
+[ -f "$bin/TrainingManager.exe" ] || dotnet build 003_TrainingManager/TrainingManager.csproj -nologo -v q
+exec mono "$bin/TrainingManager.exe" "$@"

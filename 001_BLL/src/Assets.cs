@@ -567,7 +567,7 @@ namespace AssetManager.BLL
             object result = new Assets().LoadFromSqlScalar(sql);
             if (result == DBNull.Value) return 0;
 
-            return (int)result;
+            return Convert.ToInt32(result);
         }
         public bool LoadFromRawSql(string sql)
         {
@@ -581,6 +581,7 @@ namespace AssetManager.BLL
                 var dt = assetData.DefaultView.Table.Clone();
                 if (assetData.RowCount > 0)
                 {
+                    assetData.Rewind();
                     do
                     {
                         var newRow = dt.NewRow();
@@ -591,6 +592,7 @@ namespace AssetManager.BLL
                     }
                     while (assetData.MoveNext());
                 }
+                return dt;
             }
 
             return assetData.DefaultView.Table;
@@ -603,6 +605,7 @@ namespace AssetManager.BLL
                 var dt = assetData.DefaultView.Table.Clone();
                 if (assetData.RowCount > 0)
                 {
+                    assetData.Rewind();
                     do
                     {
                         var newRow = dt.NewRow();
@@ -613,6 +616,7 @@ namespace AssetManager.BLL
                     }
                     while (assetData.MoveNext());
                 }
+                return dt;
             }
 
             return assetData.DefaultView.Table;

@@ -6,6 +6,7 @@ using TelreRo.Common;
 using TelreRo.Common.DAL;
 using TelreRo.Common.Forms;
 using TelreRo.TrainingManager.BLL.SelectionFields;
+using Environment = System.Environment;
 
 namespace TelreRo.TrainingManager.BLL
 {
@@ -208,7 +209,7 @@ namespace TelreRo.TrainingManager.BLL
                     {
                         do
                         {
-                            if (personnel.IsColumnNull("PARENTPERSONNELGROUP_ID") ||
+                            if (personnel.IsColumnNull("PERSONNELGROUPID") ||
                                 this._personnelGroupHierarchy[personnel.PERSONNELGROUPID] == null ||
                                 Convert.ToInt32(personnel.PERSONNELGROUPID) == -1)
                             {

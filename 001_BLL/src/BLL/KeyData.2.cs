@@ -11,7 +11,6 @@ namespace TelreRo.TrainingManager.BLL
 	/// </summary>
 	public static partial class KeyData
 	{
-		private static Hashtable encryptedKeyDates ;
 
 		/// <summary>
 		/// Adds a key to the date Hashtable immediately after it is read from the 

@@ -1,5 +1,4 @@
 using System.Collections;
-using DAL;
 using System.Runtime.CompilerServices;
 using MyGeneration.dOOdads;
 using System.Security.Cryptography;

@@ -1,8 +1,5 @@
-using DAL;
-using DAL.DbObj;
 using MyGeneration.dOOdads;
 using System.Collections;
-using System.Numerics;
 
 namespace BLL
 {

@@ -181,7 +181,7 @@ namespace AssetManager.BLL
                 return 0;
             }
 
-            return (int)result!;
+            return Convert.ToInt32(result);
         }
 
         public Hashtable? GetPersonnelEmailHashTable()
@@ -212,6 +212,7 @@ namespace AssetManager.BLL
                 var printDataTable = personnelData.DefaultView.Table.Clone();
                 if (personnelData.RowCount > 0)
                 {
+                    personnelData.Rewind();
                     do
                     {
                         var newRow = printDataTable.NewRow();
@@ -221,6 +222,7 @@ namespace AssetManager.BLL
                         printDataTable.AcceptChanges();
                     } while (personnelData.MoveNext());
                 }
+                return printDataTable;
             }
 
             return personnelData.DefaultView.Table;
@@ -354,7 +356,7 @@ namespace AssetManager.BLL
                 DateUpdated = System.DateTime.Now;
             }
 
-            global::BLL.TimeStamps.SetReloadFlag(AppDataChangeType.AssetRowsChanged);
+            global::BLL.TimeStamps.SetReloadFlag(AppDataChangeType.PersonnelRowsChanged);
             base.Save();
 
             if (this.PersonnelSaved != null)

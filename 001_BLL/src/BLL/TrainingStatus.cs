@@ -1,5 +1,4 @@
 using System;
-using TelreRo.TrainingManager.Common;
 
 namespace TelreRo.TrainingManager.BLL
 {

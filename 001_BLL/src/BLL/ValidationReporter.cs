@@ -6,6 +6,7 @@ using TelreRo.Common;
 using TelreRo.Common.DAL;
 using Training = TelreRo.TrainingManager;
 using TrainingDAL = TelreRo.TrainingManager.DAL;
+using Environment = System.Environment;
 
 using BLL.Extensions;
 using TelreRo.TrainingManager.BLL.Extensions;
@@ -526,7 +527,7 @@ namespace TelreRo.TrainingManager.BLL
                     break;
                 case "Job Roles":
                     PickListValues PickListValues = new PickListValues();
-                    PickListValues.Where.PickList_ID.Value = Training.PickList.PickListTypeOfValues.JobRole;
+                    PickListValues.Where.PickList_ID.Value = PickList.PickListTypeOfValues.JobRole;
                     PickListValues.Where.PickList_ID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
                     PickListValues.Query.Load();
                     PickListValues.Rewind();

@@ -541,10 +541,7 @@ namespace TelreRo.TrainingManager.BLL
         {
             get
             {
-                DefaultView.RowFilter = ColumnNames.CourseID + " = " + CourseID;
-                bool result = DefaultView.Table.Rows[0]["CourseNumber", DataRowVersion.Current] != DefaultView.Table.Rows[0]["CourseNumber", DataRowVersion.Original];
-                DefaultView.RowFilter = string.Empty;
-                return result;
+                return TelreRo.Common.Utilities.DataColumnChanged(DataRow, ColumnNames.CourseNumber);
             }
         }
 

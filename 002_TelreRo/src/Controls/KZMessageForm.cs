@@ -37,6 +37,7 @@ namespace TelreRo.Common.Forms
         /// </summary>
         public KZMessageForm()
         {
+            InitializeComponent();
             this.DialogType = KZDialogType.CriticalWarning;
         }
 

@@ -797,7 +797,7 @@ namespace TelreRo.TrainingManager.Reports
                 personnelData.Query.AddConjunction(WhereParameter.Conj.Or);
                 personnelData.Query.OpenParenthesis();
                 WhereParameter wp3 = personnelData.Where.TearOff.JOBROLEIDSUMMARY;
-                wp3.Value = "%, " + JobRoleID.ToString() + "%";
+                wp3.Value = "%, " + JobRoleID.ToString();
                 wp3.Operator = WhereParameter.Operand.Like;
                 personnelData.Query.CloseParenthesis();
 
@@ -890,14 +890,14 @@ namespace TelreRo.TrainingManager.Reports
                     TranscriptData.Query.AddConjunction(WhereParameter.Conj.Or);
                     TranscriptData.Query.OpenParenthesis();
                     WhereParameter wp2 = TranscriptData.Where.TearOff.PERSONNELJOBROLEIDS;
-                    wp2.Value = "%" + JobRoleID.ToString() + ", %";
+                    wp2.Value = "%, " + JobRoleID.ToString() + ", %";
                     wp2.Operator = WhereParameter.Operand.Like;
                     TranscriptData.Query.CloseParenthesis();
 
                     TranscriptData.Query.AddConjunction(WhereParameter.Conj.Or);
                     TranscriptData.Query.OpenParenthesis();
                     WhereParameter wp3 = TranscriptData.Where.TearOff.PERSONNELJOBROLEIDS;
-                    wp3.Value = "%, " + JobRoleID.ToString() + "%";
+                    wp3.Value = "%, " + JobRoleID.ToString();
                     wp3.Operator = WhereParameter.Operand.Like;
                     TranscriptData.Query.CloseParenthesis();
 
@@ -1025,14 +1025,14 @@ namespace TelreRo.TrainingManager.Reports
                 TranscriptData.Query.AddConjunction(WhereParameter.Conj.Or);
                 TranscriptData.Query.OpenParenthesis();
                 WhereParameter wp2 = TranscriptData.Where.TearOff.PERSONNELJOBROLEIDS;
-                wp2.Value = "%" + JobRoleID.ToString() + ", %";
+                wp2.Value = "%, " + JobRoleID.ToString() + ", %";
                 wp2.Operator = WhereParameter.Operand.Like;
                 TranscriptData.Query.CloseParenthesis();
 
                 TranscriptData.Query.AddConjunction(WhereParameter.Conj.Or);
                 TranscriptData.Query.OpenParenthesis();
                 WhereParameter wp3 = TranscriptData.Where.TearOff.PERSONNELJOBROLEIDS;
-                wp3.Value = "%, " + JobRoleID.ToString() + "%";
+                wp3.Value = "%, " + JobRoleID.ToString();
                 wp3.Operator = WhereParameter.Operand.Like;
                 TranscriptData.Query.CloseParenthesis();
 
@@ -1046,9 +1046,9 @@ namespace TelreRo.TrainingManager.Reports
                 }
                 TranscriptData.Query.OpenParenthesis();
                 TranscriptData.Query.OpenParenthesis();
-                TranscriptData.Where.ENDDTATETIME.BetweenBeginValue = BeginDate;
-                TranscriptData.Where.ENDDTATETIME.BetweenEndValue = EndDate;
-                TranscriptData.Where.ENDDTATETIME.Operator = WhereParameter.Operand.Between;
+                TranscriptData.Where.ENDDATETIME.BetweenBeginValue = BeginDate;
+                TranscriptData.Where.ENDDATETIME.BetweenEndValue = EndDate;
+                TranscriptData.Where.ENDDATETIME.Operator = WhereParameter.Operand.Between;
                 TranscriptData.Query.CloseParenthesis();
 
                 TranscriptData.Query.AddConjunction(WhereParameter.Conj.Or);
@@ -1237,14 +1237,14 @@ namespace TelreRo.TrainingManager.Reports
                 RequiredCourseData.Query.AddConjunction(WhereParameter.Conj.Or);
                 RequiredCourseData.Query.OpenParenthesis();
                 WhereParameter wp2 = RequiredCourseData.Where.TearOff.PERSONNELJOBROLEIDS;
-                wp2.Value = "%" + JobRoleID.ToString() + ", %";
+                wp2.Value = "%, " + JobRoleID.ToString() + ", %";
                 wp2.Operator = WhereParameter.Operand.Like;
                 RequiredCourseData.Query.CloseParenthesis();
 
                 RequiredCourseData.Query.AddConjunction(WhereParameter.Conj.Or);
                 RequiredCourseData.Query.OpenParenthesis();
                 WhereParameter wp3 = RequiredCourseData.Where.TearOff.PERSONNELJOBROLEIDS;
-                wp3.Value = "%, " + JobRoleID.ToString() + "%";
+                wp3.Value = "%, " + JobRoleID.ToString();
                 wp3.Operator = WhereParameter.Operand.Like;
                 RequiredCourseData.Query.CloseParenthesis();
 
@@ -1378,14 +1378,14 @@ namespace TelreRo.TrainingManager.Reports
                     RequiredCourseData.Query.AddConjunction(WhereParameter.Conj.Or);
                     RequiredCourseData.Query.OpenParenthesis();
                     WhereParameter wp2 = RequiredCourseData.Where.TearOff.PERSONNELJOBROLEIDS;
-                    wp2.Value = "%" + JobRoleID.ToString() + ", %";
+                    wp2.Value = "%, " + JobRoleID.ToString() + ", %";
                     wp2.Operator = WhereParameter.Operand.Like;
                     RequiredCourseData.Query.CloseParenthesis();
 
                     RequiredCourseData.Query.AddConjunction(WhereParameter.Conj.Or);
                     RequiredCourseData.Query.OpenParenthesis();
                     WhereParameter wp3 = RequiredCourseData.Where.TearOff.PERSONNELJOBROLEIDS;
-                    wp3.Value = "%, " + JobRoleID.ToString() + "%";
+                    wp3.Value = "%, " + JobRoleID.ToString();
                     wp3.Operator = WhereParameter.Operand.Like;
                     RequiredCourseData.Query.CloseParenthesis();
 
@@ -1504,7 +1504,7 @@ namespace TelreRo.TrainingManager.Reports
             }
             if (CourseID == (int)BusinessEntity.SpecialIDs.ACTIVECOURSES_PICKLIST)
             {
-                CourseCatalogData.Where.STATUS_ID.Value = Courses.Status.Active;
+                CourseCatalogData.Where.STATUS_ID.Value = (int)Courses.Status.Active;
                 CourseCatalogData.Where.STATUS_ID.Operator = WhereParameter.Operand.Equal;
                 CourseCatalogData.Where.STATUS_ID.Conjuction = WhereParameter.Conj.And;
             }

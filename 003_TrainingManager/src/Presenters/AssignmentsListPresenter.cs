@@ -232,7 +232,7 @@ namespace TelreRo.TrainingManager.Presenters
         static void loadJobRolesSelectionField()
         {
             jobs = new PickListValues();
-            jobs.Where.PickList_ID.Value = (int)PickListValues.PickList.JobRole;
+            jobs.Where.PickList_ID.Value = (int)PickList.PickListTypeOfValues.JobRole;
             jobs.Where.PickList_ID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
             jobs.Query.Load();
             DataRow allJobsRow = jobs.DefaultView.Table.NewRow();

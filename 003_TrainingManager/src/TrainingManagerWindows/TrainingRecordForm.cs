@@ -294,7 +294,7 @@ namespace TelreRo.TrainingManager.Forms
         {
             get
             {
-                return ( KZComboBoxColorStatus.SelectedValue );
+                return Convert.ToInt32( KZComboBoxColorStatus.SelectedValue );
             }
             set { KZComboBoxColorStatus.SelectedValue = Convert.ToInt32(value); }
         }

@@ -61,7 +61,7 @@ namespace AssetManager.BLL
 			{
 				string caption = "Cannot begin import.";
 				string message = "Cannot begin importing due to field mapping or data issues." + 
-								 Environment.NewLine + 
+								 System.Environment.NewLine + 
 								 "Additional information: " + err.Message;
 				new MessageBoxService().ShowInformation(message, caption);
 				return false;
@@ -303,7 +303,7 @@ namespace AssetManager.BLL
 			((Assets)BusinessEntity).DateCreated = DateTime.Now;
 			((Assets)BusinessEntity).IncludeInAudit = true;
 			((Assets)BusinessEntity).IsCheckedOut = "false";
-			((Assets)BusinessEntity).LoanAgreement_ID = 0;
+			BusinessEntity.SetColumnNull("LoanAgreement_ID");
 			((Assets)BusinessEntity).DEPRECIATIONMETHOD_ID = -1;
 			((Assets)BusinessEntity).RECOVERYPERIOD = 5;
 		}

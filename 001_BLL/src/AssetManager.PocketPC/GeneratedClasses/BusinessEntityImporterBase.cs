@@ -329,7 +329,7 @@ namespace AssetManager.BLL
 			
 			if (pickListValues.RowCount == 0)
 			{
-				throw new Exception("The pick list value '" + sourceColumnValue + "' was not found in the [" + fieldInfo.FieldName + "] field.");
+				throw new MissingPickListException("The pick list value '" + sourceColumnValue + "' was not found in the [" + fieldInfo.FieldName + "] field.");
 			}
 			
 			return pickListValues.PickListValueID;
@@ -442,7 +442,7 @@ namespace AssetManager.BLL
 		{
 			string rtf = plainText.Replace(@"\", @"\\").Replace("{", @"\{").Replace("}", @"\}");
 			return @"{\rtf1\ansi{\fonttbl\f0\fnil Microsoft Sans Serif;}\f0\pard " + 
-					rtf.Replace(Environment.NewLine, " \\par ") + 
+					rtf.Replace(System.Environment.NewLine, " \\par ") + 
 					" }";
 		}
 		#endregion

@@ -347,7 +347,7 @@ namespace AssetManager.BLL
             vendor.LoadFromRawSql(db2NotesByIdStr);
 
             if (vendor.RowCount != 1)
-                throw new MissingPersonException();
+                throw new MissingVendorException();
             
             return vendor.Notes;
         }
@@ -365,7 +365,7 @@ namespace AssetManager.BLL
                 if (notesSize == DBNull.Value)
                     return 0;
                 
-                return (int)notesSize;
+                return Convert.ToInt32(notesSize);
             }
         }
 
@@ -398,7 +398,7 @@ namespace AssetManager.BLL
                 ValidateVendorNumber();
                 DateUpdated = DateTime.Now;
             }
-            global::BLL.TimeStamps.SetReloadFlag(AppDataChangeType.AssetRowsChanged);
+            global::BLL.TimeStamps.SetReloadFlag(AppDataChangeType.VendorRowsChanged);
             
 
             base.Save();

@@ -7,6 +7,7 @@ namespace TelreRo.TrainingManager.BLL.SelectionFields
 		AllTrainers,
 		Active,
 		ActiveSupervisors,
-		ActiveTrainers
+		ActiveTrainers,
+		Employees = ActiveTrainers, AllPersonnel = All, EnabledPersonnel = Active, AllActiveSupervisors = ActiveSupervisors, ActiveOnly = Active
 	}
 }

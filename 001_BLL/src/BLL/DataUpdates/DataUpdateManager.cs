@@ -60,7 +60,7 @@ namespace TelreRo.TrainingManager.BLL.DataUpdates
 				DataUpdate3.Execute();
 			}
 			if (
-				( SchemaVersion.DatabaseVersion < 28 )
+				( originalSchemaVersion < 28 )
 				)
 			{
 				DataUpdate4.Execute();

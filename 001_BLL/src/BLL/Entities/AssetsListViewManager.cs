@@ -7,7 +7,7 @@ using MyGeneration.dOOdads;
 
 namespace BLL.Entities;
 
-public class AssetsListViewManager : ListViewManagerBase
+public partial class AssetsListViewManager : ListViewManagerBase
 {
     private AllAssetsFieldsView _assetsView;
 

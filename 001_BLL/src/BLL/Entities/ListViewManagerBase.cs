@@ -70,6 +70,7 @@ namespace BLL.Entities
             userGridColumnFields.Query.Load();
 
             var result = new List<string>();
+            if (userGridColumnFields.RowCount > 0)
             do
             {
                 var fieldName = userGridColumnFields.FIELDNAME;

@@ -146,15 +146,15 @@ namespace TelreRo.TrainingManager.BLL
         private static Hashtable childCategories = new Hashtable();
         
 
-        public static ArrayList GetChildCategories(int CourseCategoryID)
+        public static IdList GetChildCategories(int CourseCategoryID)
         {
             return RecurseChildCategories(null, CourseCategoryID);
         }
 
 
-        private static ArrayList RecurseChildCategories(DataTable ChildCategories, int CourseCategoryID)
+        private static IdList RecurseChildCategories(DataTable ChildCategories, int CourseCategoryID)
         {
-            ArrayList array = new ArrayList();
+            IdList array = new IdList();
             CourseCategory category = new CourseCategory();
             Hashtable hash = category.GetChildCategoriesHashTable(CourseCategoryID);
 

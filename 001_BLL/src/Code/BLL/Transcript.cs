@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using TelreRo.Common.DAL;
 using TelreRo.Common;
 using System.Collections;

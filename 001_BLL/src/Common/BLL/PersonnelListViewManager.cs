@@ -7,7 +7,7 @@ using MyGeneration.dOOdads;
 
 namespace BLL.Entities
 {
-    public class PersonnelListViewManager : ListViewManagerBase
+    public partial class PersonnelListViewManager : ListViewManagerBase
     {
         private PersonnelDataView _personnelView;
 

@@ -7,7 +7,7 @@ using MyGeneration.dOOdads;
 
 namespace BLL.Entities
 {
-    public class VendorsListViewManager : ListViewManagerBase
+    public partial class VendorsListViewManager : ListViewManagerBase
     {
         private VendorsView _vendorsView;
 
@@ -137,7 +137,7 @@ namespace BLL.Entities
             var sourceVendors = new Vendors();
             var sourceLoaded = sourceVendors.LoadByPrimaryKey(recordIdToCopy);
             if (!sourceLoaded)
-                throw new MissingAssetException("The vendor record could not be found.");
+                throw new MissingVendorException("The vendor record could not be found.");
 
             if (sourceVendors.DefaultView.Table == null)
                 throw new NullReferenceException("The DataTable was not found.");

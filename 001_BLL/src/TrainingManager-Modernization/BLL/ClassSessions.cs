@@ -346,11 +346,13 @@ public class ClassSessions : DAL._ClassSessions
     private static void addStudents(DataTable studentsDataTable, int classSessionID, Transcript studentTranscript,
         decimal defaultCostPerStudent)
     {
+        var session = new ClassSessions();
+        session.LoadByPrimaryKey(classSessionID);
         foreach (DataRow studentRow in studentsDataTable.Select(string.Empty, string.Empty, DataViewRowState.Added))
         {
             studentTranscript.AddNew();
             studentTranscript.Status_ID = 0;
-            studentTranscript.Course_ID = 1; // The independent study course record in the training management system.
+            studentTranscript.Course_ID = session.Course_ID;
             studentTranscript.ClassSession_ID = classSessionID;
             studentTranscript.Personnel_ID = Convert.ToInt32(studentRow["PersonnelID"]);
             studentTranscript.StudentCost = defaultCostPerStudent;
@@ -417,6 +419,8 @@ public class ClassSessions : DAL._ClassSessions
 
         return defaultStudentCost;
     }
+
+    public static class EnrolledStudentsTableColumns { public const string PERSONNELDISPLAYNAME = "PERSONNELDISPLAYNAME"; }
 
     public static DataTable EnrolledStudentsTable(int classSessionID)
     {

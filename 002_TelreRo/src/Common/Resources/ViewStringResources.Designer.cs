@@ -1,4 +1,4 @@
-namespace TelreRo.Common.Resources
+namespace TelreRo.Common.Properties
 {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
-using KZStandardFunctions;
 using TelreRo.Common;
 
 namespace TelreRo.TrainingManager.Reports

@@ -10,8 +10,10 @@ using TelreRo.TrainingManager.Reports;
 using TelreRo.TrainingManager.UserControls;
 using TelreRo.TrainingManager.UserControls.ClassSessions;
 using System;
+using Environment = System.Environment;
 using System.Data;
 using System.Windows.Forms;
+using Transcript = TelreRo.TrainingManager.BLL.Transcript;
 
 namespace TelreRo.TrainingManager.Presenters
 {

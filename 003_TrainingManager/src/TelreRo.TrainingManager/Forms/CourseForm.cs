@@ -21,7 +21,7 @@ namespace TelreRo.TrainingManager.Forms
       public CourseForm()
          : base()
       {
-         LoadLibrary("riched20");
+         if (System.Environment.OSVersion.Platform == PlatformID.Win32NT) LoadLibrary("riched20");
          InitializeComponent();
          FileAttachmentsControl.FileAdded += this.FileAttachmentsControl_FileAdded;
          FileAttachmentsControl.FileRemoved += this.FileAttachmentsControl_FileRemoved;

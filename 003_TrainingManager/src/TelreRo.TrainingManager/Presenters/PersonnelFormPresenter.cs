@@ -257,7 +257,7 @@ namespace TelreRo.TrainingManager.Presenters
                 personnelForm.FileAttachments.RecordNumber = personnelForm.DataSource.PersonnelID;
                 personnelForm.FileAttachments.Save();
             }
-            catch (FileInUseException)
+            catch (TelreRo.Common.FileInUseException)
             {
 
                 string caption = "File in use.";

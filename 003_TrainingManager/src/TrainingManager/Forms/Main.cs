@@ -114,7 +114,7 @@ public class Main : KryptonForm
 
     private void restoreToolStripMenuItem_Click(Object sender, EventArgs e)
     {
-        RestoreDatabase restoreDatabaseForm = new RestoreDatabase(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\TrainingManager", ".tbk")
+        RestoreDatabase restoreDatabaseForm = new RestoreDatabase(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), "TrainingManager"), ".tbk")
         {
             DefaultDirectory = AppSettings.Default.DefaultBackupDirectory
         };
@@ -200,8 +200,8 @@ public class Main : KryptonForm
 
         if (!File.Exists(AppSettings.Default.LocalDatabase))
         {
-            AppSettings.Default.LocalDatabase = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
-                                                "\\TrainingManager\\TrainingManager.tdb";
+            AppSettings.Default.LocalDatabase = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData),
+                                                "TrainingManager", "TrainingManager.tdb");
             AppSettings.Default.Save();
         }
 
@@ -239,53 +239,53 @@ public class Main : KryptonForm
 
         try
         {
-            var fileLabel = new FileInfo(fullFolderPath + @"\Logs\datavalidationlog.txt");
+            var fileLabel = new FileInfo(Path.Combine(fullFolderPath, "Logs", "datavalidationlog.txt"));
 
             var dataValidation = new ValidationReporter(TelreRoDatabase.ConnectionString, fileLabel);
 
             dataValidation.CreateValidationReport();
 
-            var fileLabelForExport = new FileInfo(fullFolderPath + @"\Logs\exportlog.txt");
+            var fileLabelForExport = new FileInfo(Path.Combine(fullFolderPath, "Logs", "exportlog.txt"));
 
             var exportData = new TelreRo.TrainingManager.BLL.ExportDataSource(TelreRoDatabase.ConnectionString, fileLabelForExport);
 
             exportData.SelectedRecordType = "CoursesForWebEdition";
             exportData.GetData();
             var dataCourses = exportData.DataSource;
-            saveData(dataCourses, fullFolderPath + "\\CoursesForWebEdition.csv");
-            exportData.ExportFileAttachments(fullFolderPath + "\\Files\\");
+            saveData(dataCourses, Path.Combine(fullFolderPath, "CoursesForWebEdition.csv"));
+            exportData.ExportFileAttachments(Path.Combine(fullFolderPath, "Files") + Path.DirectorySeparatorChar);
 
             exportData.SelectedRecordType = "CourseVersionsForWebEdition";
             exportData.GetData();
             var dataCourseversions = exportData.DataSource;
-            saveData(dataCourseversions, fullFolderPath + "\\CourseVersionsForWebEdition.csv");
+            saveData(dataCourseversions, Path.Combine(fullFolderPath, "CourseVersionsForWebEdition.csv"));
 
             exportData.SelectedRecordType = "PersonnelForWebEdition";
             exportData.GetData();
             var dataPersonnel = exportData.DataSource;
-            saveData(dataPersonnel, fullFolderPath + "\\PersonnelForWebEdition.csv");
-            exportData.ExportFileAttachments(fullFolderPath + "\\Files\\");
+            saveData(dataPersonnel, Path.Combine(fullFolderPath, "PersonnelForWebEdition.csv"));
+            exportData.ExportFileAttachments(Path.Combine(fullFolderPath, "Files") + Path.DirectorySeparatorChar);
 
             exportData.SelectedRecordType = "ClassSessionsForWebEdition";
             exportData.GetData();
             var dataClasssessions = exportData.DataSource;
-            saveData(dataClasssessions, fullFolderPath + "\\ClassSessionsForWebEdition.csv");
-            exportData.ExportFileAttachments(fullFolderPath + "\\Files\\");
+            saveData(dataClasssessions, Path.Combine(fullFolderPath, "ClassSessionsForWebEdition.csv"));
+            exportData.ExportFileAttachments(Path.Combine(fullFolderPath, "Files") + Path.DirectorySeparatorChar);
 
             exportData.SelectedRecordType = "TrainingRecordsForWebEdition";
             exportData.GetData();
             var dataStaffrecords = exportData.DataSource;
-            saveData(dataStaffrecords, fullFolderPath + "\\TrainingRecordsForWebEdition.csv");
+            saveData(dataStaffrecords, Path.Combine(fullFolderPath, "TrainingRecordsForWebEdition.csv"));
 
             //the list in this file can contain curricula and non curricula group courses
             //and may or may not refer to groups assigned people will be in
             exportData.SelectedRecordType = "RequirementsForWebEdition";
             exportData.GetData();
             var dataRequirements = exportData.DataSource;
-            saveData(dataRequirements, fullFolderPath + "\\RequirementsForWebEdition.csv");
+            saveData(dataRequirements, Path.Combine(fullFolderPath, "RequirementsForWebEdition.csv"));
 
             exportData.SelectedRecordType = "Logo";
-            exportData.ExportFileAttachments(fullFolderPath + "\\Files\\Logo\\");
+            exportData.ExportFileAttachments(Path.Combine(fullFolderPath, "Files", "Logo") + Path.DirectorySeparatorChar);
 
             MessageBoxInformation.Show("Export operation completed.", "Success");
             DefaultBrowser.Open(fullFolderPath);
@@ -665,7 +665,7 @@ public class Main : KryptonForm
             }
         }
 
-        Utilities.OpenHelp(Application.StartupPath + "\\TrainingManagerUserGuide.chm", helpFile);
+        Utilities.OpenHelp(Path.Combine(Application.StartupPath, "TrainingManagerUserGuide.chm"), helpFile);
     }
 
     #region Public Declarations

@@ -78,7 +78,7 @@ namespace TelreRo.TrainingManager.Forms
 
         public PersonnelForm()
         {
-            LoadLibrary("riched20");
+            if (System.Environment.OSVersion.Platform == PlatformID.Win32NT) LoadLibrary("riched20");
             //
             // Required for Windows Form Designer support
             //

@@ -34,7 +34,7 @@ namespace TelreRo.TrainingManager.UserControls
         {
             this.InitializeComponent();
 
-            if (!Personnel.CurrentUser.IsSystemAdministrator)
+            if (!BLL.Personnel.CurrentUser.IsSystemAdministrator)
             {
                 this.kryptonButtonDeleteEntries.Enabled = false;
                 this.kryptonButtonToggleAuditTrailOnOff.Enabled = false;
@@ -109,7 +109,7 @@ namespace TelreRo.TrainingManager.UserControls
         {
             try
             {
-                if (!Personnel.CurrentUser.IsSystemAdministrator) throw new TrainingRecordAccessDeniedException();
+                if (!BLL.Personnel.CurrentUser.IsSystemAdministrator) throw new TrainingRecordAccessDeniedException();
 
                 if (this.kryptonDateTimePickerFromDate.Value > this.kryptonDateTimePickerToDate.Value)
                 {

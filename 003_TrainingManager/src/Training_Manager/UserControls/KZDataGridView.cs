@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace TelreRo.TrainingManager.UserControls
 {
-	class KZDataGridView : Krypton.Toolkit.KryptonDataGridView
+	public class KZDataGridView : Krypton.Toolkit.KryptonDataGridView
 	{
 		private bool mouseDownEventSkipped = false;
 		private bool ctrlOrShiftKeyDown = false; // Used to allow ctrl- and shift-click multiple row selection.

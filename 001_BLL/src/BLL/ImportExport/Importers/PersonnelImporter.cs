@@ -217,7 +217,7 @@ public class PersonnelImporter : BusinessEntityImporterBase, IBusinessEntityImpo
         catch (Exception ex)
         {
             var dialogMessageBoxCaption = "Cannot begin import.";
-            var strError = "Cannot begin importing due to field mapping or data issues." + Environment.NewLine +
+            var strError = "Cannot begin importing due to field mapping or data issues." + System.Environment.NewLine +
                            "Additional information: " +
                            ex.Message;
             new MessageBoxService().ShowInformation(strError, dialogMessageBoxCaption);

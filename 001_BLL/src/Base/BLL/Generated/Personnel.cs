@@ -969,8 +969,8 @@ namespace TelreRo.TrainingManager.BLL
             finally
             {
                 Cursor.Current = Cursors.Default;
-                BLL.Courses.BatchUpdateInProgress = false;
-                BLL.Courses.RaiseCourseSavedEvent();
+                Personnel.BatchUpdateInProgress = false;
+                BLL.Personnel.RaisePersonnelListChangedEvent();
             
             }
 

@@ -85,7 +85,7 @@ namespace AssetManager.BLL
         {
             if (itemID == proposedParentID)
             {
-                throw new RecursiveAssetGroupException();
+                throw new RecursiveLocationException();
             }
 
             AssetLocationsRepository records = new AssetLocationsRepository();

@@ -287,24 +287,19 @@ namespace TelreRo.TrainingManager.BLL
 
 			return childGroups;
 		}
-		public static ArrayList GetChildGroups(int PersonnelGroupID)
+		public static IdList GetChildGroups(int PersonnelGroupID)
 		{
 			PersonnelGroups allGroups = new PersonnelGroups();
 			allGroups.LoadAll();
 			return PersonnelGroups.GetChildGroups(PersonnelGroupID, allGroups);
 		}
-		public static ArrayList GetChildGroups(int PersonnelGroupID, PersonnelGroups allGroups)
+		public static IdList GetChildGroups(int PersonnelGroupID, PersonnelGroups allGroups)
 		{
-			PersonnelGroups newGroups = (PersonnelGroups) allGroups.MemberwiseClone();
-			ArrayList childGroups = new ArrayList();
-			newGroups.Filter = "ParentPersonnelGroup_ID = " + String.Format("{0}", PersonnelGroupID);
-			if (newGroups.RowCount > 0)
+			IdList childGroups = new IdList();
+			foreach (DataRow child in allGroups.DefaultView.Table.Select("ParentPersonnelGroup_ID = " + String.Format("{0}", PersonnelGroupID) + " AND PersonnelGroupID <> " + PersonnelGroupID))
 			{
-				do
-				{
-					childGroups.Add(newGroups.PersonnelGroupID);
-					childGroups.AddRange(PersonnelGroups.GetChildGroups(newGroups.PersonnelGroupID, allGroups));
-				} while (newGroups.MoveNext());
+				childGroups.Add((int)child["PersonnelGroupID"]);
+				childGroups.AddRange(PersonnelGroups.GetChildGroups((int)child["PersonnelGroupID"], allGroups));
 			}
 			return childGroups;
 		}

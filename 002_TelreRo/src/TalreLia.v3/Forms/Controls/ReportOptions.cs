@@ -139,7 +139,7 @@ public class ReportOptions : UserControl
 		reports.Sort = "REPORTNAME";
 		kryptonListBoxReports.DisplayMember = "REPORTNAME";
 		kryptonListBoxReports.ValueMember = "REPORTNAME";
-		kryptonListBoxReports.DataSource = reports.DefaultView.Table;
+		kryptonListBoxReports.DataSource = reports.DefaultView;
 		kryptonListBoxReports.SelectedValue = ReportName;
 	}
 

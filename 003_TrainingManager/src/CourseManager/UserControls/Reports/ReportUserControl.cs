@@ -17,6 +17,8 @@ using TelreRo.Common.Forms.Controls;
 
 namespace TelreRo.TrainingManager.UserControls.Reports
 {
+    using Personnel = TelreRo.TrainingManager.BLL.Personnel;
+    using Courses = TelreRo.TrainingManager.BLL.Courses;
     public class ReportUserControl : System.Windows.Forms.UserControl
     {
 

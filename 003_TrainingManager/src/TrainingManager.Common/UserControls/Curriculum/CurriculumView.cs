@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using TelreRo.Common;
 using TelreRo.Common.Forms;
-using TelreRo.TrainingManager.Common;
 using TelreRo.TrainingManager.BLL;
 using Krypton.Toolkit;
 

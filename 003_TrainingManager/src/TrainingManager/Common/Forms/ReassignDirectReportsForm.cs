@@ -80,7 +80,7 @@ namespace TelreRo.TrainingManager.Forms
             pd.Query.AddResultColumn("DISPLAYNAME");
             pd.Query.AddResultColumn("SUPERVISOR_ID");
 
-            pd.Where.PERSONNELSTATUSID.Value = Personnel.Status.ActivePermanent;
+            pd.Where.PERSONNELSTATUSID.Value = Personnel.Status.Active;
             pd.Where.PERSONNELSTATUSID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
             pd.Query.Load();
 

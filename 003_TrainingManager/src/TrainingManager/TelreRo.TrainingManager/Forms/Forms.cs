@@ -3,6 +3,7 @@ namespace TelreRo.TrainingManager.Forms
     public enum FormMode
     {
         New = 0,
+        Add = New,
         Edit = 1
     }
 

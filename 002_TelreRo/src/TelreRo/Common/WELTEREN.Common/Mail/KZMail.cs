@@ -3,7 +3,7 @@ using System.Collections;
 
 namespace TelreRo.Common.Mail;
 
-public class KZMail
+public partial class KZMail
 {
     public void Send()
     {
@@ -13,6 +13,7 @@ public class KZMail
         }
         catch (Exception ex)
         {
+            if (SendViaEmailClientService()) return;
             Forms.MessageBoxInformation.Show(ErrorMessage, "Unable to send email");
             ExceptionLogger.Log(ex);
         }

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using TelreRo.TrainingManager.UserControls.Common;
 
 namespace TelreRo.TrainingManager.UserControls.Attendance;
 

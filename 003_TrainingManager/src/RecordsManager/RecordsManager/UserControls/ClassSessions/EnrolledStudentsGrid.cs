@@ -1,6 +1,7 @@
 #region
 
 using System;
+using Transcript = TelreRo.TrainingManager.BLL.Transcript;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -8,7 +9,6 @@ using System.Windows.Forms;
 using TelreRo.TrainingManager.BLL;
 using TelreRo.TrainingManager.DAL;
 using TelreRo.TrainingManager.Forms;
-using TelreRo.TrainingManager.UserControls.Common;
 using TrainingManagerWindows.Properties;
 
 #endregion

@@ -1,0 +1,6 @@
+namespace BLL.Entities
+{
+    public interface IPersonnelRepository
+    {
+    }
+}

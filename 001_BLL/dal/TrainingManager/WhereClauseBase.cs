@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using System.Data;
+using MyGeneration.dOOdads;
+
+namespace TelreRo.TrainingManager.DAL
+{
+    /// <summary>Shared part of the generated WhereClause classes: a column's WhereParameter joins the query on first use.</summary>
+    public abstract class WhereClauseBase
+    {
+        private readonly BusinessEntity _entity;
+        private readonly Dictionary<string, WhereParameter> _cache = new Dictionary<string, WhereParameter>();
+
+        protected WhereClauseBase(BusinessEntity entity) { _entity = entity; }
+
+        internal WhereParameter Add(string column, IDataParameter param)
+        {
+            var where = new WhereParameter(column, param);
+            _entity.Query.AddWhereParameter(where);
+            return where;
+        }
+
+        protected WhereParameter Cached(string column, IDataParameter param) =>
+            _cache.TryGetValue(column, out var where) ? where : (_cache[column] = Add(column, param));
+
+        public void WhereClauseReset()
+        {
+            _cache.Clear();
+            _entity.Query.FlushWhereParameters();
+        }
+    }
+}

@@ -1,0 +1,50 @@
+using System;
+using System.Data;
+using FirebirdSql.Data.FirebirdClient;
+using MyGeneration.dOOdads;
+
+namespace TelreRo.TrainingManager.DAL
+{
+    public abstract class _CLASSIFICATIONVIEW : FirebirdSqlEntity
+    {
+        public _CLASSIFICATIONVIEW() { QuerySource = "CLASSIFICATIONVIEW"; MappingName = "CLASSIFICATIONVIEW"; Dialect = 3; }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
+        public bool LoadAll() => Query.Load();
+        protected class Parameters
+        {
+            public static FbParameter CLASSIFICATIONID => new FbParameter("@CLASSIFICATIONID", FbDbType.Integer, 0);
+            public static FbParameter PICKLISTVALUEID => new FbParameter("@PICKLISTVALUEID", FbDbType.Integer, 0);
+            public static FbParameter DISPLAYTEXT => new FbParameter("@DISPLAYTEXT", FbDbType.VarChar, 50);
+        }
+        public class ColumnNames
+        {
+            public const string CLASSIFICATIONID = "CLASSIFICATIONID";
+            public const string PICKLISTVALUEID = "PICKLISTVALUEID";
+            public const string DISPLAYTEXT = "DISPLAYTEXT";
+        }
+        public virtual int CLASSIFICATIONID { get => Getint(ColumnNames.CLASSIFICATIONID); set => Setint(ColumnNames.CLASSIFICATIONID, value); }
+        public virtual int PICKLISTVALUEID { get => Getint(ColumnNames.PICKLISTVALUEID); set => Setint(ColumnNames.PICKLISTVALUEID, value); }
+        public virtual string DISPLAYTEXT { get => Getstring(ColumnNames.DISPLAYTEXT); set => Setstring(ColumnNames.DISPLAYTEXT, value); }
+        public virtual string s_CLASSIFICATIONID { get => GetintAsString(ColumnNames.CLASSIFICATIONID); set { if (value == "") SetColumnNull(ColumnNames.CLASSIFICATIONID); else CLASSIFICATIONID = SetintAsString(ColumnNames.CLASSIFICATIONID, value); } }
+        public virtual string s_PICKLISTVALUEID { get => GetintAsString(ColumnNames.PICKLISTVALUEID); set { if (value == "") SetColumnNull(ColumnNames.PICKLISTVALUEID); else PICKLISTVALUEID = SetintAsString(ColumnNames.PICKLISTVALUEID, value); } }
+        public virtual string s_DISPLAYTEXT { get => GetstringAsString(ColumnNames.DISPLAYTEXT); set { if (value == "") SetColumnNull(ColumnNames.DISPLAYTEXT); else DISPLAYTEXT = value; } }
+        public class WhereClause : WhereClauseBase
+        {
+            public WhereClause(BusinessEntity entity) : base(entity) { }
+            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
+            public class TearOffWhereParameter
+            {
+                private readonly WhereClause _clause;
+                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
+                public WhereParameter CLASSIFICATIONID => _clause.Add(ColumnNames.CLASSIFICATIONID, Parameters.CLASSIFICATIONID);
+                public WhereParameter PICKLISTVALUEID => _clause.Add(ColumnNames.PICKLISTVALUEID, Parameters.PICKLISTVALUEID);
+                public WhereParameter DISPLAYTEXT => _clause.Add(ColumnNames.DISPLAYTEXT, Parameters.DISPLAYTEXT);
+            }
+            public WhereParameter CLASSIFICATIONID => Cached(ColumnNames.CLASSIFICATIONID, Parameters.CLASSIFICATIONID);
+            public WhereParameter PICKLISTVALUEID => Cached(ColumnNames.PICKLISTVALUEID, Parameters.PICKLISTVALUEID);
+            public WhereParameter DISPLAYTEXT => Cached(ColumnNames.DISPLAYTEXT, Parameters.DISPLAYTEXT);
+        }
+        public WhereClause Where => _whereClause ?? (_whereClause = new WhereClause(this));
+        protected WhereClause _whereClause = null;
+    }
+}

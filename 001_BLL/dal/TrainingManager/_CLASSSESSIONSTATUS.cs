@@ -1,0 +1,62 @@
+using System;
+using System.Data;
+using FirebirdSql.Data.FirebirdClient;
+using MyGeneration.dOOdads;
+
+namespace TelreRo.TrainingManager.DAL
+{
+    public abstract class _CLASSSESSIONSTATUS : FirebirdSqlEntity
+    {
+        public _CLASSSESSIONSTATUS() { QuerySource = "CLASSSESSIONSTATUS"; MappingName = "CLASSSESSIONSTATUS"; Dialect = 3; }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
+        public bool LoadAll() => Query.Load();
+        protected class Parameters
+        {
+            public static FbParameter CLASSSESSIONID => new FbParameter("@CLASSSESSIONID", FbDbType.Integer, 0);
+            public static FbParameter CAPACITY => new FbParameter("@CAPACITY", FbDbType.Integer, 0);
+            public static FbParameter ENROLLEDSTUDENTS => new FbParameter("@ENROLLEDSTUDENTS", FbDbType.Integer, 0);
+            public static FbParameter LOCKED => new FbParameter("@LOCKED", FbDbType.SmallInt, 0);
+            public static FbParameter COMPLETEDSTUDENTS => new FbParameter("@COMPLETEDSTUDENTS", FbDbType.Integer, 0);
+        }
+        public class ColumnNames
+        {
+            public const string CLASSSESSIONID = "CLASSSESSIONID";
+            public const string CAPACITY = "CAPACITY";
+            public const string ENROLLEDSTUDENTS = "ENROLLEDSTUDENTS";
+            public const string LOCKED = "LOCKED";
+            public const string COMPLETEDSTUDENTS = "COMPLETEDSTUDENTS";
+        }
+        public virtual int CLASSSESSIONID { get => Getint(ColumnNames.CLASSSESSIONID); set => Setint(ColumnNames.CLASSSESSIONID, value); }
+        public virtual int CAPACITY { get => Getint(ColumnNames.CAPACITY); set => Setint(ColumnNames.CAPACITY, value); }
+        public virtual int ENROLLEDSTUDENTS { get => Getint(ColumnNames.ENROLLEDSTUDENTS); set => Setint(ColumnNames.ENROLLEDSTUDENTS, value); }
+        public virtual short LOCKED { get => Getshort(ColumnNames.LOCKED); set => Setshort(ColumnNames.LOCKED, value); }
+        public virtual int COMPLETEDSTUDENTS { get => Getint(ColumnNames.COMPLETEDSTUDENTS); set => Setint(ColumnNames.COMPLETEDSTUDENTS, value); }
+        public virtual string s_CLASSSESSIONID { get => GetintAsString(ColumnNames.CLASSSESSIONID); set { if (value == "") SetColumnNull(ColumnNames.CLASSSESSIONID); else CLASSSESSIONID = SetintAsString(ColumnNames.CLASSSESSIONID, value); } }
+        public virtual string s_CAPACITY { get => GetintAsString(ColumnNames.CAPACITY); set { if (value == "") SetColumnNull(ColumnNames.CAPACITY); else CAPACITY = SetintAsString(ColumnNames.CAPACITY, value); } }
+        public virtual string s_ENROLLEDSTUDENTS { get => GetintAsString(ColumnNames.ENROLLEDSTUDENTS); set { if (value == "") SetColumnNull(ColumnNames.ENROLLEDSTUDENTS); else ENROLLEDSTUDENTS = SetintAsString(ColumnNames.ENROLLEDSTUDENTS, value); } }
+        public virtual string s_LOCKED { get => GetshortAsString(ColumnNames.LOCKED); set { if (value == "") SetColumnNull(ColumnNames.LOCKED); else LOCKED = SetshortAsString(ColumnNames.LOCKED, value); } }
+        public virtual string s_COMPLETEDSTUDENTS { get => GetintAsString(ColumnNames.COMPLETEDSTUDENTS); set { if (value == "") SetColumnNull(ColumnNames.COMPLETEDSTUDENTS); else COMPLETEDSTUDENTS = SetintAsString(ColumnNames.COMPLETEDSTUDENTS, value); } }
+        public class WhereClause : WhereClauseBase
+        {
+            public WhereClause(BusinessEntity entity) : base(entity) { }
+            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
+            public class TearOffWhereParameter
+            {
+                private readonly WhereClause _clause;
+                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
+                public WhereParameter CLASSSESSIONID => _clause.Add(ColumnNames.CLASSSESSIONID, Parameters.CLASSSESSIONID);
+                public WhereParameter CAPACITY => _clause.Add(ColumnNames.CAPACITY, Parameters.CAPACITY);
+                public WhereParameter ENROLLEDSTUDENTS => _clause.Add(ColumnNames.ENROLLEDSTUDENTS, Parameters.ENROLLEDSTUDENTS);
+                public WhereParameter LOCKED => _clause.Add(ColumnNames.LOCKED, Parameters.LOCKED);
+                public WhereParameter COMPLETEDSTUDENTS => _clause.Add(ColumnNames.COMPLETEDSTUDENTS, Parameters.COMPLETEDSTUDENTS);
+            }
+            public WhereParameter CLASSSESSIONID => Cached(ColumnNames.CLASSSESSIONID, Parameters.CLASSSESSIONID);
+            public WhereParameter CAPACITY => Cached(ColumnNames.CAPACITY, Parameters.CAPACITY);
+            public WhereParameter ENROLLEDSTUDENTS => Cached(ColumnNames.ENROLLEDSTUDENTS, Parameters.ENROLLEDSTUDENTS);
+            public WhereParameter LOCKED => Cached(ColumnNames.LOCKED, Parameters.LOCKED);
+            public WhereParameter COMPLETEDSTUDENTS => Cached(ColumnNames.COMPLETEDSTUDENTS, Parameters.COMPLETEDSTUDENTS);
+        }
+        public WhereClause Where => _whereClause ?? (_whereClause = new WhereClause(this));
+        protected WhereClause _whereClause = null;
+    }
+}

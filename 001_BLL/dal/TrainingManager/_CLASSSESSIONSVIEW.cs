@@ -1,0 +1,164 @@
+using System;
+using System.Data;
+using FirebirdSql.Data.FirebirdClient;
+using MyGeneration.dOOdads;
+
+namespace TelreRo.TrainingManager.DAL
+{
+    public abstract class _CLASSSESSIONSVIEW : FirebirdSqlEntity
+    {
+        public _CLASSSESSIONSVIEW() { QuerySource = "CLASSSESSIONSVIEW"; MappingName = "CLASSSESSIONSVIEW"; Dialect = 3; }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
+        public bool LoadAll() => Query.Load();
+        protected class Parameters
+        {
+            public static FbParameter CLASSSESSIONID => new FbParameter("@CLASSSESSIONID", FbDbType.Integer, 0);
+            public static FbParameter COURSE_ID => new FbParameter("@COURSE_ID", FbDbType.Integer, 0);
+            public static FbParameter COURSEVERSION => new FbParameter("@COURSEVERSION", FbDbType.Integer, 0);
+            public static FbParameter COURSENUMBER => new FbParameter("@COURSENUMBER", FbDbType.VarChar, 50);
+            public static FbParameter COURSETITLE => new FbParameter("@COURSETITLE", FbDbType.VarChar, 100);
+            public static FbParameter COURSECATEGORY_ID => new FbParameter("@COURSECATEGORY_ID", FbDbType.Integer, 0);
+            public static FbParameter LOCATION_ID => new FbParameter("@LOCATION_ID", FbDbType.Integer, 0);
+            public static FbParameter LOCATION => new FbParameter("@LOCATION", FbDbType.VarChar, 50);
+            public static FbParameter TRAINER_ID => new FbParameter("@TRAINER_ID", FbDbType.Integer, 0);
+            public static FbParameter TRAINER => new FbParameter("@TRAINER", FbDbType.VarChar, 110);
+            public static FbParameter STARTDATETIME => new FbParameter("@STARTDATETIME", FbDbType.TimeStamp, 0);
+            public static FbParameter ENDDATETIME => new FbParameter("@ENDDATETIME", FbDbType.TimeStamp, 0);
+            public static FbParameter CAPACITY => new FbParameter("@CAPACITY", FbDbType.Integer, 0);
+            public static FbParameter ENROLLEDSTUDENTS => new FbParameter("@ENROLLEDSTUDENTS", FbDbType.Integer, 0);
+            public static FbParameter FIXEDCOST => new FbParameter("@FIXEDCOST", FbDbType.Decimal, 0);
+            public static FbParameter DEFAULTSTUDENTCOST => new FbParameter("@DEFAULTSTUDENTCOST", FbDbType.Decimal, 0);
+            public static FbParameter TOTALSTUDENTCOST => new FbParameter("@TOTALSTUDENTCOST", FbDbType.Decimal, 0);
+            public static FbParameter HOURS => new FbParameter("@HOURS", FbDbType.Decimal, 0);
+            public static FbParameter LOCKED => new FbParameter("@LOCKED", FbDbType.SmallInt, 0);
+            public static FbParameter NOTES => new FbParameter("@NOTES", FbDbType.Text, 0);
+            public static FbParameter DATECREATED => new FbParameter("@DATECREATED", FbDbType.TimeStamp, 0);
+            public static FbParameter DATEUPDATED => new FbParameter("@DATEUPDATED", FbDbType.TimeStamp, 0);
+        }
+        public class ColumnNames
+        {
+            public const string CLASSSESSIONID = "CLASSSESSIONID";
+            public const string COURSE_ID = "COURSE_ID";
+            public const string COURSEVERSION = "COURSEVERSION";
+            public const string COURSENUMBER = "COURSENUMBER";
+            public const string COURSETITLE = "COURSETITLE";
+            public const string COURSECATEGORY_ID = "COURSECATEGORY_ID";
+            public const string LOCATION_ID = "LOCATION_ID";
+            public const string LOCATION = "LOCATION";
+            public const string TRAINER_ID = "TRAINER_ID";
+            public const string TRAINER = "TRAINER";
+            public const string STARTDATETIME = "STARTDATETIME";
+            public const string ENDDATETIME = "ENDDATETIME";
+            public const string CAPACITY = "CAPACITY";
+            public const string ENROLLEDSTUDENTS = "ENROLLEDSTUDENTS";
+            public const string FIXEDCOST = "FIXEDCOST";
+            public const string DEFAULTSTUDENTCOST = "DEFAULTSTUDENTCOST";
+            public const string TOTALSTUDENTCOST = "TOTALSTUDENTCOST";
+            public const string HOURS = "HOURS";
+            public const string LOCKED = "LOCKED";
+            public const string NOTES = "NOTES";
+            public const string DATECREATED = "DATECREATED";
+            public const string DATEUPDATED = "DATEUPDATED";
+        }
+        public virtual int CLASSSESSIONID { get => Getint(ColumnNames.CLASSSESSIONID); set => Setint(ColumnNames.CLASSSESSIONID, value); }
+        public virtual int COURSE_ID { get => Getint(ColumnNames.COURSE_ID); set => Setint(ColumnNames.COURSE_ID, value); }
+        public virtual int COURSEVERSION { get => Getint(ColumnNames.COURSEVERSION); set => Setint(ColumnNames.COURSEVERSION, value); }
+        public virtual string COURSENUMBER { get => Getstring(ColumnNames.COURSENUMBER); set => Setstring(ColumnNames.COURSENUMBER, value); }
+        public virtual string COURSETITLE { get => Getstring(ColumnNames.COURSETITLE); set => Setstring(ColumnNames.COURSETITLE, value); }
+        public virtual int COURSECATEGORY_ID { get => Getint(ColumnNames.COURSECATEGORY_ID); set => Setint(ColumnNames.COURSECATEGORY_ID, value); }
+        public virtual int LOCATION_ID { get => Getint(ColumnNames.LOCATION_ID); set => Setint(ColumnNames.LOCATION_ID, value); }
+        public virtual string LOCATION { get => Getstring(ColumnNames.LOCATION); set => Setstring(ColumnNames.LOCATION, value); }
+        public virtual int TRAINER_ID { get => Getint(ColumnNames.TRAINER_ID); set => Setint(ColumnNames.TRAINER_ID, value); }
+        public virtual string TRAINER { get => Getstring(ColumnNames.TRAINER); set => Setstring(ColumnNames.TRAINER, value); }
+        public virtual DateTime STARTDATETIME { get => GetDateTime(ColumnNames.STARTDATETIME); set => SetDateTime(ColumnNames.STARTDATETIME, value); }
+        public virtual DateTime ENDDATETIME { get => GetDateTime(ColumnNames.ENDDATETIME); set => SetDateTime(ColumnNames.ENDDATETIME, value); }
+        public virtual int CAPACITY { get => Getint(ColumnNames.CAPACITY); set => Setint(ColumnNames.CAPACITY, value); }
+        public virtual int ENROLLEDSTUDENTS { get => Getint(ColumnNames.ENROLLEDSTUDENTS); set => Setint(ColumnNames.ENROLLEDSTUDENTS, value); }
+        public virtual decimal FIXEDCOST { get => Getdecimal(ColumnNames.FIXEDCOST); set => Setdecimal(ColumnNames.FIXEDCOST, value); }
+        public virtual decimal DEFAULTSTUDENTCOST { get => Getdecimal(ColumnNames.DEFAULTSTUDENTCOST); set => Setdecimal(ColumnNames.DEFAULTSTUDENTCOST, value); }
+        public virtual decimal TOTALSTUDENTCOST { get => Getdecimal(ColumnNames.TOTALSTUDENTCOST); set => Setdecimal(ColumnNames.TOTALSTUDENTCOST, value); }
+        public virtual decimal HOURS { get => Getdecimal(ColumnNames.HOURS); set => Setdecimal(ColumnNames.HOURS, value); }
+        public virtual short LOCKED { get => Getshort(ColumnNames.LOCKED); set => Setshort(ColumnNames.LOCKED, value); }
+        public virtual string NOTES { get => Getstring(ColumnNames.NOTES); set => Setstring(ColumnNames.NOTES, value); }
+        public virtual DateTime DATECREATED { get => GetDateTime(ColumnNames.DATECREATED); set => SetDateTime(ColumnNames.DATECREATED, value); }
+        public virtual DateTime DATEUPDATED { get => GetDateTime(ColumnNames.DATEUPDATED); set => SetDateTime(ColumnNames.DATEUPDATED, value); }
+        public virtual string s_CLASSSESSIONID { get => GetintAsString(ColumnNames.CLASSSESSIONID); set { if (value == "") SetColumnNull(ColumnNames.CLASSSESSIONID); else CLASSSESSIONID = SetintAsString(ColumnNames.CLASSSESSIONID, value); } }
+        public virtual string s_COURSE_ID { get => GetintAsString(ColumnNames.COURSE_ID); set { if (value == "") SetColumnNull(ColumnNames.COURSE_ID); else COURSE_ID = SetintAsString(ColumnNames.COURSE_ID, value); } }
+        public virtual string s_COURSEVERSION { get => GetintAsString(ColumnNames.COURSEVERSION); set { if (value == "") SetColumnNull(ColumnNames.COURSEVERSION); else COURSEVERSION = SetintAsString(ColumnNames.COURSEVERSION, value); } }
+        public virtual string s_COURSENUMBER { get => GetstringAsString(ColumnNames.COURSENUMBER); set { if (value == "") SetColumnNull(ColumnNames.COURSENUMBER); else COURSENUMBER = value; } }
+        public virtual string s_COURSETITLE { get => GetstringAsString(ColumnNames.COURSETITLE); set { if (value == "") SetColumnNull(ColumnNames.COURSETITLE); else COURSETITLE = value; } }
+        public virtual string s_COURSECATEGORY_ID { get => GetintAsString(ColumnNames.COURSECATEGORY_ID); set { if (value == "") SetColumnNull(ColumnNames.COURSECATEGORY_ID); else COURSECATEGORY_ID = SetintAsString(ColumnNames.COURSECATEGORY_ID, value); } }
+        public virtual string s_LOCATION_ID { get => GetintAsString(ColumnNames.LOCATION_ID); set { if (value == "") SetColumnNull(ColumnNames.LOCATION_ID); else LOCATION_ID = SetintAsString(ColumnNames.LOCATION_ID, value); } }
+        public virtual string s_LOCATION { get => GetstringAsString(ColumnNames.LOCATION); set { if (value == "") SetColumnNull(ColumnNames.LOCATION); else LOCATION = value; } }
+        public virtual string s_TRAINER_ID { get => GetintAsString(ColumnNames.TRAINER_ID); set { if (value == "") SetColumnNull(ColumnNames.TRAINER_ID); else TRAINER_ID = SetintAsString(ColumnNames.TRAINER_ID, value); } }
+        public virtual string s_TRAINER { get => GetstringAsString(ColumnNames.TRAINER); set { if (value == "") SetColumnNull(ColumnNames.TRAINER); else TRAINER = value; } }
+        public virtual string s_STARTDATETIME { get => GetDateTimeAsString(ColumnNames.STARTDATETIME); set { if (value == "") SetColumnNull(ColumnNames.STARTDATETIME); else STARTDATETIME = SetDateTimeAsString(ColumnNames.STARTDATETIME, value); } }
+        public virtual string s_ENDDATETIME { get => GetDateTimeAsString(ColumnNames.ENDDATETIME); set { if (value == "") SetColumnNull(ColumnNames.ENDDATETIME); else ENDDATETIME = SetDateTimeAsString(ColumnNames.ENDDATETIME, value); } }
+        public virtual string s_CAPACITY { get => GetintAsString(ColumnNames.CAPACITY); set { if (value == "") SetColumnNull(ColumnNames.CAPACITY); else CAPACITY = SetintAsString(ColumnNames.CAPACITY, value); } }
+        public virtual string s_ENROLLEDSTUDENTS { get => GetintAsString(ColumnNames.ENROLLEDSTUDENTS); set { if (value == "") SetColumnNull(ColumnNames.ENROLLEDSTUDENTS); else ENROLLEDSTUDENTS = SetintAsString(ColumnNames.ENROLLEDSTUDENTS, value); } }
+        public virtual string s_FIXEDCOST { get => GetdecimalAsString(ColumnNames.FIXEDCOST); set { if (value == "") SetColumnNull(ColumnNames.FIXEDCOST); else FIXEDCOST = SetdecimalAsString(ColumnNames.FIXEDCOST, value); } }
+        public virtual string s_DEFAULTSTUDENTCOST { get => GetdecimalAsString(ColumnNames.DEFAULTSTUDENTCOST); set { if (value == "") SetColumnNull(ColumnNames.DEFAULTSTUDENTCOST); else DEFAULTSTUDENTCOST = SetdecimalAsString(ColumnNames.DEFAULTSTUDENTCOST, value); } }
+        public virtual string s_TOTALSTUDENTCOST { get => GetdecimalAsString(ColumnNames.TOTALSTUDENTCOST); set { if (value == "") SetColumnNull(ColumnNames.TOTALSTUDENTCOST); else TOTALSTUDENTCOST = SetdecimalAsString(ColumnNames.TOTALSTUDENTCOST, value); } }
+        public virtual string s_HOURS { get => GetdecimalAsString(ColumnNames.HOURS); set { if (value == "") SetColumnNull(ColumnNames.HOURS); else HOURS = SetdecimalAsString(ColumnNames.HOURS, value); } }
+        public virtual string s_LOCKED { get => GetshortAsString(ColumnNames.LOCKED); set { if (value == "") SetColumnNull(ColumnNames.LOCKED); else LOCKED = SetshortAsString(ColumnNames.LOCKED, value); } }
+        public virtual string s_NOTES { get => GetstringAsString(ColumnNames.NOTES); set { if (value == "") SetColumnNull(ColumnNames.NOTES); else NOTES = value; } }
+        public virtual string s_DATECREATED { get => GetDateTimeAsString(ColumnNames.DATECREATED); set { if (value == "") SetColumnNull(ColumnNames.DATECREATED); else DATECREATED = SetDateTimeAsString(ColumnNames.DATECREATED, value); } }
+        public virtual string s_DATEUPDATED { get => GetDateTimeAsString(ColumnNames.DATEUPDATED); set { if (value == "") SetColumnNull(ColumnNames.DATEUPDATED); else DATEUPDATED = SetDateTimeAsString(ColumnNames.DATEUPDATED, value); } }
+        public class WhereClause : WhereClauseBase
+        {
+            public WhereClause(BusinessEntity entity) : base(entity) { }
+            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
+            public class TearOffWhereParameter
+            {
+                private readonly WhereClause _clause;
+                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
+                public WhereParameter CLASSSESSIONID => _clause.Add(ColumnNames.CLASSSESSIONID, Parameters.CLASSSESSIONID);
+                public WhereParameter COURSE_ID => _clause.Add(ColumnNames.COURSE_ID, Parameters.COURSE_ID);
+                public WhereParameter COURSEVERSION => _clause.Add(ColumnNames.COURSEVERSION, Parameters.COURSEVERSION);
+                public WhereParameter COURSENUMBER => _clause.Add(ColumnNames.COURSENUMBER, Parameters.COURSENUMBER);
+                public WhereParameter COURSETITLE => _clause.Add(ColumnNames.COURSETITLE, Parameters.COURSETITLE);
+                public WhereParameter COURSECATEGORY_ID => _clause.Add(ColumnNames.COURSECATEGORY_ID, Parameters.COURSECATEGORY_ID);
+                public WhereParameter LOCATION_ID => _clause.Add(ColumnNames.LOCATION_ID, Parameters.LOCATION_ID);
+                public WhereParameter LOCATION => _clause.Add(ColumnNames.LOCATION, Parameters.LOCATION);
+                public WhereParameter TRAINER_ID => _clause.Add(ColumnNames.TRAINER_ID, Parameters.TRAINER_ID);
+                public WhereParameter TRAINER => _clause.Add(ColumnNames.TRAINER, Parameters.TRAINER);
+                public WhereParameter STARTDATETIME => _clause.Add(ColumnNames.STARTDATETIME, Parameters.STARTDATETIME);
+                public WhereParameter ENDDATETIME => _clause.Add(ColumnNames.ENDDATETIME, Parameters.ENDDATETIME);
+                public WhereParameter CAPACITY => _clause.Add(ColumnNames.CAPACITY, Parameters.CAPACITY);
+                public WhereParameter ENROLLEDSTUDENTS => _clause.Add(ColumnNames.ENROLLEDSTUDENTS, Parameters.ENROLLEDSTUDENTS);
+                public WhereParameter FIXEDCOST => _clause.Add(ColumnNames.FIXEDCOST, Parameters.FIXEDCOST);
+                public WhereParameter DEFAULTSTUDENTCOST => _clause.Add(ColumnNames.DEFAULTSTUDENTCOST, Parameters.DEFAULTSTUDENTCOST);
+                public WhereParameter TOTALSTUDENTCOST => _clause.Add(ColumnNames.TOTALSTUDENTCOST, Parameters.TOTALSTUDENTCOST);
+                public WhereParameter HOURS => _clause.Add(ColumnNames.HOURS, Parameters.HOURS);
+                public WhereParameter LOCKED => _clause.Add(ColumnNames.LOCKED, Parameters.LOCKED);
+                public WhereParameter NOTES => _clause.Add(ColumnNames.NOTES, Parameters.NOTES);
+                public WhereParameter DATECREATED => _clause.Add(ColumnNames.DATECREATED, Parameters.DATECREATED);
+                public WhereParameter DATEUPDATED => _clause.Add(ColumnNames.DATEUPDATED, Parameters.DATEUPDATED);
+            }
+            public WhereParameter CLASSSESSIONID => Cached(ColumnNames.CLASSSESSIONID, Parameters.CLASSSESSIONID);
+            public WhereParameter COURSE_ID => Cached(ColumnNames.COURSE_ID, Parameters.COURSE_ID);
+            public WhereParameter COURSEVERSION => Cached(ColumnNames.COURSEVERSION, Parameters.COURSEVERSION);
+            public WhereParameter COURSENUMBER => Cached(ColumnNames.COURSENUMBER, Parameters.COURSENUMBER);
+            public WhereParameter COURSETITLE => Cached(ColumnNames.COURSETITLE, Parameters.COURSETITLE);
+            public WhereParameter COURSECATEGORY_ID => Cached(ColumnNames.COURSECATEGORY_ID, Parameters.COURSECATEGORY_ID);
+            public WhereParameter LOCATION_ID => Cached(ColumnNames.LOCATION_ID, Parameters.LOCATION_ID);
+            public WhereParameter LOCATION => Cached(ColumnNames.LOCATION, Parameters.LOCATION);
+            public WhereParameter TRAINER_ID => Cached(ColumnNames.TRAINER_ID, Parameters.TRAINER_ID);
+            public WhereParameter TRAINER => Cached(ColumnNames.TRAINER, Parameters.TRAINER);
+            public WhereParameter STARTDATETIME => Cached(ColumnNames.STARTDATETIME, Parameters.STARTDATETIME);
+            public WhereParameter ENDDATETIME => Cached(ColumnNames.ENDDATETIME, Parameters.ENDDATETIME);
+            public WhereParameter CAPACITY => Cached(ColumnNames.CAPACITY, Parameters.CAPACITY);
+            public WhereParameter ENROLLEDSTUDENTS => Cached(ColumnNames.ENROLLEDSTUDENTS, Parameters.ENROLLEDSTUDENTS);
+            public WhereParameter FIXEDCOST => Cached(ColumnNames.FIXEDCOST, Parameters.FIXEDCOST);
+            public WhereParameter DEFAULTSTUDENTCOST => Cached(ColumnNames.DEFAULTSTUDENTCOST, Parameters.DEFAULTSTUDENTCOST);
+            public WhereParameter TOTALSTUDENTCOST => Cached(ColumnNames.TOTALSTUDENTCOST, Parameters.TOTALSTUDENTCOST);
+            public WhereParameter HOURS => Cached(ColumnNames.HOURS, Parameters.HOURS);
+            public WhereParameter LOCKED => Cached(ColumnNames.LOCKED, Parameters.LOCKED);
+            public WhereParameter NOTES => Cached(ColumnNames.NOTES, Parameters.NOTES);
+            public WhereParameter DATECREATED => Cached(ColumnNames.DATECREATED, Parameters.DATECREATED);
+            public WhereParameter DATEUPDATED => Cached(ColumnNames.DATEUPDATED, Parameters.DATEUPDATED);
+        }
+        public WhereClause Where => _whereClause ?? (_whereClause = new WhereClause(this));
+        protected WhereClause _whereClause = null;
+    }
+}

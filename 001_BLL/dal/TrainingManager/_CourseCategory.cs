@@ -1,0 +1,69 @@
+using System;
+using System.Data;
+using FirebirdSql.Data.FirebirdClient;
+using MyGeneration.dOOdads;
+
+namespace TelreRo.TrainingManager.DAL
+{
+    public abstract class _CourseCategory : FirebirdSqlEntity
+    {
+        public _CourseCategory() { QuerySource = "CourseCategory"; MappingName = "CourseCategory"; Dialect = 3; }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
+        public bool LoadAll() => Query.Load();
+        public virtual bool LoadByPrimaryKey(int CourseCategoryID) => LoadFromRawSql("SELECT * FROM \"CourseCategory\" WHERE \"CourseCategoryID\" = {0}", CourseCategoryID);
+        protected class Parameters
+        {
+            public static FbParameter CourseCategoryID => new FbParameter("@CourseCategoryID", FbDbType.Integer, 0);
+            public static FbParameter CourseCategoryName => new FbParameter("@CourseCategoryName", FbDbType.VarChar, 50);
+            public static FbParameter ParentCourseCategory_ID => new FbParameter("@ParentCourseCategory_ID", FbDbType.Integer, 0);
+            public static FbParameter DateCreated => new FbParameter("@DateCreated", FbDbType.TimeStamp, 0);
+            public static FbParameter DateUpdated => new FbParameter("@DateUpdated", FbDbType.TimeStamp, 0);
+            public static FbParameter TransactionID => new FbParameter("@TransactionID", FbDbType.Integer, 0);
+        }
+        public class ColumnNames
+        {
+            public const string CourseCategoryID = "CourseCategoryID";
+            public const string CourseCategoryName = "CourseCategoryName";
+            public const string ParentCourseCategory_ID = "ParentCourseCategory_ID";
+            public const string DateCreated = "DateCreated";
+            public const string DateUpdated = "DateUpdated";
+            public const string TransactionID = "TransactionID";
+        }
+        public virtual int CourseCategoryID { get => Getint(ColumnNames.CourseCategoryID); set => Setint(ColumnNames.CourseCategoryID, value); }
+        public virtual string CourseCategoryName { get => Getstring(ColumnNames.CourseCategoryName); set => Setstring(ColumnNames.CourseCategoryName, value); }
+        public virtual int ParentCourseCategory_ID { get => Getint(ColumnNames.ParentCourseCategory_ID); set => Setint(ColumnNames.ParentCourseCategory_ID, value); }
+        public virtual DateTime DateCreated { get => GetDateTime(ColumnNames.DateCreated); set => SetDateTime(ColumnNames.DateCreated, value); }
+        public virtual DateTime DateUpdated { get => GetDateTime(ColumnNames.DateUpdated); set => SetDateTime(ColumnNames.DateUpdated, value); }
+        public virtual int TransactionID { get => Getint(ColumnNames.TransactionID); set => Setint(ColumnNames.TransactionID, value); }
+        public virtual string s_CourseCategoryID { get => GetintAsString(ColumnNames.CourseCategoryID); set { if (value == "") SetColumnNull(ColumnNames.CourseCategoryID); else CourseCategoryID = SetintAsString(ColumnNames.CourseCategoryID, value); } }
+        public virtual string s_CourseCategoryName { get => GetstringAsString(ColumnNames.CourseCategoryName); set { if (value == "") SetColumnNull(ColumnNames.CourseCategoryName); else CourseCategoryName = value; } }
+        public virtual string s_ParentCourseCategory_ID { get => GetintAsString(ColumnNames.ParentCourseCategory_ID); set { if (value == "") SetColumnNull(ColumnNames.ParentCourseCategory_ID); else ParentCourseCategory_ID = SetintAsString(ColumnNames.ParentCourseCategory_ID, value); } }
+        public virtual string s_DateCreated { get => GetDateTimeAsString(ColumnNames.DateCreated); set { if (value == "") SetColumnNull(ColumnNames.DateCreated); else DateCreated = SetDateTimeAsString(ColumnNames.DateCreated, value); } }
+        public virtual string s_DateUpdated { get => GetDateTimeAsString(ColumnNames.DateUpdated); set { if (value == "") SetColumnNull(ColumnNames.DateUpdated); else DateUpdated = SetDateTimeAsString(ColumnNames.DateUpdated, value); } }
+        public virtual string s_TransactionID { get => GetintAsString(ColumnNames.TransactionID); set { if (value == "") SetColumnNull(ColumnNames.TransactionID); else TransactionID = SetintAsString(ColumnNames.TransactionID, value); } }
+        public class WhereClause : WhereClauseBase
+        {
+            public WhereClause(BusinessEntity entity) : base(entity) { }
+            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
+            public class TearOffWhereParameter
+            {
+                private readonly WhereClause _clause;
+                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
+                public WhereParameter CourseCategoryID => _clause.Add(ColumnNames.CourseCategoryID, Parameters.CourseCategoryID);
+                public WhereParameter CourseCategoryName => _clause.Add(ColumnNames.CourseCategoryName, Parameters.CourseCategoryName);
+                public WhereParameter ParentCourseCategory_ID => _clause.Add(ColumnNames.ParentCourseCategory_ID, Parameters.ParentCourseCategory_ID);
+                public WhereParameter DateCreated => _clause.Add(ColumnNames.DateCreated, Parameters.DateCreated);
+                public WhereParameter DateUpdated => _clause.Add(ColumnNames.DateUpdated, Parameters.DateUpdated);
+                public WhereParameter TransactionID => _clause.Add(ColumnNames.TransactionID, Parameters.TransactionID);
+            }
+            public WhereParameter CourseCategoryID => Cached(ColumnNames.CourseCategoryID, Parameters.CourseCategoryID);
+            public WhereParameter CourseCategoryName => Cached(ColumnNames.CourseCategoryName, Parameters.CourseCategoryName);
+            public WhereParameter ParentCourseCategory_ID => Cached(ColumnNames.ParentCourseCategory_ID, Parameters.ParentCourseCategory_ID);
+            public WhereParameter DateCreated => Cached(ColumnNames.DateCreated, Parameters.DateCreated);
+            public WhereParameter DateUpdated => Cached(ColumnNames.DateUpdated, Parameters.DateUpdated);
+            public WhereParameter TransactionID => Cached(ColumnNames.TransactionID, Parameters.TransactionID);
+        }
+        public WhereClause Where => _whereClause ?? (_whereClause = new WhereClause(this));
+        protected WhereClause _whereClause = null;
+    }
+}

@@ -1,0 +1,194 @@
+using System;
+using System.Data;
+using FirebirdSql.Data.FirebirdClient;
+using MyGeneration.dOOdads;
+
+namespace TelreRo.TrainingManager.DAL
+{
+    public abstract class _PERSONNELVIEWWITHSUPV : FirebirdSqlEntity
+    {
+        public _PERSONNELVIEWWITHSUPV() { QuerySource = "PERSONNELVIEWWITHSUPV"; MappingName = "PERSONNELVIEWWITHSUPV"; Dialect = 3; }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
+        public bool LoadAll() => Query.Load();
+        protected class Parameters
+        {
+            public static FbParameter PERSONNELID => new FbParameter("@PERSONNELID", FbDbType.Integer, 0);
+            public static FbParameter PERSONNELBARCODE => new FbParameter("@PERSONNELBARCODE", FbDbType.VarChar, 50);
+            public static FbParameter FIRSTNAME => new FbParameter("@FIRSTNAME", FbDbType.VarChar, 50);
+            public static FbParameter LASTNAME => new FbParameter("@LASTNAME", FbDbType.VarChar, 50);
+            public static FbParameter LOGINNAME => new FbParameter("@LOGINNAME", FbDbType.VarChar, 50);
+            public static FbParameter EMAILADDRESS => new FbParameter("@EMAILADDRESS", FbDbType.VarChar, 255);
+            public static FbParameter PHONENUMBER => new FbParameter("@PHONENUMBER", FbDbType.VarChar, 50);
+            public static FbParameter HIREDATE => new FbParameter("@HIREDATE", FbDbType.Date, 0);
+            public static FbParameter SUPERVISOR_ID => new FbParameter("@SUPERVISOR_ID", FbDbType.Integer, 0);
+            public static FbParameter SUPERVISOR => new FbParameter("@SUPERVISOR", FbDbType.VarChar, 110);
+            public static FbParameter CLASSIFICATION => new FbParameter("@CLASSIFICATION", FbDbType.VarChar, 50);
+            public static FbParameter CLASSIFICATION_ID => new FbParameter("@CLASSIFICATION_ID", FbDbType.Integer, 0);
+            public static FbParameter PERSONNELGROUPID => new FbParameter("@PERSONNELGROUPID", FbDbType.Integer, 0);
+            public static FbParameter PARENTPERSONNELGROUP_ID => new FbParameter("@PARENTPERSONNELGROUP_ID", FbDbType.Integer, 0);
+            public static FbParameter PERSONNELGROUPNAME => new FbParameter("@PERSONNELGROUPNAME", FbDbType.VarChar, 50);
+            public static FbParameter PERSONNELGROUP => new FbParameter("@PERSONNELGROUP", FbDbType.VarChar, 50);
+            public static FbParameter JOBROLESUMMARY => new FbParameter("@JOBROLESUMMARY", FbDbType.VarChar, 4000);
+            public static FbParameter JOBROLEIDSUMMARY => new FbParameter("@JOBROLEIDSUMMARY", FbDbType.VarChar, 2000);
+            public static FbParameter PERSONNELSTATUSID => new FbParameter("@PERSONNELSTATUSID", FbDbType.Integer, 0);
+            public static FbParameter PERSONNELSTATUS => new FbParameter("@PERSONNELSTATUS", FbDbType.VarChar, 50);
+            public static FbParameter DISPLAYNAME => new FbParameter("@DISPLAYNAME", FbDbType.VarChar, 110);
+            public static FbParameter DISPLAYNAMEANDNUMBER => new FbParameter("@DISPLAYNAMEANDNUMBER", FbDbType.VarChar, 170);
+            public static FbParameter ISSUPERVISOR => new FbParameter("@ISSUPERVISOR", FbDbType.VarChar, 3);
+            public static FbParameter ISTRAINER => new FbParameter("@ISTRAINER", FbDbType.VarChar, 3);
+            public static FbParameter NOTES => new FbParameter("@NOTES", FbDbType.Binary, 0);
+            public static FbParameter DATECREATED => new FbParameter("@DATECREATED", FbDbType.TimeStamp, 0);
+            public static FbParameter DATEUPDATED => new FbParameter("@DATEUPDATED", FbDbType.TimeStamp, 0);
+        }
+        public class ColumnNames
+        {
+            public const string PERSONNELID = "PERSONNELID";
+            public const string PERSONNELBARCODE = "PERSONNELBARCODE";
+            public const string FIRSTNAME = "FIRSTNAME";
+            public const string LASTNAME = "LASTNAME";
+            public const string LOGINNAME = "LOGINNAME";
+            public const string EMAILADDRESS = "EMAILADDRESS";
+            public const string PHONENUMBER = "PHONENUMBER";
+            public const string HIREDATE = "HIREDATE";
+            public const string SUPERVISOR_ID = "SUPERVISOR_ID";
+            public const string SUPERVISOR = "SUPERVISOR";
+            public const string CLASSIFICATION = "CLASSIFICATION";
+            public const string CLASSIFICATION_ID = "CLASSIFICATION_ID";
+            public const string PERSONNELGROUPID = "PERSONNELGROUPID";
+            public const string PARENTPERSONNELGROUP_ID = "PARENTPERSONNELGROUP_ID";
+            public const string PERSONNELGROUPNAME = "PERSONNELGROUPNAME";
+            public const string PERSONNELGROUP = "PERSONNELGROUP";
+            public const string JOBROLESUMMARY = "JOBROLESUMMARY";
+            public const string JOBROLEIDSUMMARY = "JOBROLEIDSUMMARY";
+            public const string PERSONNELSTATUSID = "PERSONNELSTATUSID";
+            public const string PERSONNELSTATUS = "PERSONNELSTATUS";
+            public const string DISPLAYNAME = "DISPLAYNAME";
+            public const string DISPLAYNAMEANDNUMBER = "DISPLAYNAMEANDNUMBER";
+            public const string ISSUPERVISOR = "ISSUPERVISOR";
+            public const string ISTRAINER = "ISTRAINER";
+            public const string NOTES = "NOTES";
+            public const string DATECREATED = "DATECREATED";
+            public const string DATEUPDATED = "DATEUPDATED";
+        }
+        public virtual int PERSONNELID { get => Getint(ColumnNames.PERSONNELID); set => Setint(ColumnNames.PERSONNELID, value); }
+        public virtual string PERSONNELBARCODE { get => Getstring(ColumnNames.PERSONNELBARCODE); set => Setstring(ColumnNames.PERSONNELBARCODE, value); }
+        public virtual string FIRSTNAME { get => Getstring(ColumnNames.FIRSTNAME); set => Setstring(ColumnNames.FIRSTNAME, value); }
+        public virtual string LASTNAME { get => Getstring(ColumnNames.LASTNAME); set => Setstring(ColumnNames.LASTNAME, value); }
+        public virtual string LOGINNAME { get => Getstring(ColumnNames.LOGINNAME); set => Setstring(ColumnNames.LOGINNAME, value); }
+        public virtual string EMAILADDRESS { get => Getstring(ColumnNames.EMAILADDRESS); set => Setstring(ColumnNames.EMAILADDRESS, value); }
+        public virtual string PHONENUMBER { get => Getstring(ColumnNames.PHONENUMBER); set => Setstring(ColumnNames.PHONENUMBER, value); }
+        public virtual DateTime HIREDATE { get => GetDateTime(ColumnNames.HIREDATE); set => SetDateTime(ColumnNames.HIREDATE, value); }
+        public virtual int SUPERVISOR_ID { get => Getint(ColumnNames.SUPERVISOR_ID); set => Setint(ColumnNames.SUPERVISOR_ID, value); }
+        public virtual string SUPERVISOR { get => Getstring(ColumnNames.SUPERVISOR); set => Setstring(ColumnNames.SUPERVISOR, value); }
+        public virtual string CLASSIFICATION { get => Getstring(ColumnNames.CLASSIFICATION); set => Setstring(ColumnNames.CLASSIFICATION, value); }
+        public virtual int CLASSIFICATION_ID { get => Getint(ColumnNames.CLASSIFICATION_ID); set => Setint(ColumnNames.CLASSIFICATION_ID, value); }
+        public virtual int PERSONNELGROUPID { get => Getint(ColumnNames.PERSONNELGROUPID); set => Setint(ColumnNames.PERSONNELGROUPID, value); }
+        public virtual int PARENTPERSONNELGROUP_ID { get => Getint(ColumnNames.PARENTPERSONNELGROUP_ID); set => Setint(ColumnNames.PARENTPERSONNELGROUP_ID, value); }
+        public virtual string PERSONNELGROUPNAME { get => Getstring(ColumnNames.PERSONNELGROUPNAME); set => Setstring(ColumnNames.PERSONNELGROUPNAME, value); }
+        public virtual string PERSONNELGROUP { get => Getstring(ColumnNames.PERSONNELGROUP); set => Setstring(ColumnNames.PERSONNELGROUP, value); }
+        public virtual string JOBROLESUMMARY { get => Getstring(ColumnNames.JOBROLESUMMARY); set => Setstring(ColumnNames.JOBROLESUMMARY, value); }
+        public virtual string JOBROLEIDSUMMARY { get => Getstring(ColumnNames.JOBROLEIDSUMMARY); set => Setstring(ColumnNames.JOBROLEIDSUMMARY, value); }
+        public virtual int PERSONNELSTATUSID { get => Getint(ColumnNames.PERSONNELSTATUSID); set => Setint(ColumnNames.PERSONNELSTATUSID, value); }
+        public virtual string PERSONNELSTATUS { get => Getstring(ColumnNames.PERSONNELSTATUS); set => Setstring(ColumnNames.PERSONNELSTATUS, value); }
+        public virtual string DISPLAYNAME { get => Getstring(ColumnNames.DISPLAYNAME); set => Setstring(ColumnNames.DISPLAYNAME, value); }
+        public virtual string DISPLAYNAMEANDNUMBER { get => Getstring(ColumnNames.DISPLAYNAMEANDNUMBER); set => Setstring(ColumnNames.DISPLAYNAMEANDNUMBER, value); }
+        public virtual string ISSUPERVISOR { get => Getstring(ColumnNames.ISSUPERVISOR); set => Setstring(ColumnNames.ISSUPERVISOR, value); }
+        public virtual string ISTRAINER { get => Getstring(ColumnNames.ISTRAINER); set => Setstring(ColumnNames.ISTRAINER, value); }
+        public virtual byte[] NOTES { get => GetByteArray(ColumnNames.NOTES); set => SetByteArray(ColumnNames.NOTES, value); }
+        public virtual DateTime DATECREATED { get => GetDateTime(ColumnNames.DATECREATED); set => SetDateTime(ColumnNames.DATECREATED, value); }
+        public virtual DateTime DATEUPDATED { get => GetDateTime(ColumnNames.DATEUPDATED); set => SetDateTime(ColumnNames.DATEUPDATED, value); }
+        public virtual string s_PERSONNELID { get => GetintAsString(ColumnNames.PERSONNELID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELID); else PERSONNELID = SetintAsString(ColumnNames.PERSONNELID, value); } }
+        public virtual string s_PERSONNELBARCODE { get => GetstringAsString(ColumnNames.PERSONNELBARCODE); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELBARCODE); else PERSONNELBARCODE = value; } }
+        public virtual string s_FIRSTNAME { get => GetstringAsString(ColumnNames.FIRSTNAME); set { if (value == "") SetColumnNull(ColumnNames.FIRSTNAME); else FIRSTNAME = value; } }
+        public virtual string s_LASTNAME { get => GetstringAsString(ColumnNames.LASTNAME); set { if (value == "") SetColumnNull(ColumnNames.LASTNAME); else LASTNAME = value; } }
+        public virtual string s_LOGINNAME { get => GetstringAsString(ColumnNames.LOGINNAME); set { if (value == "") SetColumnNull(ColumnNames.LOGINNAME); else LOGINNAME = value; } }
+        public virtual string s_EMAILADDRESS { get => GetstringAsString(ColumnNames.EMAILADDRESS); set { if (value == "") SetColumnNull(ColumnNames.EMAILADDRESS); else EMAILADDRESS = value; } }
+        public virtual string s_PHONENUMBER { get => GetstringAsString(ColumnNames.PHONENUMBER); set { if (value == "") SetColumnNull(ColumnNames.PHONENUMBER); else PHONENUMBER = value; } }
+        public virtual string s_HIREDATE { get => GetDateTimeAsString(ColumnNames.HIREDATE); set { if (value == "") SetColumnNull(ColumnNames.HIREDATE); else HIREDATE = SetDateTimeAsString(ColumnNames.HIREDATE, value); } }
+        public virtual string s_SUPERVISOR_ID { get => GetintAsString(ColumnNames.SUPERVISOR_ID); set { if (value == "") SetColumnNull(ColumnNames.SUPERVISOR_ID); else SUPERVISOR_ID = SetintAsString(ColumnNames.SUPERVISOR_ID, value); } }
+        public virtual string s_SUPERVISOR { get => GetstringAsString(ColumnNames.SUPERVISOR); set { if (value == "") SetColumnNull(ColumnNames.SUPERVISOR); else SUPERVISOR = value; } }
+        public virtual string s_CLASSIFICATION { get => GetstringAsString(ColumnNames.CLASSIFICATION); set { if (value == "") SetColumnNull(ColumnNames.CLASSIFICATION); else CLASSIFICATION = value; } }
+        public virtual string s_CLASSIFICATION_ID { get => GetintAsString(ColumnNames.CLASSIFICATION_ID); set { if (value == "") SetColumnNull(ColumnNames.CLASSIFICATION_ID); else CLASSIFICATION_ID = SetintAsString(ColumnNames.CLASSIFICATION_ID, value); } }
+        public virtual string s_PERSONNELGROUPID { get => GetintAsString(ColumnNames.PERSONNELGROUPID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELGROUPID); else PERSONNELGROUPID = SetintAsString(ColumnNames.PERSONNELGROUPID, value); } }
+        public virtual string s_PARENTPERSONNELGROUP_ID { get => GetintAsString(ColumnNames.PARENTPERSONNELGROUP_ID); set { if (value == "") SetColumnNull(ColumnNames.PARENTPERSONNELGROUP_ID); else PARENTPERSONNELGROUP_ID = SetintAsString(ColumnNames.PARENTPERSONNELGROUP_ID, value); } }
+        public virtual string s_PERSONNELGROUPNAME { get => GetstringAsString(ColumnNames.PERSONNELGROUPNAME); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELGROUPNAME); else PERSONNELGROUPNAME = value; } }
+        public virtual string s_PERSONNELGROUP { get => GetstringAsString(ColumnNames.PERSONNELGROUP); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELGROUP); else PERSONNELGROUP = value; } }
+        public virtual string s_JOBROLESUMMARY { get => GetstringAsString(ColumnNames.JOBROLESUMMARY); set { if (value == "") SetColumnNull(ColumnNames.JOBROLESUMMARY); else JOBROLESUMMARY = value; } }
+        public virtual string s_JOBROLEIDSUMMARY { get => GetstringAsString(ColumnNames.JOBROLEIDSUMMARY); set { if (value == "") SetColumnNull(ColumnNames.JOBROLEIDSUMMARY); else JOBROLEIDSUMMARY = value; } }
+        public virtual string s_PERSONNELSTATUSID { get => GetintAsString(ColumnNames.PERSONNELSTATUSID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELSTATUSID); else PERSONNELSTATUSID = SetintAsString(ColumnNames.PERSONNELSTATUSID, value); } }
+        public virtual string s_PERSONNELSTATUS { get => GetstringAsString(ColumnNames.PERSONNELSTATUS); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELSTATUS); else PERSONNELSTATUS = value; } }
+        public virtual string s_DISPLAYNAME { get => GetstringAsString(ColumnNames.DISPLAYNAME); set { if (value == "") SetColumnNull(ColumnNames.DISPLAYNAME); else DISPLAYNAME = value; } }
+        public virtual string s_DISPLAYNAMEANDNUMBER { get => GetstringAsString(ColumnNames.DISPLAYNAMEANDNUMBER); set { if (value == "") SetColumnNull(ColumnNames.DISPLAYNAMEANDNUMBER); else DISPLAYNAMEANDNUMBER = value; } }
+        public virtual string s_ISSUPERVISOR { get => GetstringAsString(ColumnNames.ISSUPERVISOR); set { if (value == "") SetColumnNull(ColumnNames.ISSUPERVISOR); else ISSUPERVISOR = value; } }
+        public virtual string s_ISTRAINER { get => GetstringAsString(ColumnNames.ISTRAINER); set { if (value == "") SetColumnNull(ColumnNames.ISTRAINER); else ISTRAINER = value; } }
+        public virtual string s_NOTES { get => GetByteArrayAsString(ColumnNames.NOTES); set { if (value == "") SetColumnNull(ColumnNames.NOTES); else NOTES = SetByteArrayAsString(ColumnNames.NOTES, value); } }
+        public virtual string s_DATECREATED { get => GetDateTimeAsString(ColumnNames.DATECREATED); set { if (value == "") SetColumnNull(ColumnNames.DATECREATED); else DATECREATED = SetDateTimeAsString(ColumnNames.DATECREATED, value); } }
+        public virtual string s_DATEUPDATED { get => GetDateTimeAsString(ColumnNames.DATEUPDATED); set { if (value == "") SetColumnNull(ColumnNames.DATEUPDATED); else DATEUPDATED = SetDateTimeAsString(ColumnNames.DATEUPDATED, value); } }
+        public class WhereClause : WhereClauseBase
+        {
+            public WhereClause(BusinessEntity entity) : base(entity) { }
+            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
+            public class TearOffWhereParameter
+            {
+                private readonly WhereClause _clause;
+                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
+                public WhereParameter PERSONNELID => _clause.Add(ColumnNames.PERSONNELID, Parameters.PERSONNELID);
+                public WhereParameter PERSONNELBARCODE => _clause.Add(ColumnNames.PERSONNELBARCODE, Parameters.PERSONNELBARCODE);
+                public WhereParameter FIRSTNAME => _clause.Add(ColumnNames.FIRSTNAME, Parameters.FIRSTNAME);
+                public WhereParameter LASTNAME => _clause.Add(ColumnNames.LASTNAME, Parameters.LASTNAME);
+                public WhereParameter LOGINNAME => _clause.Add(ColumnNames.LOGINNAME, Parameters.LOGINNAME);
+                public WhereParameter EMAILADDRESS => _clause.Add(ColumnNames.EMAILADDRESS, Parameters.EMAILADDRESS);
+                public WhereParameter PHONENUMBER => _clause.Add(ColumnNames.PHONENUMBER, Parameters.PHONENUMBER);
+                public WhereParameter HIREDATE => _clause.Add(ColumnNames.HIREDATE, Parameters.HIREDATE);
+                public WhereParameter SUPERVISOR_ID => _clause.Add(ColumnNames.SUPERVISOR_ID, Parameters.SUPERVISOR_ID);
+                public WhereParameter SUPERVISOR => _clause.Add(ColumnNames.SUPERVISOR, Parameters.SUPERVISOR);
+                public WhereParameter CLASSIFICATION => _clause.Add(ColumnNames.CLASSIFICATION, Parameters.CLASSIFICATION);
+                public WhereParameter CLASSIFICATION_ID => _clause.Add(ColumnNames.CLASSIFICATION_ID, Parameters.CLASSIFICATION_ID);
+                public WhereParameter PERSONNELGROUPID => _clause.Add(ColumnNames.PERSONNELGROUPID, Parameters.PERSONNELGROUPID);
+                public WhereParameter PARENTPERSONNELGROUP_ID => _clause.Add(ColumnNames.PARENTPERSONNELGROUP_ID, Parameters.PARENTPERSONNELGROUP_ID);
+                public WhereParameter PERSONNELGROUPNAME => _clause.Add(ColumnNames.PERSONNELGROUPNAME, Parameters.PERSONNELGROUPNAME);
+                public WhereParameter PERSONNELGROUP => _clause.Add(ColumnNames.PERSONNELGROUP, Parameters.PERSONNELGROUP);
+                public WhereParameter JOBROLESUMMARY => _clause.Add(ColumnNames.JOBROLESUMMARY, Parameters.JOBROLESUMMARY);
+                public WhereParameter JOBROLEIDSUMMARY => _clause.Add(ColumnNames.JOBROLEIDSUMMARY, Parameters.JOBROLEIDSUMMARY);
+                public WhereParameter PERSONNELSTATUSID => _clause.Add(ColumnNames.PERSONNELSTATUSID, Parameters.PERSONNELSTATUSID);
+                public WhereParameter PERSONNELSTATUS => _clause.Add(ColumnNames.PERSONNELSTATUS, Parameters.PERSONNELSTATUS);
+                public WhereParameter DISPLAYNAME => _clause.Add(ColumnNames.DISPLAYNAME, Parameters.DISPLAYNAME);
+                public WhereParameter DISPLAYNAMEANDNUMBER => _clause.Add(ColumnNames.DISPLAYNAMEANDNUMBER, Parameters.DISPLAYNAMEANDNUMBER);
+                public WhereParameter ISSUPERVISOR => _clause.Add(ColumnNames.ISSUPERVISOR, Parameters.ISSUPERVISOR);
+                public WhereParameter ISTRAINER => _clause.Add(ColumnNames.ISTRAINER, Parameters.ISTRAINER);
+                public WhereParameter NOTES => _clause.Add(ColumnNames.NOTES, Parameters.NOTES);
+                public WhereParameter DATECREATED => _clause.Add(ColumnNames.DATECREATED, Parameters.DATECREATED);
+                public WhereParameter DATEUPDATED => _clause.Add(ColumnNames.DATEUPDATED, Parameters.DATEUPDATED);
+            }
+            public WhereParameter PERSONNELID => Cached(ColumnNames.PERSONNELID, Parameters.PERSONNELID);
+            public WhereParameter PERSONNELBARCODE => Cached(ColumnNames.PERSONNELBARCODE, Parameters.PERSONNELBARCODE);
+            public WhereParameter FIRSTNAME => Cached(ColumnNames.FIRSTNAME, Parameters.FIRSTNAME);
+            public WhereParameter LASTNAME => Cached(ColumnNames.LASTNAME, Parameters.LASTNAME);
+            public WhereParameter LOGINNAME => Cached(ColumnNames.LOGINNAME, Parameters.LOGINNAME);
+            public WhereParameter EMAILADDRESS => Cached(ColumnNames.EMAILADDRESS, Parameters.EMAILADDRESS);
+            public WhereParameter PHONENUMBER => Cached(ColumnNames.PHONENUMBER, Parameters.PHONENUMBER);
+            public WhereParameter HIREDATE => Cached(ColumnNames.HIREDATE, Parameters.HIREDATE);
+            public WhereParameter SUPERVISOR_ID => Cached(ColumnNames.SUPERVISOR_ID, Parameters.SUPERVISOR_ID);
+            public WhereParameter SUPERVISOR => Cached(ColumnNames.SUPERVISOR, Parameters.SUPERVISOR);
+            public WhereParameter CLASSIFICATION => Cached(ColumnNames.CLASSIFICATION, Parameters.CLASSIFICATION);
+            public WhereParameter CLASSIFICATION_ID => Cached(ColumnNames.CLASSIFICATION_ID, Parameters.CLASSIFICATION_ID);
+            public WhereParameter PERSONNELGROUPID => Cached(ColumnNames.PERSONNELGROUPID, Parameters.PERSONNELGROUPID);
+            public WhereParameter PARENTPERSONNELGROUP_ID => Cached(ColumnNames.PARENTPERSONNELGROUP_ID, Parameters.PARENTPERSONNELGROUP_ID);
+            public WhereParameter PERSONNELGROUPNAME => Cached(ColumnNames.PERSONNELGROUPNAME, Parameters.PERSONNELGROUPNAME);
+            public WhereParameter PERSONNELGROUP => Cached(ColumnNames.PERSONNELGROUP, Parameters.PERSONNELGROUP);
+            public WhereParameter JOBROLESUMMARY => Cached(ColumnNames.JOBROLESUMMARY, Parameters.JOBROLESUMMARY);
+            public WhereParameter JOBROLEIDSUMMARY => Cached(ColumnNames.JOBROLEIDSUMMARY, Parameters.JOBROLEIDSUMMARY);
+            public WhereParameter PERSONNELSTATUSID => Cached(ColumnNames.PERSONNELSTATUSID, Parameters.PERSONNELSTATUSID);
+            public WhereParameter PERSONNELSTATUS => Cached(ColumnNames.PERSONNELSTATUS, Parameters.PERSONNELSTATUS);
+            public WhereParameter DISPLAYNAME => Cached(ColumnNames.DISPLAYNAME, Parameters.DISPLAYNAME);
+            public WhereParameter DISPLAYNAMEANDNUMBER => Cached(ColumnNames.DISPLAYNAMEANDNUMBER, Parameters.DISPLAYNAMEANDNUMBER);
+            public WhereParameter ISSUPERVISOR => Cached(ColumnNames.ISSUPERVISOR, Parameters.ISSUPERVISOR);
+            public WhereParameter ISTRAINER => Cached(ColumnNames.ISTRAINER, Parameters.ISTRAINER);
+            public WhereParameter NOTES => Cached(ColumnNames.NOTES, Parameters.NOTES);
+            public WhereParameter DATECREATED => Cached(ColumnNames.DATECREATED, Parameters.DATECREATED);
+            public WhereParameter DATEUPDATED => Cached(ColumnNames.DATEUPDATED, Parameters.DATEUPDATED);
+        }
+        public WhereClause Where => _whereClause ?? (_whereClause = new WhereClause(this));
+        protected WhereClause _whereClause = null;
+    }
+}

@@ -1,0 +1,51 @@
+using System;
+using System.Data;
+using FirebirdSql.Data.FirebirdClient;
+using MyGeneration.dOOdads;
+
+namespace TelreRo.TrainingManager.DAL
+{
+    public abstract class _SystemGrids : FirebirdSqlEntity
+    {
+        public _SystemGrids() { QuerySource = "SystemGrids"; MappingName = "SystemGrids"; Dialect = 3; }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
+        public bool LoadAll() => Query.Load();
+        public virtual bool LoadByPrimaryKey(int SystemGridID) => LoadFromRawSql("SELECT * FROM \"SystemGrids\" WHERE \"SystemGridID\" = {0}", SystemGridID);
+        protected class Parameters
+        {
+            public static FbParameter SystemGridID => new FbParameter("@SystemGridID", FbDbType.Integer, 0);
+            public static FbParameter GridName => new FbParameter("@GridName", FbDbType.VarChar, 50);
+            public static FbParameter RecordType => new FbParameter("@RecordType", FbDbType.VarChar, 20);
+        }
+        public class ColumnNames
+        {
+            public const string SystemGridID = "SystemGridID";
+            public const string GridName = "GridName";
+            public const string RecordType = "RecordType";
+        }
+        public virtual int SystemGridID { get => Getint(ColumnNames.SystemGridID); set => Setint(ColumnNames.SystemGridID, value); }
+        public virtual string GridName { get => Getstring(ColumnNames.GridName); set => Setstring(ColumnNames.GridName, value); }
+        public virtual string RecordType { get => Getstring(ColumnNames.RecordType); set => Setstring(ColumnNames.RecordType, value); }
+        public virtual string s_SystemGridID { get => GetintAsString(ColumnNames.SystemGridID); set { if (value == "") SetColumnNull(ColumnNames.SystemGridID); else SystemGridID = SetintAsString(ColumnNames.SystemGridID, value); } }
+        public virtual string s_GridName { get => GetstringAsString(ColumnNames.GridName); set { if (value == "") SetColumnNull(ColumnNames.GridName); else GridName = value; } }
+        public virtual string s_RecordType { get => GetstringAsString(ColumnNames.RecordType); set { if (value == "") SetColumnNull(ColumnNames.RecordType); else RecordType = value; } }
+        public class WhereClause : WhereClauseBase
+        {
+            public WhereClause(BusinessEntity entity) : base(entity) { }
+            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
+            public class TearOffWhereParameter
+            {
+                private readonly WhereClause _clause;
+                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
+                public WhereParameter SystemGridID => _clause.Add(ColumnNames.SystemGridID, Parameters.SystemGridID);
+                public WhereParameter GridName => _clause.Add(ColumnNames.GridName, Parameters.GridName);
+                public WhereParameter RecordType => _clause.Add(ColumnNames.RecordType, Parameters.RecordType);
+            }
+            public WhereParameter SystemGridID => Cached(ColumnNames.SystemGridID, Parameters.SystemGridID);
+            public WhereParameter GridName => Cached(ColumnNames.GridName, Parameters.GridName);
+            public WhereParameter RecordType => Cached(ColumnNames.RecordType, Parameters.RecordType);
+        }
+        public WhereClause Where => _whereClause ?? (_whereClause = new WhereClause(this));
+        protected WhereClause _whereClause = null;
+    }
+}

@@ -1,0 +1,75 @@
+using System;
+using System.Data;
+using FirebirdSql.Data.FirebirdClient;
+using MyGeneration.dOOdads;
+
+namespace TelreRo.TrainingManager.DAL
+{
+    public abstract class _SystemLog : FirebirdSqlEntity
+    {
+        public _SystemLog() { QuerySource = "SystemLog"; MappingName = "SystemLog"; Dialect = 3; }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
+        public bool LoadAll() => Query.Load();
+        public virtual bool LoadByPrimaryKey(int SystemLogID) => LoadFromRawSql("SELECT * FROM \"SystemLog\" WHERE \"SystemLogID\" = {0}", SystemLogID);
+        protected class Parameters
+        {
+            public static FbParameter SystemLogID => new FbParameter("@SystemLogID", FbDbType.Integer, 0);
+            public static FbParameter CreatedDateTime => new FbParameter("@CreatedDateTime", FbDbType.TimeStamp, 0);
+            public static FbParameter MachineName => new FbParameter("@MachineName", FbDbType.VarChar, 100);
+            public static FbParameter MachineUser => new FbParameter("@MachineUser", FbDbType.VarChar, 100);
+            public static FbParameter AppUser => new FbParameter("@AppUser", FbDbType.VarChar, 100);
+            public static FbParameter LogType => new FbParameter("@LogType", FbDbType.VarChar, 100);
+            public static FbParameter LogValue => new FbParameter("@LogValue", FbDbType.VarChar, 4000);
+        }
+        public class ColumnNames
+        {
+            public const string SystemLogID = "SystemLogID";
+            public const string CreatedDateTime = "CreatedDateTime";
+            public const string MachineName = "MachineName";
+            public const string MachineUser = "MachineUser";
+            public const string AppUser = "AppUser";
+            public const string LogType = "LogType";
+            public const string LogValue = "LogValue";
+        }
+        public virtual int SystemLogID { get => Getint(ColumnNames.SystemLogID); set => Setint(ColumnNames.SystemLogID, value); }
+        public virtual DateTime CreatedDateTime { get => GetDateTime(ColumnNames.CreatedDateTime); set => SetDateTime(ColumnNames.CreatedDateTime, value); }
+        public virtual string MachineName { get => Getstring(ColumnNames.MachineName); set => Setstring(ColumnNames.MachineName, value); }
+        public virtual string MachineUser { get => Getstring(ColumnNames.MachineUser); set => Setstring(ColumnNames.MachineUser, value); }
+        public virtual string AppUser { get => Getstring(ColumnNames.AppUser); set => Setstring(ColumnNames.AppUser, value); }
+        public virtual string LogType { get => Getstring(ColumnNames.LogType); set => Setstring(ColumnNames.LogType, value); }
+        public virtual string LogValue { get => Getstring(ColumnNames.LogValue); set => Setstring(ColumnNames.LogValue, value); }
+        public virtual string s_SystemLogID { get => GetintAsString(ColumnNames.SystemLogID); set { if (value == "") SetColumnNull(ColumnNames.SystemLogID); else SystemLogID = SetintAsString(ColumnNames.SystemLogID, value); } }
+        public virtual string s_CreatedDateTime { get => GetDateTimeAsString(ColumnNames.CreatedDateTime); set { if (value == "") SetColumnNull(ColumnNames.CreatedDateTime); else CreatedDateTime = SetDateTimeAsString(ColumnNames.CreatedDateTime, value); } }
+        public virtual string s_MachineName { get => GetstringAsString(ColumnNames.MachineName); set { if (value == "") SetColumnNull(ColumnNames.MachineName); else MachineName = value; } }
+        public virtual string s_MachineUser { get => GetstringAsString(ColumnNames.MachineUser); set { if (value == "") SetColumnNull(ColumnNames.MachineUser); else MachineUser = value; } }
+        public virtual string s_AppUser { get => GetstringAsString(ColumnNames.AppUser); set { if (value == "") SetColumnNull(ColumnNames.AppUser); else AppUser = value; } }
+        public virtual string s_LogType { get => GetstringAsString(ColumnNames.LogType); set { if (value == "") SetColumnNull(ColumnNames.LogType); else LogType = value; } }
+        public virtual string s_LogValue { get => GetstringAsString(ColumnNames.LogValue); set { if (value == "") SetColumnNull(ColumnNames.LogValue); else LogValue = value; } }
+        public class WhereClause : WhereClauseBase
+        {
+            public WhereClause(BusinessEntity entity) : base(entity) { }
+            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
+            public class TearOffWhereParameter
+            {
+                private readonly WhereClause _clause;
+                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
+                public WhereParameter SystemLogID => _clause.Add(ColumnNames.SystemLogID, Parameters.SystemLogID);
+                public WhereParameter CreatedDateTime => _clause.Add(ColumnNames.CreatedDateTime, Parameters.CreatedDateTime);
+                public WhereParameter MachineName => _clause.Add(ColumnNames.MachineName, Parameters.MachineName);
+                public WhereParameter MachineUser => _clause.Add(ColumnNames.MachineUser, Parameters.MachineUser);
+                public WhereParameter AppUser => _clause.Add(ColumnNames.AppUser, Parameters.AppUser);
+                public WhereParameter LogType => _clause.Add(ColumnNames.LogType, Parameters.LogType);
+                public WhereParameter LogValue => _clause.Add(ColumnNames.LogValue, Parameters.LogValue);
+            }
+            public WhereParameter SystemLogID => Cached(ColumnNames.SystemLogID, Parameters.SystemLogID);
+            public WhereParameter CreatedDateTime => Cached(ColumnNames.CreatedDateTime, Parameters.CreatedDateTime);
+            public WhereParameter MachineName => Cached(ColumnNames.MachineName, Parameters.MachineName);
+            public WhereParameter MachineUser => Cached(ColumnNames.MachineUser, Parameters.MachineUser);
+            public WhereParameter AppUser => Cached(ColumnNames.AppUser, Parameters.AppUser);
+            public WhereParameter LogType => Cached(ColumnNames.LogType, Parameters.LogType);
+            public WhereParameter LogValue => Cached(ColumnNames.LogValue, Parameters.LogValue);
+        }
+        public WhereClause Where => _whereClause ?? (_whereClause = new WhereClause(this));
+        protected WhereClause _whereClause = null;
+    }
+}

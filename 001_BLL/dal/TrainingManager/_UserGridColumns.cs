@@ -1,0 +1,69 @@
+using System;
+using System.Data;
+using FirebirdSql.Data.FirebirdClient;
+using MyGeneration.dOOdads;
+
+namespace TelreRo.TrainingManager.DAL
+{
+    public abstract class _UserGridColumns : FirebirdSqlEntity
+    {
+        public _UserGridColumns() { QuerySource = "UserGridColumns"; MappingName = "UserGridColumns"; Dialect = 3; }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
+        public bool LoadAll() => Query.Load();
+        public virtual bool LoadByPrimaryKey(int UserGridColumnID) => LoadFromRawSql("SELECT * FROM \"UserGridColumns\" WHERE \"UserGridColumnID\" = {0}", UserGridColumnID);
+        protected class Parameters
+        {
+            public static FbParameter UserGridColumnID => new FbParameter("@UserGridColumnID", FbDbType.Integer, 0);
+            public static FbParameter UserGrid_ID => new FbParameter("@UserGrid_ID", FbDbType.Integer, 0);
+            public static FbParameter Field_ID => new FbParameter("@Field_ID", FbDbType.Integer, 0);
+            public static FbParameter ColumnName => new FbParameter("@ColumnName", FbDbType.VarChar, 100);
+            public static FbParameter ColumnOrder => new FbParameter("@ColumnOrder", FbDbType.SmallInt, 0);
+            public static FbParameter ColumnWidth => new FbParameter("@ColumnWidth", FbDbType.Integer, 0);
+        }
+        public class ColumnNames
+        {
+            public const string UserGridColumnID = "UserGridColumnID";
+            public const string UserGrid_ID = "UserGrid_ID";
+            public const string Field_ID = "Field_ID";
+            public const string ColumnName = "ColumnName";
+            public const string ColumnOrder = "ColumnOrder";
+            public const string ColumnWidth = "ColumnWidth";
+        }
+        public virtual int UserGridColumnID { get => Getint(ColumnNames.UserGridColumnID); set => Setint(ColumnNames.UserGridColumnID, value); }
+        public virtual int UserGrid_ID { get => Getint(ColumnNames.UserGrid_ID); set => Setint(ColumnNames.UserGrid_ID, value); }
+        public virtual int Field_ID { get => Getint(ColumnNames.Field_ID); set => Setint(ColumnNames.Field_ID, value); }
+        public virtual string ColumnName { get => Getstring(ColumnNames.ColumnName); set => Setstring(ColumnNames.ColumnName, value); }
+        public virtual short ColumnOrder { get => Getshort(ColumnNames.ColumnOrder); set => Setshort(ColumnNames.ColumnOrder, value); }
+        public virtual int ColumnWidth { get => Getint(ColumnNames.ColumnWidth); set => Setint(ColumnNames.ColumnWidth, value); }
+        public virtual string s_UserGridColumnID { get => GetintAsString(ColumnNames.UserGridColumnID); set { if (value == "") SetColumnNull(ColumnNames.UserGridColumnID); else UserGridColumnID = SetintAsString(ColumnNames.UserGridColumnID, value); } }
+        public virtual string s_UserGrid_ID { get => GetintAsString(ColumnNames.UserGrid_ID); set { if (value == "") SetColumnNull(ColumnNames.UserGrid_ID); else UserGrid_ID = SetintAsString(ColumnNames.UserGrid_ID, value); } }
+        public virtual string s_Field_ID { get => GetintAsString(ColumnNames.Field_ID); set { if (value == "") SetColumnNull(ColumnNames.Field_ID); else Field_ID = SetintAsString(ColumnNames.Field_ID, value); } }
+        public virtual string s_ColumnName { get => GetstringAsString(ColumnNames.ColumnName); set { if (value == "") SetColumnNull(ColumnNames.ColumnName); else ColumnName = value; } }
+        public virtual string s_ColumnOrder { get => GetshortAsString(ColumnNames.ColumnOrder); set { if (value == "") SetColumnNull(ColumnNames.ColumnOrder); else ColumnOrder = SetshortAsString(ColumnNames.ColumnOrder, value); } }
+        public virtual string s_ColumnWidth { get => GetintAsString(ColumnNames.ColumnWidth); set { if (value == "") SetColumnNull(ColumnNames.ColumnWidth); else ColumnWidth = SetintAsString(ColumnNames.ColumnWidth, value); } }
+        public class WhereClause : WhereClauseBase
+        {
+            public WhereClause(BusinessEntity entity) : base(entity) { }
+            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
+            public class TearOffWhereParameter
+            {
+                private readonly WhereClause _clause;
+                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
+                public WhereParameter UserGridColumnID => _clause.Add(ColumnNames.UserGridColumnID, Parameters.UserGridColumnID);
+                public WhereParameter UserGrid_ID => _clause.Add(ColumnNames.UserGrid_ID, Parameters.UserGrid_ID);
+                public WhereParameter Field_ID => _clause.Add(ColumnNames.Field_ID, Parameters.Field_ID);
+                public WhereParameter ColumnName => _clause.Add(ColumnNames.ColumnName, Parameters.ColumnName);
+                public WhereParameter ColumnOrder => _clause.Add(ColumnNames.ColumnOrder, Parameters.ColumnOrder);
+                public WhereParameter ColumnWidth => _clause.Add(ColumnNames.ColumnWidth, Parameters.ColumnWidth);
+            }
+            public WhereParameter UserGridColumnID => Cached(ColumnNames.UserGridColumnID, Parameters.UserGridColumnID);
+            public WhereParameter UserGrid_ID => Cached(ColumnNames.UserGrid_ID, Parameters.UserGrid_ID);
+            public WhereParameter Field_ID => Cached(ColumnNames.Field_ID, Parameters.Field_ID);
+            public WhereParameter ColumnName => Cached(ColumnNames.ColumnName, Parameters.ColumnName);
+            public WhereParameter ColumnOrder => Cached(ColumnNames.ColumnOrder, Parameters.ColumnOrder);
+            public WhereParameter ColumnWidth => Cached(ColumnNames.ColumnWidth, Parameters.ColumnWidth);
+        }
+        public WhereClause Where => _whereClause ?? (_whereClause = new WhereClause(this));
+        protected WhereClause _whereClause = null;
+    }
+}

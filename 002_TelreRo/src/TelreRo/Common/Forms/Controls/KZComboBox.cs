@@ -1,0 +1,8 @@
+using Krypton.Toolkit;
+
+namespace TelreRo.Common.Forms.Controls
+{
+    public class KZComboBox : KryptonComboBox
+    {
+    }
+}

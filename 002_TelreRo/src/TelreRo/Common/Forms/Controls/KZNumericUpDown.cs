@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace TelreRo.Common.Forms.Controls
+{
+    public class KZNumericUpDown : NumericUpDown
+    {
+    }
+}

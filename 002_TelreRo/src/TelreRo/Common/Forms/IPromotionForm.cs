@@ -1,0 +1,7 @@
+namespace TelreRo.Common.Forms
+{
+    public interface IPromotionForm
+    {
+        void ShowPromotion(bool showHandler);
+    }
+}

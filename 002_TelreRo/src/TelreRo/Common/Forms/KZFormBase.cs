@@ -1,0 +1,8 @@
+using Krypton.Toolkit;
+
+namespace TelreRo.Common.Forms
+{
+    public class KZFormBase : KryptonForm
+    {
+    }
+}

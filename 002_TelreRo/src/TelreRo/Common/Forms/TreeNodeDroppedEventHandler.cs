@@ -1,0 +1,4 @@
+namespace TelreRo.Common.Forms
+{
+    public delegate void TreeNodeDroppedEventHandler(object sender, TreeNodeDroppedEventArgs e);
+}

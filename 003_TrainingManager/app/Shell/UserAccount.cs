@@ -1,0 +1,51 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace TelreRo.TrainingManager.BLL
+{
+    /// <summary>Login, logoff and passwords of the program's users (Personnel rows with a LOGINNAME).</summary>
+    public static class UserAccount
+    {
+        public static event EventHandler LoginCompleted;
+        public static event EventHandler LogoffRequested;
+
+        /// <summary>Upper-case hex SHA-256 of the UTF-8 password: the form PASSWORDHASH holds.</summary>
+        public static string GetPasswordHash(string password)
+        {
+            using var sha = SHA256.Create();
+            return BitConverter.ToString(sha.ComputeHash(Encoding.UTF8.GetBytes(password ?? string.Empty))).Replace("-", string.Empty);
+        }
+
+        public static bool Login(string loginName, string password) => LoginWithHash(loginName, GetPasswordHash(password));
+
+        /// <summary>Makes the user current and raises LoginCompleted when the login name exists and the hash matches.</summary>
+        public static bool LoginWithHash(string loginName, string passwordHash)
+        {
+            if (string.IsNullOrWhiteSpace(loginName))
+                return false;
+            var user = new TrainingManagerUser(loginName.Trim());
+            if (user.RowCount == 0 || user.s_PASSWORDHASH != passwordHash)
+                return false;
+            Personnel.CurrentUser = user;
+            LoginCompleted?.Invoke(user, EventArgs.Empty);
+            return true;
+        }
+
+        public static void Logoff()
+        {
+            Personnel.CurrentUser = null;
+            LogoffRequested?.Invoke(null, EventArgs.Empty);
+        }
+
+        /// <summary>Sets a new password for the current password's owner, or for anyone when a system administrator asks.</summary>
+        public static void ChangePassword(string loginName, string newPassword, string currentPassword)
+        {
+            var user = new TrainingManagerUser(loginName);
+            if (user.RowCount == 0 || (user.s_PASSWORDHASH != GetPasswordHash(currentPassword) && !Personnel.CurrentUser.IsSystemAdministrator))
+                throw new TrainingRecordAccessDeniedException();
+            user.PASSWORDHASH = GetPasswordHash(newPassword);
+            user.Save();
+        }
+    }
+}

@@ -1,0 +1,117 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Krypton.Toolkit;
+using TelreRo.Common;
+using TelreRo.Common.BLL;
+using TelreRo.Common.DAL;
+using TelreRo.Common.Forms;
+using TelreRo.Common.Forms.Controls;
+using Xunit;
+
+namespace TrainingManager.Tests.Common
+{
+    public class CommonFormsTests
+    {
+        static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        [Fact]
+        public void LicenseRefusesEveryKey()
+        {
+            Assert.Equal(LicenseType.Trial, new License("130000001", 13).Type);
+            Assert.Throws<FormatException>(() => new License("12AB", 12));
+            using var form = new LicenseForm(12);
+            Field<TextBox>(form, "textBoxLicenseKey").Text = "120000001";
+            Assert.False(Field<KryptonButton>(form, "buttonEnterLicenseKey").Enabled);
+        }
+
+        [Fact]
+        public void TreeViewFillsFromSelfReferencingTable()
+        {
+            var t = new DataTable();
+            t.Columns.Add("ID", typeof(int));
+            t.Columns.Add("PARENTID", typeof(int));
+            t.Columns.Add("NAME");
+            t.Rows.Add(1, 0, "Safety");
+            t.Rows.Add(2, 1, "Fire");
+            t.Rows.Add(3, 0, "HR");
+            var tree = new KZTreeView();
+            tree.Nodes.Add("0", "All");
+            tree.FillRecursiveTreeView(t, null, 0, "PARENTID", "ID", "NAME", true);
+            Assert.Equal(new[] { "HR", "Safety" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal("Fire", tree.Nodes[0].Nodes["1"].Nodes[0].Text);
+        }
+
+        [Fact]
+        public void MessageFormShowsYesNoWarning()
+        {
+            using var form = new KZMessageForm(KZMessageForm.KZDialogType.CriticalWarning) { HeaderText = "Delete?", ResultType = KZDialogResultType.YesNo };
+            form.Show();
+            var yes = Field<KryptonButton>(form, "buttonOk");
+            Assert.True(form.Visible);
+            Assert.Equal(("Yes", DialogResult.Yes), (yes.Text, yes.DialogResult));
+            Assert.NotNull(Field<KryptonHeader>(form, "kryptonHeader1").Values.Image);
+        }
+
+        [Fact]
+        public void ExportFormChoosesFormat()
+        {
+            using var form = new ExportDataForm();
+            form.LoadRecordTypes(new[] { "Courses" });
+            Field<KryptonTextBox>(form, "textBoxFile").Text = "/tmp/Courses.csv";
+            Field<KryptonComboBox>(form, "comboBoxFormat").SelectedIndex = 1;
+            Assert.Equal(("Courses", ".xls", "/tmp/Courses.xls"), (form.SelectedRecordType, form.SelectedFileExtension, form.FullFilePathAndName));
+        }
+
+        class Source : ExportDataSourceBase
+        {
+            public Source(DataTable data) : base(TestDatabase.TrainingManager) { DataSource = data; SelectedRecordType = "T" + Guid.NewGuid().ToString("N"); }
+            public override void GetData() { }
+        }
+
+        [Fact]
+        public void TemplateFormSavesChosenColumns()
+        {
+            var data = new DataTable();
+            data.Columns.Add("A");
+            data.Columns.Add("B");
+            data.Columns.Add("C");
+            var source = new Source(data);
+            using var form = new ExportTemplateForm(source);
+            form.Show();
+            var fields = Field<DataTable>(form, "fields");
+            fields.Rows[0]["Export"] = false;
+            fields.Rows[2]["Header"] = "Cee";
+            Field<KryptonButton>(form, "buttonOk").PerformClick();
+            var saved = new ExportTemplates(TestDatabase.TrainingManager);
+            saved.Where.RECORDTYPE.Value = source.SelectedRecordType;
+            Assert.True(saved.Query.Load());
+            Assert.Equal("NEW", saved.TEMPLATENAME);
+            Assert.Equal(new[] { "B", "C=Cee" }, saved.s_FIELDLIST.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
+        }
+        [Fact]
+        public void ReportOptionsListsFilteredReportsAndSavesLogoChoice()
+        {
+            TelreRoDatabase.ConnectionString = TestDatabase.TrainingManager;
+            using var form = new Form();
+            var options = new ReportOptions { ReportFilter = "REPORTNAME <> 'Class Roster'" };
+            form.Controls.Add(options);
+            form.Show();
+            options.LoadData("Course Catalog");
+            var names = Field<KryptonListBox>(options, "kryptonListBoxReports").Items.Cast<DataRowView>().Select(r => (string)r["REPORTNAME"]).ToList();
+            Assert.Contains("Course Catalog", names);
+            Assert.DoesNotContain("Class Roster", names);
+            foreach (var show in new[] { false, true })
+            {
+                options.ShowLogo = show;
+                var saved = new Reports(TestDatabase.TrainingManager);
+                saved.Where.REPORTNAME.Value = "Course Catalog";
+                saved.Query.Load();
+                Assert.Equal(show ? 1 : 0, saved.SHOWLOGO);
+            }
+        }
+    }
+}

@@ -1,0 +1,157 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using TelreRo.Common;
+using TelreRo.TrainingManager.BLL;
+using TelreRo.TrainingManager.Reports;
+using Xunit;
+using static TrainingManager.Tests.Bll.BllFixture;
+
+namespace TrainingManager.Tests.Reports
+{
+    // A person P in a new group, job role 9 and system role 20, who trains and attends a class 5 days ago
+    // (completed, fixed cost 100, student cost 10) and a class in 5 days, and is assigned an untrained course
+    // individually, through the group and through the job role; Q has job roles 19 and 90.
+    public class ReportsFixture
+    {
+        public readonly Personnel P, Q;
+        public readonly Courses C, Req;
+        public readonly int Group, Past;
+
+        public ReportsFixture()
+        {
+            new Bll.BllFixture();
+            P = NewPerson();
+            Q = NewPerson();
+            Scalar($"update \"Personnel\" set JOBROLEIDSUMMARY = '19, 90' where \"PersonnelID\" = {Q.PersonnelID}");
+            C = NewCourse();
+            Req = NewCourse();
+            Group = (int)Scalar($"insert into \"PersonnelGroups\" (\"PersonnelGroupName\") values ('{Unique("G")}') returning \"PersonnelGroupID\"");
+            int id = P.PersonnelID;
+            Scalar($"update \"Personnel\" set \"PersonnelGroup_ID\" = {Group}, JOBROLEIDSUMMARY = '9', JOBROLESUMMARY = 'Operator' where \"PersonnelID\" = {id}");
+            Scalar($"insert into \"PersonnelJobFunctions\" (\"Personnel_ID\", \"JobFunction_ID\") values ({id}, 9)");
+            Scalar($"insert into \"PersonnelSystemRoles\" (\"Personnel_ID\", \"SystemRole_ID\") values ({id}, 20)");
+            Past = NewSession(C, DateTime.Today.AddDays(-5).AddHours(9)).ClassSessionID;
+            int next = NewSession(C, DateTime.Today.AddDays(5).AddHours(9)).ClassSessionID;
+            Scalar($"update \"ClassSessions\" set \"Trainer_ID\" = {id}, \"FixedCost\" = 100, \"Hours\" = 2 where \"ClassSessionID\" in ({Past}, {next})");
+            Scalar($"insert into \"Transcript\" (\"ClassSession_ID\", \"Personnel_ID\", \"Course_ID\", \"Status_ID\", \"StudentCost\", \"CompletionDate\", \"Notes\") " +
+                   $"values ({Past}, {id}, {C.CourseID}, 2, 10, current_date - 5, 'Note X')");
+            foreach (var (type, record) in new[] { (4, id), (5, Group), (3, 9) })
+                Scalar($"insert into \"TrainingTemplateItems\" (\"Course_ID\", \"TemplateType_ID\", \"Record_ID\", \"InitialType\", \"RecertificationRequirement_ID\") " +
+                       $"values ({Req.CourseID}, {type}, {record}, 'Immediately', 0)");
+        }
+    }
+
+    [Collection("Bll")]
+    public class ReportTests : IClassFixture<ReportsFixture>
+    {
+        readonly ReportsFixture f;
+        public ReportTests(ReportsFixture fixture) { f = fixture; }
+
+        ReportData Data(string key, int person, int days = 0, int course = -1) =>
+            new ReportData(key) { PersonnelID = person, CourseID = course, PersonnelGroupID = -1, CourseCategoryID = -1, JobRoleID = -1, DaysToExpiration = 30,
+                BeginDate = days == 0 ? DateTimePicker.MinimumDateTime : DateTime.Today.AddDays(days), EndDate = DateTime.Today.AddDays(days < 0 ? 0 : 90),
+                Action = "*All*", RecordType = "*All*", Source = "*All*" };
+
+        // Builds the data, hands it to the report as the Reports tab does and returns the printed text.
+        static string Print(ReportData d, TelreRoReport r, string groupBy = null, Action<ReportData> added = null)
+        {
+            d.Build();
+            added?.Invoke(d);
+            if (groupBy != null) r.GetType().GetProperty("GroupByField").SetValue(r, groupBy);
+            r.GetType().GetProperty("CustomDataSource").SetValue(r, d);
+            r.CreateDocument();
+            return string.Join("\n", r.PrintingSystem.Pages.Select((p, i) => r.PrintingSystem.GetPageText(i)));
+        }
+
+        static void Contains(string text, params string[] parts) { foreach (string s in parts) Assert.Contains(s, text); }
+        static Action<ReportData> Names = d => ((RequiredCoursesAllWithRequiredVersion)d.DooDad).AddCourseNameAndNumberColumn();
+
+        [Fact]
+        public void RequiredTrainingCountsTheOverdueAssignmentOnce()
+        {
+            int p = f.P.PersonnelID;
+            Contains(Print(Data("RequiredTrainingReport", p), new RequiredTrainingDetailReport(), "PERSONNELGROUPID", Names), f.Req.CourseTitle, "Overdue", "Required:\n1", "Current:\n0", "0.0%");
+            Contains(Print(Data("RequiredTrainingReport", p), new RequiredTrainingSummaryReport(), "PERSONNELID"), "Person: " + f.P.LastName, "Required:\n1");
+            Contains(Print(Data("RequiredTrainingReport", p), new RequiredTrainingByPersonReport(), null, Names), "Job Roles: Operator", f.Req.CourseTitle);
+            Contains(Print(Data("OverdueAndUpcomingStatusReport", p), new OverdueAndUpcomingDetailReport(), "COURSEID", Names), "Course: " + f.Req.CourseTitle, "Overdue:\n1", "Upcoming:\n0", "within the next 30 days");
+            Contains(Print(Data("OverdueAndUpcomingStatusReport", p), new OverdueAndUpcomingSummaryReport()), "Overdue:\n1");
+        }
+
+        [Fact]
+        public void AssignmentsAreListedByJobRoleAndByGroup()
+        {
+            Contains(Print(Data("TrainingAssignmentsByJobRoleReport", f.P.PersonnelID), new TrainingAssignmentsByJobRoleReport(), null, Names), "Operator", f.Req.CourseTitle, "Overdue");
+            string byGroup = Print(Data("TrainingAssignmentsByGroupReport", f.P.PersonnelID), new TrainingAssignmentsByGroupReport(), null, Names);
+            Contains(byGroup, "Training Assignments By Group", "Group:", f.Req.CourseTitle);
+            Assert.DoesNotContain("Operator", byGroup);
+        }
+
+        [Fact]
+        public void TranscriptsAndCompletedTrainingShowTheCompletedClass()
+        {
+            int p = f.P.PersonnelID;
+            Contains(Print(Data("TranscriptReport", p), new TranscriptReport()), "Person: " + f.P.LastName, f.C.CourseTitle, "Completed", "Training Records:\n1");
+            Contains(Print(Data("TranscriptReport", p), new TranscriptReportWithNotes()), "Notes: Note X");
+            Contains(Print(Data("CompletedTrainingByCourseReport", p), new CompletedTrainingByCourseReport()), "Course: " + f.C.CourseTitle, "Completed:\n1");
+            Action<ReportData> cols = d => { ((TranscriptView)d.DooDad).AddCourseDisplayNameAndNumberColumn(); ((TranscriptView)d.DooDad).AddCourseCategoryNameColumn(); };
+            Contains(Print(Data("CompletedTrainingListReport", p), new CompletedTrainingListReport(), "PERSONNELDISPLAYNAMEANDNUMBER", cols), "Person: " + f.P.LastName, f.C.CourseTitle, "Total Completed:\n1");
+            Contains(Print(Data("CompletedTrainingListReport", p), new CompletedTrainingSummaryReport(), "PERSONNELGROUPNAME", cols), "Group: G", "Completed:\n1");
+            Assert.DoesNotContain(f.C.CourseTitle, Print(Data("TranscriptReport", p, -2), new TranscriptReport()));
+        }
+
+        [Fact]
+        public void ClassSessionReportsListTheSessions()
+        {
+            int p = f.P.PersonnelID, c = f.C.CourseID;
+            Contains(Print(Data("CompletedTrainingByTrainerReport", p, -30), new ClassSessionSummaryByTrainerReport()), "Trainer: " + f.P.LastName, f.C.CourseTitle, "Sessions:\n1", "Completed:\n1");
+            string list = Print(Data("ClassSessionsReport", -1, -30, c), new ClassSessionsReport());
+            Contains(list, "Class Sessions:\n2", "Enrolled:\n1");
+            Contains(Print(Data("ClassSessionsDetailReport", -1, -30, c), new ClassSessionsDetailReport()), f.P.LastName, "Completed");
+            Contains(Print(Data("CourseCatalogReport", -1, 0, c), new CourseCatalogWithNotesReport()), f.C.CourseTitle, "Courses:\n1");
+        }
+
+        [Fact]
+        public void PersonnelListsGroupThePerson()
+        {
+            int p = f.P.PersonnelID;
+            Contains(Print(Data("PersonnelListReport", p), new PersonnelListReport()), "Group: G", f.P.LastName, "Operator", "Personnel:\n1");
+            Contains(Print(Data("PersonnelListByJobRoleReport", p), new PersonnelListByJobRoleReport()), "Job Role: Operator", f.P.LastName);
+            Contains(Print(Data("PersonnelListBySystemRoleReport", p), new PersonnelListBySystemRoleReport()), "System Role: Training Records Administrator");
+            var j = Data("PersonnelListReport", -1);
+            j.JobRoleID = 9;
+            string byRole = Print(j, new PersonnelListReport());
+            Contains(byRole, f.P.LastName);
+            Assert.DoesNotContain(f.Q.LastName, byRole);
+        }
+
+        [Fact]
+        public void TrainingCostsAddFixedShareAndStudentCost()
+        {
+            var d = Data("TrainingCostDetailReport", f.P.PersonnelID);
+            string detail = Print(d, new TrainingCostDetailReport(), "PERSONNELNAMEANDNUMBER");
+            Contains(detail, "Training Cost by Person", "Person: " + f.P.LastName, 100.ToString("c"), 110.ToString("c"));
+            Contains(Print(d, new TrainingCostSummaryReport(), "COURSETITLEANDNUMBER"), "Course: " + f.C.CourseTitle, "Total Cost:\n" + 110.ToString("c"));
+        }
+
+        [Fact]
+        public void AuditTrailShowsRecentChanges() =>
+            Contains(Print(Data("AuditTrailReport", -1, -30), new AuditTrailReport()), "Add New", f.C.CourseTitle);
+
+        [Fact]
+        public void RosterAndCertificatesNameTheTrainee()
+        {
+            var roster = new ClassRosterView();
+            roster.Where.CLASSSESSIONID.Value = f.Past;
+            roster.Query.Load();
+            var r = new ClassRosterReport { DataSource = roster.DefaultView.Table };
+            r.CreateDocument();
+            Contains(r.PrintingSystem.GetPageText(0), "Course: " + f.C.CourseTitle, f.P.LastName, "Signature");
+            var c = new ClassRosterView();
+            c.PrepareForCertificateReport(f.Past);
+            var cert = new CertificateReport { DataSource = c.DefaultView.Table };
+            cert.CreateDocument();
+            Contains(cert.PrintingSystem.GetPageText(0), "Certificate of Completion", "Ann " + f.P.LastName);
+        }
+    }
+}
