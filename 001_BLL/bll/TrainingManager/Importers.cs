@@ -314,8 +314,11 @@ namespace TelreRo.TrainingManager.BLL
             version.AddNew();
             version.Course_ID = course.CourseID;
             version.CourseVersion = 1;
-            version.EffectiveDate = DateTime.Today;
+            string effective = csvValue("Effective Date");
+            version.EffectiveDate = effective.Length > 0 ? DateTime.Parse(effective) : DateTime.Today;
             version.RetrainingRequired = true;
+            foreach (var label in new[] { "Document Number", "Document Title", "Document Version" })
+                if (csvValue(label).Length > 0) version.SetColumn(label.Replace(" ", ""), csvValue(label));
             version.Save();
         }
 
@@ -331,28 +334,44 @@ namespace TelreRo.TrainingManager.BLL
         }
     }
 
-    /// <summary>Imports training records: each row becomes a Transcript row in the class session of its course
-    /// that starts on the row's "Begin Date" (else its completion date); a missing session is created.</summary>
+    /// <summary>Imports training records: the person (by "Personnel Number") and the course (by "Course Number" or
+    /// "Course Title") must exist; the record goes to the class session of the course that starts on the row's
+    /// "Begin Date" (else its completion date), which is created when missing.</summary>
     public class ClassSessionImporter : BusinessEntityImporterBase
     {
         public ClassSessionImporter(bool updateMatchingRecords) : base(new Transcript(), updateMatchingRecords) { }
 
         public override bool CheckSourceFile() => requireAny("Personnel Number") && requireAny("Course Number", "Course Title");
 
+        private int lookup(string label, string table, string column, string idColumn)
+        {
+            try
+            {
+                return SchemaVersion.CaseInsensitiveLookupValue(table, column, csvValue(label), idColumn);
+            }
+            catch (MissingLookUpException)
+            {
+                throw new MissingLookUpException(label + " '" + csvValue(label) + "' was not found.");
+            }
+        }
+
         protected override void importRecord()
         {
+            int personID = lookup("Personnel Number", "Personnel", "PersonnelBarcode", "PersonnelID");
+            int courseID = csvValue("Course Number").Length > 0 ? lookup("Course Number", "Courses", "CourseNumber", "CourseID")
+                : lookup("Course Title", "Courses", "CourseTitle", "CourseID");
             var record = (Transcript)BusinessEntity;
             record.FlushData();
             record.AddNew();
             record.Status_ID = (int)Transcript.Status.Completed;
             CopyCsvRowToBusinessEntity(record);
-            if (record.IsColumnNull("Personnel_ID") || record.IsColumnNull("Course_ID"))
-                throw new ApplicationException("Training record skipped: the person or the course was not found.");
+            record.Personnel_ID = personID;
+            record.Course_ID = courseID;
             string begin = csvValue("Begin Date"), end = csvValue("End Date"), version = csvValue("Course Version"), hours = csvValue("Hours");
             DateTime start = begin.Length > 0 ? DateTime.Parse(begin) : record.IsColumnNull("CompletionDate") ? DateTime.Today : record.CompletionDate;
 
             var session = new ClassSessions();
-            session.Where.Course_ID.Value = record.Course_ID;
+            session.Where.Course_ID.Value = courseID;
             session.Where.Course_ID.Operator = WhereParameter.Operand.Equal;
             session.Where.StartDateTime.Value = start;
             session.Where.StartDateTime.Operator = WhereParameter.Operand.Equal;
@@ -360,8 +379,8 @@ namespace TelreRo.TrainingManager.BLL
             {
                 session.FlushData();
                 session.AddNew();
-                session.Course_ID = record.Course_ID;
-                session.CourseVersion = version.Length > 0 ? int.Parse(version) : latestVersion(record.Course_ID);
+                session.Course_ID = courseID;
+                session.CourseVersion = version.Length > 0 ? int.Parse(version) : latestVersion(courseID);
                 session.StartDateTime = start;
                 session.EndDateTime = end.Length > 0 ? DateTime.Parse(end) : start;
                 if (hours.Length > 0) session.Hours = decimal.Parse(hours);
@@ -372,7 +391,7 @@ namespace TelreRo.TrainingManager.BLL
             if (UpdateMatchingRecords)
             {
                 var match = new Transcript();
-                match.Where.Personnel_ID.Value = record.Personnel_ID;
+                match.Where.Personnel_ID.Value = personID;
                 match.Where.Personnel_ID.Operator = WhereParameter.Operand.Equal;
                 match.Where.ClassSession_ID.Value = session.ClassSessionID;
                 match.Where.ClassSession_ID.Operator = WhereParameter.Operand.Equal;

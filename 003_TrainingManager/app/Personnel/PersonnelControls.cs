@@ -21,6 +21,7 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
 
         public PersonnelGroupsTreeView()
         {
+            treeView.Nodes.Add(new TreeNode("All Groups") { Name = "0", Tag = "-1" });
             treeView.NewItemMenuText = "New Group";
             treeView.EditItemMenuText = "Edit Group";
             treeView.DeleteItemMenuText = "Delete Group";
@@ -41,8 +42,8 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
             get => treeView.SelectedNode == null ? -1 : Convert.ToInt32(treeView.SelectedNode.Tag);
             set
             {
-                var found = treeView.Nodes.Find(value.ToString(), true);
-                if (found.Length > 0) treeView.SelectedNode = found[0];
+                foreach (TreeNode node in treeView.Nodes[0].Nodes)
+                    if (node.Tag.ToString() == value.ToString()) treeView.SelectedNode = node;
             }
         }
 

@@ -5,11 +5,13 @@ set -e
 cd "$(dirname "$0")"
 cat > /tmp/ils.cs <<'CS'
 using System; using System.IO; using System.Drawing; using System.Reflection; using System.Windows.Forms; using System.Runtime.Serialization.Formatters.Binary;
-class P { static void Main(string[] a) { var imgs = new Image[int.Parse(a[0])]; var il = new ImageList(); il.Images.Add(new Bitmap(16, 16)); var s = il.ImageStream;
-  for (int i = 0; i < imgs.Length; i++) imgs[i] = new Bitmap(16, 16);
-  // Mono serializes a streamer only with these fields set (it writes the MS "MSFt" format)
+class P { static void Main(string[] a) { var imgs = new Image[int.Parse(a[0])]; var il = new ImageList();
+  for (int i = 0; i < imgs.Length; i++) il.Images.Add(imgs[i] = new Bitmap(16, 16));
+  var s = il.ImageStream;
+  // Mono serializes a streamer only with these fields set (it writes the MS "MSFt" format; blank = the control colour)
   var f = BindingFlags.NonPublic | BindingFlags.Instance; var t = typeof(ImageListStreamer);
   t.GetField("images", f).SetValue(s, imgs); t.GetField("image_size", f).SetValue(s, new Size(16, 16));
+  t.GetField("back_color", f).SetValue(s, SystemColors.Control);
   var m = new MemoryStream(); new BinaryFormatter().Serialize(m, s); Console.Write(Convert.ToBase64String(m.ToArray())); } }
 CS
 mcs -nologo -out:/tmp/ils.exe -r:System.Windows.Forms -r:System.Drawing /tmp/ils.cs

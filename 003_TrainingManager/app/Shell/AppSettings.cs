@@ -16,6 +16,13 @@ namespace TelreRo.Common
 
         T Get<T>(string name) => (T)this[name];
 
+        /// <summary>Mono writes settings that were only read as empty values; marking each one set makes it write them all.</summary>
+        public override void Save()
+        {
+            foreach (SettingsPropertyValue value in PropertyValues) value.PropertyValue = value.PropertyValue;
+            base.Save();
+        }
+
         [UserScopedSetting, DefaultSettingValue("False")] public bool ClassRosterBlankHeader { get => Get<bool>(nameof(ClassRosterBlankHeader)); set => this[nameof(ClassRosterBlankHeader)] = value; }
         [UserScopedSetting, DefaultSettingValue("False")] public bool ClassRosterBlankStudentList { get => Get<bool>(nameof(ClassRosterBlankStudentList)); set => this[nameof(ClassRosterBlankStudentList)] = value; }
         [UserScopedSetting, DefaultSettingValue("5")] public int ClassRosterExtraRows { get => Get<int>(nameof(ClassRosterExtraRows)); set => this[nameof(ClassRosterExtraRows)] = value; }

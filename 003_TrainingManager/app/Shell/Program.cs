@@ -105,6 +105,7 @@ namespace TelreRo.TrainingManager
         public static void handleUnhandledException(Exception ex)
         {
             if (ex == null) return;
+            Console.Error.WriteLine(ex);
             ExceptionLogger.Log(ex);
             MessageBoxWarning.Show(ex.Message, "Training Manager error");
         }

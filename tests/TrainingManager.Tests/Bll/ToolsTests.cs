@@ -17,6 +17,7 @@ namespace TrainingManager.Tests.Bll
         {
             var p = NewPerson();
             var export = new ExportDataSource(TelreRoDatabase.ConnectionString);
+            Assert.Contains("Personnel", export.RecordTypes.Cast<string>());
             foreach (var type in new[] { "Courses", "Personnel", "Class Sessions", "Transcripts", "Assignments", "Required Training", "Audit Trail",
                 "CoursesForWebEdition", "CourseVersionsForWebEdition", "PersonnelForWebEdition", "ClassSessionsForWebEdition", "TrainingRecordsForWebEdition", "RequirementsForWebEdition" })
             {

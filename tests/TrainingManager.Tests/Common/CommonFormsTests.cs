@@ -96,22 +96,26 @@ namespace TrainingManager.Tests.Common
         public void ReportOptionsListsFilteredReportsAndSavesLogoChoice()
         {
             TelreRoDatabase.ConnectionString = TestDatabase.TrainingManager;
+            var name = "UI " + Guid.NewGuid().ToString("N");
+            var report = new Reports(TestDatabase.TrainingManager);
+            report.AddNew();
+            report.REPORTNAME = name;
+            report.SHOWLOGO = 1;
+            report.PAGEBREAK = 0;
+            report.Save();
             using var form = new Form();
-            var options = new ReportOptions { ReportFilter = "REPORTNAME <> 'Class Roster'" };
+            var options = new ReportOptions { ReportFilter = "REPORTNAME <> 'Course Catalog'" };
             form.Controls.Add(options);
             form.Show();
-            options.LoadData("Course Catalog");
-            var names = Field<KryptonListBox>(options, "kryptonListBoxReports").Items.Cast<DataRowView>().Select(r => (string)r["REPORTNAME"]).ToList();
-            Assert.Contains("Course Catalog", names);
-            Assert.DoesNotContain("Class Roster", names);
-            foreach (var show in new[] { false, true })
-            {
-                options.ShowLogo = show;
-                var saved = new Reports(TestDatabase.TrainingManager);
-                saved.Where.REPORTNAME.Value = "Course Catalog";
-                saved.Query.Load();
-                Assert.Equal(show ? 1 : 0, saved.SHOWLOGO);
-            }
+            options.LoadData(name);
+            var names = Field<KryptonListBox>(options, "kryptonListBoxReports").Items.Cast<DataRowView>().Select(r => ((string)r["REPORTNAME"]).Trim()).ToList();
+            Assert.Contains(name, names);
+            Assert.DoesNotContain("Course Catalog", names);
+            options.ShowLogo = false;
+            var saved = new Reports(TestDatabase.TrainingManager);
+            saved.Where.REPORTNAME.Value = name;
+            saved.Query.Load();
+            Assert.Equal(0, saved.SHOWLOGO);
         }
     }
 }

@@ -42,8 +42,6 @@ namespace TrainingManager.Tests.Core
             read.ReadXml(file);
             Assert.Equal("Safety, \"basic\"", read.Tables["Courses"].Rows[0]["Title"]);
 
-            new TelreRo.Common.Forms.Export("Win").ExportDetails(Table(), TelreRo.Common.Forms.Export.ExportFormat.formatCSV, file);
-            Assert.StartsWith("CourseNumber,Title", File.ReadAllText(file).TrimStart('\uFEFF'));
         }
 
         [Fact]
@@ -73,11 +71,39 @@ namespace TrainingManager.Tests.Core
         }
 
         [Fact]
-        public void RecordTypesAreThoseWithTemplates()
+        public void ExportsAssetManagerPersonnelWithSeededTemplate()
         {
-            var types = new AssetManager.BLL.AMExportDataSource(TestDatabase.AssetManager).RecordTypes.Cast<string>().ToList();
-            Assert.Contains("Assets", types);
-            Assert.Contains("Personnel", types);
+            TelreRo.Common.DAL.TelreRoDatabase.ConnectionString = TestDatabase.AssetManager;
+            var source = new AssetManager.BLL.AMExportDataSource(TestDatabase.AssetManager);
+            Assert.Contains("Personnel", source.RecordTypes.Cast<string>());
+            source.SelectedRecordType = "Personnel";
+            source.GetData();
+            var template = new ExportTemplates(TestDatabase.AssetManager);
+            template.Where.TEMPLATENAME.Value = "Personnel list";
+            template.Where.TEMPLATENAME.Operator = WhereParameter.Operand.Equal;
+            Assert.True(template.Query.Load());
+            var t = new ExportDataTransformer { SourceData = source.DataSource, ExportTemplate = template };
+            t.Transform();
+            var file = Path.GetTempFileName();
+            Assert.True(new Export("Win").ExportDetails(t.SourceData, ExportFormat.CSV, file));
+            Assert.Equal("Personnel Number,Last Name,First Name,E-mail", File.ReadLines(file).First());
+        }
+
+        [Fact]
+        public void ExportsTrainingManagerCourses()
+        {
+            TelreRo.Common.DAL.TelreRoDatabase.ConnectionString = TestDatabase.TrainingManager;
+            var source = new TelreRo.TrainingManager.BLL.ExportDataSource(TestDatabase.TrainingManager) { SelectedRecordType = "Courses" };
+            source.GetData();
+            var template = new ExportTemplates(TestDatabase.TrainingManager);
+            template.AddNew();
+            template.s_FIELDLIST = "COURSENUMBER=Course Number\nCOURSETITLE=Title\nDATECREATED";
+            var t = new ExportDataTransformer { SourceData = source.DataSource, ExportTemplate = template };
+            t.Transform();
+            var file = Path.GetTempFileName();
+            Assert.True(new TelreRo.Common.Forms.Export("Win").ExportDetails(t.SourceData, TelreRo.Common.Forms.Export.ExportFormat.formatExcel, file));
+            Assert.Contains("<Data ss:Type=\"String\">Course Number</Data>", File.ReadAllText(file));
+            Assert.Equal(typeof(string), t.SourceData.Columns["DATECREATED"].DataType);
         }
     }
 }

@@ -1,42 +1,48 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using TelreRo.Common;
 using TelreRo.TrainingManager.BLL;
+using DevExpress.XtraPrinting.Preview;
+using Krypton.Toolkit;
 using TelreRo.TrainingManager.Reports;
+using TelreRo.TrainingManager.UserControls.Reports;
 using Xunit;
 using static TrainingManager.Tests.Bll.BllFixture;
 
-namespace TrainingManager.Tests.Reports
+namespace TrainingManager.Tests.ReportsTab
 {
-    // A person P in a new group, job role 9 and system role 20, who trains and attends a class 5 days ago
+    // A person P in a new group, with a new job role and system role 20, who trains and attends a class 5 days ago
     // (completed, fixed cost 100, student cost 10) and a class in 5 days, and is assigned an untrained course
-    // individually, through the group and through the job role; Q has job roles 19 and 90.
+    // individually, through the group and through the job role; Q has job roles 1Role and Role0.
     public class ReportsFixture
     {
         public readonly Personnel P, Q;
         public readonly Courses C, Req;
-        public readonly int Group, Past;
+        public readonly int Group, Role, Past;
 
         public ReportsFixture()
         {
             new Bll.BllFixture();
             P = NewPerson();
             Q = NewPerson();
-            Scalar($"update \"Personnel\" set JOBROLEIDSUMMARY = '19, 90' where \"PersonnelID\" = {Q.PersonnelID}");
+            Role = (int)Scalar($"insert into \"PickListValues\" (\"PickList_ID\", \"DisplayText\") values (3, '{Unique("Role")}') returning \"PickListValueID\"");
+            Scalar($"update \"Personnel\" set JOBROLEIDSUMMARY = '1{Role}, {Role}0' where \"PersonnelID\" = {Q.PersonnelID}");
             C = NewCourse();
             Req = NewCourse();
             Group = (int)Scalar($"insert into \"PersonnelGroups\" (\"PersonnelGroupName\") values ('{Unique("G")}') returning \"PersonnelGroupID\"");
             int id = P.PersonnelID;
-            Scalar($"update \"Personnel\" set \"PersonnelGroup_ID\" = {Group}, JOBROLEIDSUMMARY = '9', JOBROLESUMMARY = 'Operator' where \"PersonnelID\" = {id}");
-            Scalar($"insert into \"PersonnelJobFunctions\" (\"Personnel_ID\", \"JobFunction_ID\") values ({id}, 9)");
+            Scalar($"update \"Personnel\" set \"PersonnelGroup_ID\" = {Group}, JOBROLEIDSUMMARY = '{Role}', JOBROLESUMMARY = 'Role' where \"PersonnelID\" = {id}");
+            Scalar($"insert into \"PersonnelJobFunctions\" (\"Personnel_ID\", \"JobFunction_ID\") values ({id}, {Role})");
             Scalar($"insert into \"PersonnelSystemRoles\" (\"Personnel_ID\", \"SystemRole_ID\") values ({id}, 20)");
             Past = NewSession(C, DateTime.Today.AddDays(-5).AddHours(9)).ClassSessionID;
             int next = NewSession(C, DateTime.Today.AddDays(5).AddHours(9)).ClassSessionID;
             Scalar($"update \"ClassSessions\" set \"Trainer_ID\" = {id}, \"FixedCost\" = 100, \"Hours\" = 2 where \"ClassSessionID\" in ({Past}, {next})");
             Scalar($"insert into \"Transcript\" (\"ClassSession_ID\", \"Personnel_ID\", \"Course_ID\", \"Status_ID\", \"StudentCost\", \"CompletionDate\", \"Notes\") " +
                    $"values ({Past}, {id}, {C.CourseID}, 2, 10, current_date - 5, 'Note X')");
-            foreach (var (type, record) in new[] { (4, id), (5, Group), (3, 9) })
+            foreach (var (type, record) in new[] { (4, id), (5, Group), (3, Role) })
                 Scalar($"insert into \"TrainingTemplateItems\" (\"Course_ID\", \"TemplateType_ID\", \"Record_ID\", \"InitialType\", \"RecertificationRequirement_ID\") " +
                        $"values ({Req.CourseID}, {type}, {record}, 'Immediately', 0)");
         }
@@ -48,9 +54,9 @@ namespace TrainingManager.Tests.Reports
         readonly ReportsFixture f;
         public ReportTests(ReportsFixture fixture) { f = fixture; }
 
-        ReportData Data(string key, int person, int days = 0, int course = -1) =>
+        ReportData Data(string key, int person, int days = 0, int course = -1, int ahead = 0) =>
             new ReportData(key) { PersonnelID = person, CourseID = course, PersonnelGroupID = -1, CourseCategoryID = -1, JobRoleID = -1, DaysToExpiration = 30,
-                BeginDate = days == 0 ? DateTimePicker.MinimumDateTime : DateTime.Today.AddDays(days), EndDate = DateTime.Today.AddDays(days < 0 ? 0 : 90),
+                BeginDate = days == 0 ? DateTimePicker.MinimumDateTime : DateTime.Today.AddDays(days), EndDate = DateTime.Today.AddDays(ahead),
                 Action = "*All*", RecordType = "*All*", Source = "*All*" };
 
         // Builds the data, hands it to the report as the Reports tab does and returns the printed text.
@@ -73,7 +79,7 @@ namespace TrainingManager.Tests.Reports
             int p = f.P.PersonnelID;
             Contains(Print(Data("RequiredTrainingReport", p), new RequiredTrainingDetailReport(), "PERSONNELGROUPID", Names), f.Req.CourseTitle, "Overdue", "Required:\n1", "Current:\n0", "0.0%");
             Contains(Print(Data("RequiredTrainingReport", p), new RequiredTrainingSummaryReport(), "PERSONNELID"), "Person: " + f.P.LastName, "Required:\n1");
-            Contains(Print(Data("RequiredTrainingReport", p), new RequiredTrainingByPersonReport(), null, Names), "Job Roles: Operator", f.Req.CourseTitle);
+            Contains(Print(Data("RequiredTrainingReport", p), new RequiredTrainingByPersonReport(), null, Names), "Job Roles: Role", f.Req.CourseTitle);
             Contains(Print(Data("OverdueAndUpcomingStatusReport", p), new OverdueAndUpcomingDetailReport(), "COURSEID", Names), "Course: " + f.Req.CourseTitle, "Overdue:\n1", "Upcoming:\n0", "within the next 30 days");
             Contains(Print(Data("OverdueAndUpcomingStatusReport", p), new OverdueAndUpcomingSummaryReport()), "Overdue:\n1");
         }
@@ -81,10 +87,10 @@ namespace TrainingManager.Tests.Reports
         [Fact]
         public void AssignmentsAreListedByJobRoleAndByGroup()
         {
-            Contains(Print(Data("TrainingAssignmentsByJobRoleReport", f.P.PersonnelID), new TrainingAssignmentsByJobRoleReport(), null, Names), "Operator", f.Req.CourseTitle, "Overdue");
+            Contains(Print(Data("TrainingAssignmentsByJobRoleReport", f.P.PersonnelID), new TrainingAssignmentsByJobRoleReport(), null, Names), "Role", f.Req.CourseTitle, "Overdue");
             string byGroup = Print(Data("TrainingAssignmentsByGroupReport", f.P.PersonnelID), new TrainingAssignmentsByGroupReport(), null, Names);
             Contains(byGroup, "Training Assignments By Group", "Group:", f.Req.CourseTitle);
-            Assert.DoesNotContain("Operator", byGroup);
+            Assert.DoesNotContain("Job Role:", byGroup);
         }
 
         [Fact]
@@ -105,9 +111,9 @@ namespace TrainingManager.Tests.Reports
         {
             int p = f.P.PersonnelID, c = f.C.CourseID;
             Contains(Print(Data("CompletedTrainingByTrainerReport", p, -30), new ClassSessionSummaryByTrainerReport()), "Trainer: " + f.P.LastName, f.C.CourseTitle, "Sessions:\n1", "Completed:\n1");
-            string list = Print(Data("ClassSessionsReport", -1, -30, c), new ClassSessionsReport());
+            string list = Print(Data("ClassSessionsReport", -1, -30, c, 30), new ClassSessionsReport());
             Contains(list, "Class Sessions:\n2", "Enrolled:\n1");
-            Contains(Print(Data("ClassSessionsDetailReport", -1, -30, c), new ClassSessionsDetailReport()), f.P.LastName, "Completed");
+            Contains(Print(Data("ClassSessionsDetailReport", -1, -30, c, 30), new ClassSessionsDetailReport()), f.P.LastName, "Completed");
             Contains(Print(Data("CourseCatalogReport", -1, 0, c), new CourseCatalogWithNotesReport()), f.C.CourseTitle, "Courses:\n1");
         }
 
@@ -115,11 +121,11 @@ namespace TrainingManager.Tests.Reports
         public void PersonnelListsGroupThePerson()
         {
             int p = f.P.PersonnelID;
-            Contains(Print(Data("PersonnelListReport", p), new PersonnelListReport()), "Group: G", f.P.LastName, "Operator", "Personnel:\n1");
-            Contains(Print(Data("PersonnelListByJobRoleReport", p), new PersonnelListByJobRoleReport()), "Job Role: Operator", f.P.LastName);
+            Contains(Print(Data("PersonnelListReport", p), new PersonnelListReport()), "Group: G", f.P.LastName, "Role", "Personnel:\n1");
+            Contains(Print(Data("PersonnelListByJobRoleReport", p), new PersonnelListByJobRoleReport()), "Job Role: Role", f.P.LastName);
             Contains(Print(Data("PersonnelListBySystemRoleReport", p), new PersonnelListBySystemRoleReport()), "System Role: Training Records Administrator");
             var j = Data("PersonnelListReport", -1);
-            j.JobRoleID = 9;
+            j.JobRoleID = f.Role;
             string byRole = Print(j, new PersonnelListReport());
             Contains(byRole, f.P.LastName);
             Assert.DoesNotContain(f.Q.LastName, byRole);
@@ -152,6 +158,33 @@ namespace TrainingManager.Tests.Reports
             var cert = new CertificateReport { DataSource = c.DefaultView.Table };
             cert.CreateDocument();
             Contains(cert.PrintingSystem.GetPageText(0), "Certificate of Completion", "Ann " + f.P.LastName);
+        }
+
+        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
+
+        [Fact]
+        public void ReportsTabPreviewsEveryListedReportOnTheChosenPaper()
+        {
+            using (var form = new Form())
+            {
+                var tab = new ReportUserControl { Dock = DockStyle.Fill };
+                form.Controls.Add(tab);
+                form.Show();
+                var list = All(tab).OfType<KryptonListBox>().Single();
+                var viewer = All(tab).OfType<DocumentViewer>().Single();
+                var names = ((DataView)list.DataSource).Cast<DataRowView>().Select(r => (int)r["REPORTID"]).ToList();
+                Assert.Equal(16, names.Count);
+                foreach (int id in names)
+                {
+                    list.SelectedValue = id;
+                    Assert.True(viewer.PrintingSystem.Pages.Count > 0, list.ListBox.Text);
+                }
+                var paper = All(tab).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripComboBox>()).Single();
+                paper.SelectedItem = "Paper: A4";
+                Assert.Equal(1169, viewer.PrintingSystem.PageSize.Width);
+                paper.SelectedItem = "Paper: Letter";
+                Assert.Equal(1100, viewer.PrintingSystem.PageSize.Width);
+            }
         }
     }
 }

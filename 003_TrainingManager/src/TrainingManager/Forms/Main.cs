@@ -109,6 +109,7 @@ public class Main : KryptonForm
 
         kryptonLabelUser.Text = TelreRo.TrainingManager.BLL.Personnel.CurrentUser.s_FirstName + " " + TelreRo.TrainingManager.BLL.Personnel.CurrentUser.s_LastName + " (" + TelreRo.TrainingManager.BLL.Personnel.CurrentUser.LOGINNAME + ")  |";
         kryptonLabelUser.Visible = true;
+        kryptonLabelUser.Left = kryptonLinkLabelLogOff.Left - kryptonLabelUser.Width;
         kryptonLinkLabelLogOff.Visible = true;
     }
 

@@ -40,7 +40,7 @@ namespace TelreRo.Common
             using (var connection = new FbConnection(TelreRoDatabase.ConnectionString))
             {
                 connection.Open();
-                object data = new FbCommand("SELECT FILEDATA FROM FILEATTACHMENTS WHERE RECORDTYPE = 'Logo'", connection).ExecuteScalar();
+                object data = new FbCommand("SELECT \"FileData\" FROM \"FileAttachments\" WHERE \"RecordType\" = 'Logo'", connection).ExecuteScalar();
                 return data is byte[] bytes ? Image.FromStream(new MemoryStream(bytes)) : null;
             }
         }

@@ -79,12 +79,12 @@ public class Export
             return;
         }
         x.WriteProcessingInstruction("mso-application", "progid=\"Excel.Sheet\"");
-        x.WriteStartElement("Workbook", SpreadsheetNs);
+        x.WriteStartElement("", "Workbook", SpreadsheetNs);
         x.WriteAttributeString("xmlns", "ss", null, SpreadsheetNs);
-        x.WriteStartElement("Worksheet", SpreadsheetNs);
+        x.WriteStartElement("", "Worksheet", SpreadsheetNs);
         var sheet = Regex.Replace(data.TableName ?? string.Empty, @"[\[\]:*?/\\]", string.Empty);
         x.WriteAttributeString("ss", "Name", SpreadsheetNs, sheet.Length == 0 ? "Sheet1" : sheet.Substring(0, Math.Min(31, sheet.Length)));
-        x.WriteStartElement("Table", SpreadsheetNs);
+        x.WriteStartElement("", "Table", SpreadsheetNs);
         WriteRow(x, data.Columns.Cast<DataColumn>().Select(c => (object)c.ColumnName));
         foreach (DataRow r in data.Rows) WriteRow(x, r.ItemArray);
         x.WriteEndDocument();
@@ -92,14 +92,14 @@ public class Export
 
     private static void WriteRow(XmlWriter x, IEnumerable<object> values)
     {
-        x.WriteStartElement("Row", SpreadsheetNs);
+        x.WriteStartElement("", "Row", SpreadsheetNs);
         foreach (var v in values)
         {
-            x.WriteStartElement("Cell", SpreadsheetNs);
+            x.WriteStartElement("", "Cell", SpreadsheetNs);
             if (v != null && v != DBNull.Value)
             {
                 bool number = v is byte || v is short || v is int || v is long || v is decimal || v is double || v is float;
-                x.WriteStartElement("Data", SpreadsheetNs);
+                x.WriteStartElement("", "Data", SpreadsheetNs);
                 x.WriteAttributeString("ss", "Type", SpreadsheetNs, number ? "Number" : "String");
                 x.WriteString(number ? Convert.ToString(v, CultureInfo.InvariantCulture) : Clean(Text(v)));
                 x.WriteEndElement();

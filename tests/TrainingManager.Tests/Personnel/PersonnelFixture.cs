@@ -1,0 +1,49 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using TelreRo.TrainingManager;
+using TelreRo.TrainingManager.BLL;
+using TelreRo.TrainingManager.Forms;
+using TelreRo.TrainingManager.UserControls.Personnel;
+
+namespace TrainingManager.Tests.PersonnelTab
+{
+    /// <summary>The main window on the TM test database, logged in as admin: the presenters are built as the program builds them.</summary>
+    public class PersonnelFixture
+    {
+        public PersonnelFixture()
+        {
+            new Bll.BllFixture();
+            if (Program.MainView == null) Program.MainView = new Main(new Form());
+            if (Program.PersonnelListPresenter == null) Assert(UserAccount.Login("admin", "admin"));
+        }
+
+        static void Assert(bool ok) { if (!ok) throw new InvalidOperationException("login failed"); }
+
+        public static PersonnelView Tab => Program.MainView.PersonnelView;
+
+        public static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        public static void Raise(object o, string handler, object sender = null, EventArgs e = null) =>
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static)
+             .Invoke(o, new[] { sender, e ?? EventArgs.Empty });
+
+        /// <summary>Answers the next modal dialog of type T (a message box is a Form too) while the code waits on it.</summary>
+        public static void Answer<T>(Action<T> act) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.Cast<Form>().OfType<T>().LastOrDefault(x => x.Modal && x.Visible);
+                if (f == null) return;
+                timer.Dispose();
+                act(f);
+            };
+            timer.Start();
+        }
+
+        public static void Answer(DialogResult result) => Answer<Form>(f => f.DialogResult = result);
+    }
+}
