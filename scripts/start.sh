@@ -7,5 +7,5 @@ bash scripts/setup.sh
 bash scripts/firebird-up.sh
 bash scripts/create-db.sh 001_BLL/db/TrainingManager.sql /var/lib/firebird/3.0/data/TrainingManager.fdb
 bin="${BUILD_ROOT:-003_TrainingManager}/bin${BUILD_ROOT:+/TrainingManager}/Debug"
-[ -f "$bin/TrainingManager.exe" ] || dotnet build 003_TrainingManager/TrainingManager.csproj -nologo -v q
+dotnet build 003_TrainingManager/TrainingManager.csproj -nologo -v q >/dev/null
 exec mono "$bin/TrainingManager.exe" "$@"

@@ -178,6 +178,8 @@ namespace TelreRo.TrainingManager.UserControls
                         return ' ';
                     case "{quote}":
                         return '"';
+                    case "{none}":
+                        return '\0';
                     default:
                         return comboBoxTextQualifier.SelectedItem.ToString().ToCharArray()[0];
                 }
@@ -194,6 +196,9 @@ namespace TelreRo.TrainingManager.UserControls
                         break;
                     case '"':
                         comboBoxTextQualifier.Text = "{quote}";
+                        break;
+                    case '\0':
+                        comboBoxTextQualifier.Text = "{none}";
                         break;
                     default:
                         comboBoxTextQualifier.Text = value.ToString();

@@ -228,7 +228,7 @@ namespace MyGeneration.dOOdads
                 throw;
             }
             _table.AcceptChanges();
-            if (current != null && current.RowState != DataRowState.Detached) DataRow = current; else Rewind();
+            if (current != null) DataRow = current; else Rewind();
         }
 
         private static void Execute(FbCommand cmd, DataRow row, FbTransaction tx)

@@ -72,7 +72,7 @@ namespace TrainingManager.Tests.Bll
             f.FileName = "/home/user/manual.pdf";
             f.FileData = new byte[] { 1, 2, 3 };
             f.RecordType = "Course";
-            f.Record_ID = NewCourse(0).CourseID;
+            f.Record_ID = NewCourse().CourseID;
             f.IsPicture = false;
             Assert.Throws<TelreRo.Common.NullFileDataException>(() => f.FileData = null);
             f.Save();
@@ -80,6 +80,11 @@ namespace TrainingManager.Tests.Bll
             read.LoadByPrimaryKey(f.FileAttachmentID);
             Assert.Equal("manual.pdf", read.FileName);
             Assert.Equal(new byte[] { 1, 2, 3 }, read.FileData);
+            var export = new ExportDataSource(TelreRoDatabase.ConnectionString) { SelectedRecordType = "CoursesForWebEdition" };
+            export.GetData();
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Unique("files"))).FullName;
+            export.ExportFileAttachments(dir);
+            Assert.Contains(Directory.GetFiles(dir), name => name.EndsWith("---File---manual.pdf"));
             FileAttachments.DeleteFile(f.FileAttachmentID);
             Assert.False(read.LoadByPrimaryKey(f.FileAttachmentID));
         }

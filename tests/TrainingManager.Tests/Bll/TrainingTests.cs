@@ -111,18 +111,22 @@ namespace TrainingManager.Tests.Bll
         [Fact]
         public void ComplianceReportGoesFromOverdueToUpToDate()
         {
-            var p = NewPerson();
+            Personnel p = NewPerson(), exempt = NewPerson();
             var course = NewCourse();
             Assign(course, p, (int)TemplateRepeatRule.OneTime);
-            string Status()
+            Assign(course, exempt, (int)TemplateRepeatRule.OneTime);
+            string Status(Personnel person)
             {
-                var r = new RequiredCoursesAllWithRequiredVersion(p.PersonnelID);
+                var r = new RequiredCoursesAllWithRequiredVersion(person.PersonnelID);
                 r.UpdateForStatusReport();
                 return r.DefaultView[0]["STATUS"].ToString();
             }
-            Assert.Equal("Overdue", Status());
-            Record(NewSession(course, DateTime.Today.AddDays(-2)), p, 2, DateTime.Today.AddDays(-2));
-            Assert.Equal("Up to date", Status());
+            Assert.Equal("Overdue", Status(p));
+            var session = NewSession(course, DateTime.Today.AddDays(-2));
+            Record(session, p, 2, DateTime.Today.AddDays(-2));
+            Assert.Equal("Up to date", Status(p));
+            Record(session, exempt, PickListValues.TrainingStatusExempt, DateTime.Today.AddDays(-2));
+            Assert.Equal("Exempt", Status(exempt));
         }
     }
 }

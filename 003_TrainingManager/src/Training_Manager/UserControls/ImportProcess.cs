@@ -18,8 +18,8 @@ namespace TelreRo.TrainingManager.UserControls
 		{
 			InitializeComponent();
 			labelMessage.Text = "The import process cannot be undone. Be sure to backup your data prior to import using the menu item: File --> Backup. Confirm the settings on the Import Source and Field Mapping tabs, and then click the Import button below to begin.";
-			TelreRo.TrainingManager.BLL.BusinessEntityImporterBase.ImportErrorLog = new FileInfo(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
-				@"\TrainingManager\importerrors.txt");
+			TelreRo.TrainingManager.BLL.BusinessEntityImporterBase.ImportErrorLog = new FileInfo(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
+				"TrainingManager", "importerrors.txt"));
 		}
 
 		private void updateSourceRecordCount()

@@ -18,7 +18,10 @@ namespace TelreRo.Common.Forms
         {
             panel1.Controls.AddRange(new Control[] { buttonOk, buttonCancel });
             panelBottomLeft.Controls.Add(panel1);
-            Controls.AddRange(new Control[] { panelMiddle, panelBottomLeft, labelTitle, kryptonHeader1 });
+            // panelMiddle.Parent.Parent is the form: the import wizard's steps find it so
+            var panelForm = new KryptonPanel { Dock = DockStyle.Fill };
+            panelForm.Controls.AddRange(new Control[] { panelMiddle, panelBottomLeft, labelTitle, kryptonHeader1 });
+            Controls.Add(panelForm);
             AcceptButton = buttonOk;
             CancelButton = buttonCancel;
             StartPosition = FormStartPosition.CenterParent;
