@@ -23,18 +23,9 @@ namespace TelreRo.TrainingManager.DAL
         public virtual int CLASSSESSIONID { get => Getint(ColumnNames.CLASSSESSIONID); set => Setint(ColumnNames.CLASSSESSIONID, value); }
         public virtual int COMPLETEDSTUDENTS { get => Getint(ColumnNames.COMPLETEDSTUDENTS); set => Setint(ColumnNames.COMPLETEDSTUDENTS, value); }
         public virtual string s_CLASSSESSIONID { get => GetintAsString(ColumnNames.CLASSSESSIONID); set { if (value == "") SetColumnNull(ColumnNames.CLASSSESSIONID); else CLASSSESSIONID = SetintAsString(ColumnNames.CLASSSESSIONID, value); } }
-        public virtual string s_COMPLETEDSTUDENTS { get => GetintAsString(ColumnNames.COMPLETEDSTUDENTS); set { if (value == "") SetColumnNull(ColumnNames.COMPLETEDSTUDENTS); else COMPLETEDSTUDENTS = SetintAsString(ColumnNames.COMPLETEDSTUDENTS, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter CLASSSESSIONID => _clause.Add(ColumnNames.CLASSSESSIONID, Parameters.CLASSSESSIONID);
-                public WhereParameter COMPLETEDSTUDENTS => _clause.Add(ColumnNames.COMPLETEDSTUDENTS, Parameters.COMPLETEDSTUDENTS);
-            }
             public WhereParameter CLASSSESSIONID => Cached(ColumnNames.CLASSSESSIONID, Parameters.CLASSSESSIONID);
             public WhereParameter COMPLETEDSTUDENTS => Cached(ColumnNames.COMPLETEDSTUDENTS, Parameters.COMPLETEDSTUDENTS);
         }

@@ -23,18 +23,9 @@ namespace TelreRo.TrainingManager.DAL
         public virtual int CLASSSESSIONID { get => Getint(ColumnNames.CLASSSESSIONID); set => Setint(ColumnNames.CLASSSESSIONID, value); }
         public virtual int ENROLLEDSTUDENTS { get => Getint(ColumnNames.ENROLLEDSTUDENTS); set => Setint(ColumnNames.ENROLLEDSTUDENTS, value); }
         public virtual string s_CLASSSESSIONID { get => GetintAsString(ColumnNames.CLASSSESSIONID); set { if (value == "") SetColumnNull(ColumnNames.CLASSSESSIONID); else CLASSSESSIONID = SetintAsString(ColumnNames.CLASSSESSIONID, value); } }
-        public virtual string s_ENROLLEDSTUDENTS { get => GetintAsString(ColumnNames.ENROLLEDSTUDENTS); set { if (value == "") SetColumnNull(ColumnNames.ENROLLEDSTUDENTS); else ENROLLEDSTUDENTS = SetintAsString(ColumnNames.ENROLLEDSTUDENTS, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter CLASSSESSIONID => _clause.Add(ColumnNames.CLASSSESSIONID, Parameters.CLASSSESSIONID);
-                public WhereParameter ENROLLEDSTUDENTS => _clause.Add(ColumnNames.ENROLLEDSTUDENTS, Parameters.ENROLLEDSTUDENTS);
-            }
             public WhereParameter CLASSSESSIONID => Cached(ColumnNames.CLASSSESSIONID, Parameters.CLASSSESSIONID);
             public WhereParameter ENROLLEDSTUDENTS => Cached(ColumnNames.ENROLLEDSTUDENTS, Parameters.ENROLLEDSTUDENTS);
         }

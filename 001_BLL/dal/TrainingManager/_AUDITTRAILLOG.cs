@@ -62,45 +62,9 @@ namespace TelreRo.TrainingManager.DAL
         public virtual string SOURCE { get => Getstring(ColumnNames.SOURCE); set => Setstring(ColumnNames.SOURCE, value); }
         public virtual int TRANSACTIONID { get => Getint(ColumnNames.TRANSACTIONID); set => Setint(ColumnNames.TRANSACTIONID, value); }
         public virtual DateTime CLIENTTIMESTAMP { get => GetDateTime(ColumnNames.CLIENTTIMESTAMP); set => SetDateTime(ColumnNames.CLIENTTIMESTAMP, value); }
-        public virtual string s_AUDITTRAILLOGID { get => GetintAsString(ColumnNames.AUDITTRAILLOGID); set { if (value == "") SetColumnNull(ColumnNames.AUDITTRAILLOGID); else AUDITTRAILLOGID = SetintAsString(ColumnNames.AUDITTRAILLOGID, value); } }
-        public virtual string s_ACTION { get => GetstringAsString(ColumnNames.ACTION); set { if (value == "") SetColumnNull(ColumnNames.ACTION); else ACTION = value; } }
-        public virtual string s_RECORDTYPE { get => GetstringAsString(ColumnNames.RECORDTYPE); set { if (value == "") SetColumnNull(ColumnNames.RECORDTYPE); else RECORDTYPE = value; } }
-        public virtual string s_RECORDSYSTEMID { get => GetintAsString(ColumnNames.RECORDSYSTEMID); set { if (value == "") SetColumnNull(ColumnNames.RECORDSYSTEMID); else RECORDSYSTEMID = SetintAsString(ColumnNames.RECORDSYSTEMID, value); } }
-        public virtual string s_RECORDDESCRIPTION { get => GetstringAsString(ColumnNames.RECORDDESCRIPTION); set { if (value == "") SetColumnNull(ColumnNames.RECORDDESCRIPTION); else RECORDDESCRIPTION = value; } }
-        public virtual string s_CHANGEDETAILS { get => GetstringAsString(ColumnNames.CHANGEDETAILS); set { if (value == "") SetColumnNull(ColumnNames.CHANGEDETAILS); else CHANGEDETAILS = value; } }
-        public virtual string s_AUDITTIMESTAMP { get => GetDateTimeAsString(ColumnNames.AUDITTIMESTAMP); set { if (value == "") SetColumnNull(ColumnNames.AUDITTIMESTAMP); else AUDITTIMESTAMP = SetDateTimeAsString(ColumnNames.AUDITTIMESTAMP, value); } }
-        public virtual string s_APPUSERSYSTEMID { get => GetintAsString(ColumnNames.APPUSERSYSTEMID); set { if (value == "") SetColumnNull(ColumnNames.APPUSERSYSTEMID); else APPUSERSYSTEMID = SetintAsString(ColumnNames.APPUSERSYSTEMID, value); } }
-        public virtual string s_APPUSERLOGIN { get => GetstringAsString(ColumnNames.APPUSERLOGIN); set { if (value == "") SetColumnNull(ColumnNames.APPUSERLOGIN); else APPUSERLOGIN = value; } }
-        public virtual string s_APPUSERDISPLAYNAMEANDNUMBER { get => GetstringAsString(ColumnNames.APPUSERDISPLAYNAMEANDNUMBER); set { if (value == "") SetColumnNull(ColumnNames.APPUSERDISPLAYNAMEANDNUMBER); else APPUSERDISPLAYNAMEANDNUMBER = value; } }
-        public virtual string s_COMPUTERNAME { get => GetstringAsString(ColumnNames.COMPUTERNAME); set { if (value == "") SetColumnNull(ColumnNames.COMPUTERNAME); else COMPUTERNAME = value; } }
-        public virtual string s_OSACCOUNT { get => GetstringAsString(ColumnNames.OSACCOUNT); set { if (value == "") SetColumnNull(ColumnNames.OSACCOUNT); else OSACCOUNT = value; } }
-        public virtual string s_SOURCE { get => GetstringAsString(ColumnNames.SOURCE); set { if (value == "") SetColumnNull(ColumnNames.SOURCE); else SOURCE = value; } }
-        public virtual string s_TRANSACTIONID { get => GetintAsString(ColumnNames.TRANSACTIONID); set { if (value == "") SetColumnNull(ColumnNames.TRANSACTIONID); else TRANSACTIONID = SetintAsString(ColumnNames.TRANSACTIONID, value); } }
-        public virtual string s_CLIENTTIMESTAMP { get => GetDateTimeAsString(ColumnNames.CLIENTTIMESTAMP); set { if (value == "") SetColumnNull(ColumnNames.CLIENTTIMESTAMP); else CLIENTTIMESTAMP = SetDateTimeAsString(ColumnNames.CLIENTTIMESTAMP, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter AUDITTRAILLOGID => _clause.Add(ColumnNames.AUDITTRAILLOGID, Parameters.AUDITTRAILLOGID);
-                public WhereParameter ACTION => _clause.Add(ColumnNames.ACTION, Parameters.ACTION);
-                public WhereParameter RECORDTYPE => _clause.Add(ColumnNames.RECORDTYPE, Parameters.RECORDTYPE);
-                public WhereParameter RECORDSYSTEMID => _clause.Add(ColumnNames.RECORDSYSTEMID, Parameters.RECORDSYSTEMID);
-                public WhereParameter RECORDDESCRIPTION => _clause.Add(ColumnNames.RECORDDESCRIPTION, Parameters.RECORDDESCRIPTION);
-                public WhereParameter CHANGEDETAILS => _clause.Add(ColumnNames.CHANGEDETAILS, Parameters.CHANGEDETAILS);
-                public WhereParameter AUDITTIMESTAMP => _clause.Add(ColumnNames.AUDITTIMESTAMP, Parameters.AUDITTIMESTAMP);
-                public WhereParameter APPUSERSYSTEMID => _clause.Add(ColumnNames.APPUSERSYSTEMID, Parameters.APPUSERSYSTEMID);
-                public WhereParameter APPUSERLOGIN => _clause.Add(ColumnNames.APPUSERLOGIN, Parameters.APPUSERLOGIN);
-                public WhereParameter APPUSERDISPLAYNAMEANDNUMBER => _clause.Add(ColumnNames.APPUSERDISPLAYNAMEANDNUMBER, Parameters.APPUSERDISPLAYNAMEANDNUMBER);
-                public WhereParameter COMPUTERNAME => _clause.Add(ColumnNames.COMPUTERNAME, Parameters.COMPUTERNAME);
-                public WhereParameter OSACCOUNT => _clause.Add(ColumnNames.OSACCOUNT, Parameters.OSACCOUNT);
-                public WhereParameter SOURCE => _clause.Add(ColumnNames.SOURCE, Parameters.SOURCE);
-                public WhereParameter TRANSACTIONID => _clause.Add(ColumnNames.TRANSACTIONID, Parameters.TRANSACTIONID);
-                public WhereParameter CLIENTTIMESTAMP => _clause.Add(ColumnNames.CLIENTTIMESTAMP, Parameters.CLIENTTIMESTAMP);
-            }
             public WhereParameter AUDITTRAILLOGID => Cached(ColumnNames.AUDITTRAILLOGID, Parameters.AUDITTRAILLOGID);
             public WhereParameter ACTION => Cached(ColumnNames.ACTION, Parameters.ACTION);
             public WhereParameter RECORDTYPE => Cached(ColumnNames.RECORDTYPE, Parameters.RECORDTYPE);

@@ -25,21 +25,9 @@ namespace TelreRo.TrainingManager.DAL
         public virtual int CLASSIFICATIONID { get => Getint(ColumnNames.CLASSIFICATIONID); set => Setint(ColumnNames.CLASSIFICATIONID, value); }
         public virtual int PICKLISTVALUEID { get => Getint(ColumnNames.PICKLISTVALUEID); set => Setint(ColumnNames.PICKLISTVALUEID, value); }
         public virtual string DISPLAYTEXT { get => Getstring(ColumnNames.DISPLAYTEXT); set => Setstring(ColumnNames.DISPLAYTEXT, value); }
-        public virtual string s_CLASSIFICATIONID { get => GetintAsString(ColumnNames.CLASSIFICATIONID); set { if (value == "") SetColumnNull(ColumnNames.CLASSIFICATIONID); else CLASSIFICATIONID = SetintAsString(ColumnNames.CLASSIFICATIONID, value); } }
-        public virtual string s_PICKLISTVALUEID { get => GetintAsString(ColumnNames.PICKLISTVALUEID); set { if (value == "") SetColumnNull(ColumnNames.PICKLISTVALUEID); else PICKLISTVALUEID = SetintAsString(ColumnNames.PICKLISTVALUEID, value); } }
-        public virtual string s_DISPLAYTEXT { get => GetstringAsString(ColumnNames.DISPLAYTEXT); set { if (value == "") SetColumnNull(ColumnNames.DISPLAYTEXT); else DISPLAYTEXT = value; } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter CLASSIFICATIONID => _clause.Add(ColumnNames.CLASSIFICATIONID, Parameters.CLASSIFICATIONID);
-                public WhereParameter PICKLISTVALUEID => _clause.Add(ColumnNames.PICKLISTVALUEID, Parameters.PICKLISTVALUEID);
-                public WhereParameter DISPLAYTEXT => _clause.Add(ColumnNames.DISPLAYTEXT, Parameters.DISPLAYTEXT);
-            }
             public WhereParameter CLASSIFICATIONID => Cached(ColumnNames.CLASSIFICATIONID, Parameters.CLASSIFICATIONID);
             public WhereParameter PICKLISTVALUEID => Cached(ColumnNames.PICKLISTVALUEID, Parameters.PICKLISTVALUEID);
             public WhereParameter DISPLAYTEXT => Cached(ColumnNames.DISPLAYTEXT, Parameters.DISPLAYTEXT);

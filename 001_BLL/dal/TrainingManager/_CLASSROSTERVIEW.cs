@@ -87,27 +87,10 @@ namespace TelreRo.TrainingManager.DAL
         public virtual int CAPACITY { get => Getint(ColumnNames.CAPACITY); set => Setint(ColumnNames.CAPACITY, value); }
         public virtual string s_CLASSSESSIONID { get => GetintAsString(ColumnNames.CLASSSESSIONID); set { if (value == "") SetColumnNull(ColumnNames.CLASSSESSIONID); else CLASSSESSIONID = SetintAsString(ColumnNames.CLASSSESSIONID, value); } }
         public virtual string s_COURSE_ID { get => GetintAsString(ColumnNames.COURSE_ID); set { if (value == "") SetColumnNull(ColumnNames.COURSE_ID); else COURSE_ID = SetintAsString(ColumnNames.COURSE_ID, value); } }
-        public virtual string s_COURSECATEGORY_ID { get => GetintAsString(ColumnNames.COURSECATEGORY_ID); set { if (value == "") SetColumnNull(ColumnNames.COURSECATEGORY_ID); else COURSECATEGORY_ID = SetintAsString(ColumnNames.COURSECATEGORY_ID, value); } }
-        public virtual string s_COURSETITLE { get => GetstringAsString(ColumnNames.COURSETITLE); set { if (value == "") SetColumnNull(ColumnNames.COURSETITLE); else COURSETITLE = value; } }
-        public virtual string s_COURSENUMBER { get => GetstringAsString(ColumnNames.COURSENUMBER); set { if (value == "") SetColumnNull(ColumnNames.COURSENUMBER); else COURSENUMBER = value; } }
-        public virtual string s_COURSEVERSION { get => GetintAsString(ColumnNames.COURSEVERSION); set { if (value == "") SetColumnNull(ColumnNames.COURSEVERSION); else COURSEVERSION = SetintAsString(ColumnNames.COURSEVERSION, value); } }
-        public virtual string s_COURSEDOCVERSION { get => GetstringAsString(ColumnNames.COURSEDOCVERSION); set { if (value == "") SetColumnNull(ColumnNames.COURSEDOCVERSION); else COURSEDOCVERSION = value; } }
-        public virtual string s_DOCUMENTVERSION { get => GetstringAsString(ColumnNames.DOCUMENTVERSION); set { if (value == "") SetColumnNull(ColumnNames.DOCUMENTVERSION); else DOCUMENTVERSION = value; } }
         public virtual string s_PERSONNELID { get => GetintAsString(ColumnNames.PERSONNELID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELID); else PERSONNELID = SetintAsString(ColumnNames.PERSONNELID, value); } }
-        public virtual string s_PERSONNELDISPLAYNAME { get => GetstringAsString(ColumnNames.PERSONNELDISPLAYNAME); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELDISPLAYNAME); else PERSONNELDISPLAYNAME = value; } }
-        public virtual string s_PERSONNELNUMBER { get => GetstringAsString(ColumnNames.PERSONNELNUMBER); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELNUMBER); else PERSONNELNUMBER = value; } }
-        public virtual string s_PERSONNELPHONENUMBER { get => GetstringAsString(ColumnNames.PERSONNELPHONENUMBER); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELPHONENUMBER); else PERSONNELPHONENUMBER = value; } }
         public virtual string s_PERSONNELGROUPID { get => GetintAsString(ColumnNames.PERSONNELGROUPID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELGROUPID); else PERSONNELGROUPID = SetintAsString(ColumnNames.PERSONNELGROUPID, value); } }
-        public virtual string s_PERSONNELGROUPNAME { get => GetstringAsString(ColumnNames.PERSONNELGROUPNAME); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELGROUPNAME); else PERSONNELGROUPNAME = value; } }
-        public virtual string s_PERSONNELSTATUS { get => GetstringAsString(ColumnNames.PERSONNELSTATUS); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELSTATUS); else PERSONNELSTATUS = value; } }
-        public virtual string s_PERSONNELJOBROLEIDS { get => GetstringAsString(ColumnNames.PERSONNELJOBROLEIDS); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELJOBROLEIDS); else PERSONNELJOBROLEIDS = value; } }
-        public virtual string s_TRAININGSTATUS { get => GetstringAsString(ColumnNames.TRAININGSTATUS); set { if (value == "") SetColumnNull(ColumnNames.TRAININGSTATUS); else TRAININGSTATUS = value; } }
-        public virtual string s_COMPLETIONDATE { get => GetDateTimeAsString(ColumnNames.COMPLETIONDATE); set { if (value == "") SetColumnNull(ColumnNames.COMPLETIONDATE); else COMPLETIONDATE = SetDateTimeAsString(ColumnNames.COMPLETIONDATE, value); } }
         public virtual string s_STARTDATETIME { get => GetDateTimeAsString(ColumnNames.STARTDATETIME); set { if (value == "") SetColumnNull(ColumnNames.STARTDATETIME); else STARTDATETIME = SetDateTimeAsString(ColumnNames.STARTDATETIME, value); } }
         public virtual string s_ENDDATETIME { get => GetDateTimeAsString(ColumnNames.ENDDATETIME); set { if (value == "") SetColumnNull(ColumnNames.ENDDATETIME); else ENDDATETIME = SetDateTimeAsString(ColumnNames.ENDDATETIME, value); } }
-        public virtual string s_LOCATION { get => GetstringAsString(ColumnNames.LOCATION); set { if (value == "") SetColumnNull(ColumnNames.LOCATION); else LOCATION = value; } }
-        public virtual string s_TRAINER { get => GetstringAsString(ColumnNames.TRAINER); set { if (value == "") SetColumnNull(ColumnNames.TRAINER); else TRAINER = value; } }
-        public virtual string s_CAPACITY { get => GetintAsString(ColumnNames.CAPACITY); set { if (value == "") SetColumnNull(ColumnNames.CAPACITY); else CAPACITY = SetintAsString(ColumnNames.CAPACITY, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -116,29 +99,11 @@ namespace TelreRo.TrainingManager.DAL
             {
                 private readonly WhereClause _clause;
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter CLASSSESSIONID => _clause.Add(ColumnNames.CLASSSESSIONID, Parameters.CLASSSESSIONID);
-                public WhereParameter COURSE_ID => _clause.Add(ColumnNames.COURSE_ID, Parameters.COURSE_ID);
                 public WhereParameter COURSECATEGORY_ID => _clause.Add(ColumnNames.COURSECATEGORY_ID, Parameters.COURSECATEGORY_ID);
-                public WhereParameter COURSETITLE => _clause.Add(ColumnNames.COURSETITLE, Parameters.COURSETITLE);
-                public WhereParameter COURSENUMBER => _clause.Add(ColumnNames.COURSENUMBER, Parameters.COURSENUMBER);
-                public WhereParameter COURSEVERSION => _clause.Add(ColumnNames.COURSEVERSION, Parameters.COURSEVERSION);
-                public WhereParameter COURSEDOCVERSION => _clause.Add(ColumnNames.COURSEDOCVERSION, Parameters.COURSEDOCVERSION);
-                public WhereParameter DOCUMENTVERSION => _clause.Add(ColumnNames.DOCUMENTVERSION, Parameters.DOCUMENTVERSION);
                 public WhereParameter PERSONNELID => _clause.Add(ColumnNames.PERSONNELID, Parameters.PERSONNELID);
-                public WhereParameter PERSONNELDISPLAYNAME => _clause.Add(ColumnNames.PERSONNELDISPLAYNAME, Parameters.PERSONNELDISPLAYNAME);
-                public WhereParameter PERSONNELNUMBER => _clause.Add(ColumnNames.PERSONNELNUMBER, Parameters.PERSONNELNUMBER);
-                public WhereParameter PERSONNELPHONENUMBER => _clause.Add(ColumnNames.PERSONNELPHONENUMBER, Parameters.PERSONNELPHONENUMBER);
                 public WhereParameter PERSONNELGROUPID => _clause.Add(ColumnNames.PERSONNELGROUPID, Parameters.PERSONNELGROUPID);
-                public WhereParameter PERSONNELGROUPNAME => _clause.Add(ColumnNames.PERSONNELGROUPNAME, Parameters.PERSONNELGROUPNAME);
-                public WhereParameter PERSONNELSTATUS => _clause.Add(ColumnNames.PERSONNELSTATUS, Parameters.PERSONNELSTATUS);
                 public WhereParameter PERSONNELJOBROLEIDS => _clause.Add(ColumnNames.PERSONNELJOBROLEIDS, Parameters.PERSONNELJOBROLEIDS);
                 public WhereParameter TRAININGSTATUS => _clause.Add(ColumnNames.TRAININGSTATUS, Parameters.TRAININGSTATUS);
-                public WhereParameter COMPLETIONDATE => _clause.Add(ColumnNames.COMPLETIONDATE, Parameters.COMPLETIONDATE);
-                public WhereParameter STARTDATETIME => _clause.Add(ColumnNames.STARTDATETIME, Parameters.STARTDATETIME);
-                public WhereParameter ENDDATETIME => _clause.Add(ColumnNames.ENDDATETIME, Parameters.ENDDATETIME);
-                public WhereParameter LOCATION => _clause.Add(ColumnNames.LOCATION, Parameters.LOCATION);
-                public WhereParameter TRAINER => _clause.Add(ColumnNames.TRAINER, Parameters.TRAINER);
-                public WhereParameter CAPACITY => _clause.Add(ColumnNames.CAPACITY, Parameters.CAPACITY);
             }
             public WhereParameter CLASSSESSIONID => Cached(ColumnNames.CLASSSESSIONID, Parameters.CLASSSESSIONID);
             public WhereParameter COURSE_ID => Cached(ColumnNames.COURSE_ID, Parameters.COURSE_ID);

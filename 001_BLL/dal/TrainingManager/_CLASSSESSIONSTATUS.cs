@@ -32,24 +32,9 @@ namespace TelreRo.TrainingManager.DAL
         public virtual short LOCKED { get => Getshort(ColumnNames.LOCKED); set => Setshort(ColumnNames.LOCKED, value); }
         public virtual int COMPLETEDSTUDENTS { get => Getint(ColumnNames.COMPLETEDSTUDENTS); set => Setint(ColumnNames.COMPLETEDSTUDENTS, value); }
         public virtual string s_CLASSSESSIONID { get => GetintAsString(ColumnNames.CLASSSESSIONID); set { if (value == "") SetColumnNull(ColumnNames.CLASSSESSIONID); else CLASSSESSIONID = SetintAsString(ColumnNames.CLASSSESSIONID, value); } }
-        public virtual string s_CAPACITY { get => GetintAsString(ColumnNames.CAPACITY); set { if (value == "") SetColumnNull(ColumnNames.CAPACITY); else CAPACITY = SetintAsString(ColumnNames.CAPACITY, value); } }
-        public virtual string s_ENROLLEDSTUDENTS { get => GetintAsString(ColumnNames.ENROLLEDSTUDENTS); set { if (value == "") SetColumnNull(ColumnNames.ENROLLEDSTUDENTS); else ENROLLEDSTUDENTS = SetintAsString(ColumnNames.ENROLLEDSTUDENTS, value); } }
-        public virtual string s_LOCKED { get => GetshortAsString(ColumnNames.LOCKED); set { if (value == "") SetColumnNull(ColumnNames.LOCKED); else LOCKED = SetshortAsString(ColumnNames.LOCKED, value); } }
-        public virtual string s_COMPLETEDSTUDENTS { get => GetintAsString(ColumnNames.COMPLETEDSTUDENTS); set { if (value == "") SetColumnNull(ColumnNames.COMPLETEDSTUDENTS); else COMPLETEDSTUDENTS = SetintAsString(ColumnNames.COMPLETEDSTUDENTS, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter CLASSSESSIONID => _clause.Add(ColumnNames.CLASSSESSIONID, Parameters.CLASSSESSIONID);
-                public WhereParameter CAPACITY => _clause.Add(ColumnNames.CAPACITY, Parameters.CAPACITY);
-                public WhereParameter ENROLLEDSTUDENTS => _clause.Add(ColumnNames.ENROLLEDSTUDENTS, Parameters.ENROLLEDSTUDENTS);
-                public WhereParameter LOCKED => _clause.Add(ColumnNames.LOCKED, Parameters.LOCKED);
-                public WhereParameter COMPLETEDSTUDENTS => _clause.Add(ColumnNames.COMPLETEDSTUDENTS, Parameters.COMPLETEDSTUDENTS);
-            }
             public WhereParameter CLASSSESSIONID => Cached(ColumnNames.CLASSSESSIONID, Parameters.CLASSSESSIONID);
             public WhereParameter CAPACITY => Cached(ColumnNames.CAPACITY, Parameters.CAPACITY);
             public WhereParameter ENROLLEDSTUDENTS => Cached(ColumnNames.ENROLLEDSTUDENTS, Parameters.ENROLLEDSTUDENTS);

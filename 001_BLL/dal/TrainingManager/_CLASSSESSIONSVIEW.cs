@@ -84,26 +84,10 @@ namespace TelreRo.TrainingManager.DAL
         public virtual DateTime DATEUPDATED { get => GetDateTime(ColumnNames.DATEUPDATED); set => SetDateTime(ColumnNames.DATEUPDATED, value); }
         public virtual string s_CLASSSESSIONID { get => GetintAsString(ColumnNames.CLASSSESSIONID); set { if (value == "") SetColumnNull(ColumnNames.CLASSSESSIONID); else CLASSSESSIONID = SetintAsString(ColumnNames.CLASSSESSIONID, value); } }
         public virtual string s_COURSE_ID { get => GetintAsString(ColumnNames.COURSE_ID); set { if (value == "") SetColumnNull(ColumnNames.COURSE_ID); else COURSE_ID = SetintAsString(ColumnNames.COURSE_ID, value); } }
-        public virtual string s_COURSEVERSION { get => GetintAsString(ColumnNames.COURSEVERSION); set { if (value == "") SetColumnNull(ColumnNames.COURSEVERSION); else COURSEVERSION = SetintAsString(ColumnNames.COURSEVERSION, value); } }
-        public virtual string s_COURSENUMBER { get => GetstringAsString(ColumnNames.COURSENUMBER); set { if (value == "") SetColumnNull(ColumnNames.COURSENUMBER); else COURSENUMBER = value; } }
-        public virtual string s_COURSETITLE { get => GetstringAsString(ColumnNames.COURSETITLE); set { if (value == "") SetColumnNull(ColumnNames.COURSETITLE); else COURSETITLE = value; } }
-        public virtual string s_COURSECATEGORY_ID { get => GetintAsString(ColumnNames.COURSECATEGORY_ID); set { if (value == "") SetColumnNull(ColumnNames.COURSECATEGORY_ID); else COURSECATEGORY_ID = SetintAsString(ColumnNames.COURSECATEGORY_ID, value); } }
         public virtual string s_LOCATION_ID { get => GetintAsString(ColumnNames.LOCATION_ID); set { if (value == "") SetColumnNull(ColumnNames.LOCATION_ID); else LOCATION_ID = SetintAsString(ColumnNames.LOCATION_ID, value); } }
-        public virtual string s_LOCATION { get => GetstringAsString(ColumnNames.LOCATION); set { if (value == "") SetColumnNull(ColumnNames.LOCATION); else LOCATION = value; } }
         public virtual string s_TRAINER_ID { get => GetintAsString(ColumnNames.TRAINER_ID); set { if (value == "") SetColumnNull(ColumnNames.TRAINER_ID); else TRAINER_ID = SetintAsString(ColumnNames.TRAINER_ID, value); } }
-        public virtual string s_TRAINER { get => GetstringAsString(ColumnNames.TRAINER); set { if (value == "") SetColumnNull(ColumnNames.TRAINER); else TRAINER = value; } }
         public virtual string s_STARTDATETIME { get => GetDateTimeAsString(ColumnNames.STARTDATETIME); set { if (value == "") SetColumnNull(ColumnNames.STARTDATETIME); else STARTDATETIME = SetDateTimeAsString(ColumnNames.STARTDATETIME, value); } }
         public virtual string s_ENDDATETIME { get => GetDateTimeAsString(ColumnNames.ENDDATETIME); set { if (value == "") SetColumnNull(ColumnNames.ENDDATETIME); else ENDDATETIME = SetDateTimeAsString(ColumnNames.ENDDATETIME, value); } }
-        public virtual string s_CAPACITY { get => GetintAsString(ColumnNames.CAPACITY); set { if (value == "") SetColumnNull(ColumnNames.CAPACITY); else CAPACITY = SetintAsString(ColumnNames.CAPACITY, value); } }
-        public virtual string s_ENROLLEDSTUDENTS { get => GetintAsString(ColumnNames.ENROLLEDSTUDENTS); set { if (value == "") SetColumnNull(ColumnNames.ENROLLEDSTUDENTS); else ENROLLEDSTUDENTS = SetintAsString(ColumnNames.ENROLLEDSTUDENTS, value); } }
-        public virtual string s_FIXEDCOST { get => GetdecimalAsString(ColumnNames.FIXEDCOST); set { if (value == "") SetColumnNull(ColumnNames.FIXEDCOST); else FIXEDCOST = SetdecimalAsString(ColumnNames.FIXEDCOST, value); } }
-        public virtual string s_DEFAULTSTUDENTCOST { get => GetdecimalAsString(ColumnNames.DEFAULTSTUDENTCOST); set { if (value == "") SetColumnNull(ColumnNames.DEFAULTSTUDENTCOST); else DEFAULTSTUDENTCOST = SetdecimalAsString(ColumnNames.DEFAULTSTUDENTCOST, value); } }
-        public virtual string s_TOTALSTUDENTCOST { get => GetdecimalAsString(ColumnNames.TOTALSTUDENTCOST); set { if (value == "") SetColumnNull(ColumnNames.TOTALSTUDENTCOST); else TOTALSTUDENTCOST = SetdecimalAsString(ColumnNames.TOTALSTUDENTCOST, value); } }
-        public virtual string s_HOURS { get => GetdecimalAsString(ColumnNames.HOURS); set { if (value == "") SetColumnNull(ColumnNames.HOURS); else HOURS = SetdecimalAsString(ColumnNames.HOURS, value); } }
-        public virtual string s_LOCKED { get => GetshortAsString(ColumnNames.LOCKED); set { if (value == "") SetColumnNull(ColumnNames.LOCKED); else LOCKED = SetshortAsString(ColumnNames.LOCKED, value); } }
-        public virtual string s_NOTES { get => GetstringAsString(ColumnNames.NOTES); set { if (value == "") SetColumnNull(ColumnNames.NOTES); else NOTES = value; } }
-        public virtual string s_DATECREATED { get => GetDateTimeAsString(ColumnNames.DATECREATED); set { if (value == "") SetColumnNull(ColumnNames.DATECREATED); else DATECREATED = SetDateTimeAsString(ColumnNames.DATECREATED, value); } }
-        public virtual string s_DATEUPDATED { get => GetDateTimeAsString(ColumnNames.DATEUPDATED); set { if (value == "") SetColumnNull(ColumnNames.DATEUPDATED); else DATEUPDATED = SetDateTimeAsString(ColumnNames.DATEUPDATED, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -112,28 +96,8 @@ namespace TelreRo.TrainingManager.DAL
             {
                 private readonly WhereClause _clause;
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter CLASSSESSIONID => _clause.Add(ColumnNames.CLASSSESSIONID, Parameters.CLASSSESSIONID);
-                public WhereParameter COURSE_ID => _clause.Add(ColumnNames.COURSE_ID, Parameters.COURSE_ID);
-                public WhereParameter COURSEVERSION => _clause.Add(ColumnNames.COURSEVERSION, Parameters.COURSEVERSION);
-                public WhereParameter COURSENUMBER => _clause.Add(ColumnNames.COURSENUMBER, Parameters.COURSENUMBER);
-                public WhereParameter COURSETITLE => _clause.Add(ColumnNames.COURSETITLE, Parameters.COURSETITLE);
                 public WhereParameter COURSECATEGORY_ID => _clause.Add(ColumnNames.COURSECATEGORY_ID, Parameters.COURSECATEGORY_ID);
                 public WhereParameter LOCATION_ID => _clause.Add(ColumnNames.LOCATION_ID, Parameters.LOCATION_ID);
-                public WhereParameter LOCATION => _clause.Add(ColumnNames.LOCATION, Parameters.LOCATION);
-                public WhereParameter TRAINER_ID => _clause.Add(ColumnNames.TRAINER_ID, Parameters.TRAINER_ID);
-                public WhereParameter TRAINER => _clause.Add(ColumnNames.TRAINER, Parameters.TRAINER);
-                public WhereParameter STARTDATETIME => _clause.Add(ColumnNames.STARTDATETIME, Parameters.STARTDATETIME);
-                public WhereParameter ENDDATETIME => _clause.Add(ColumnNames.ENDDATETIME, Parameters.ENDDATETIME);
-                public WhereParameter CAPACITY => _clause.Add(ColumnNames.CAPACITY, Parameters.CAPACITY);
-                public WhereParameter ENROLLEDSTUDENTS => _clause.Add(ColumnNames.ENROLLEDSTUDENTS, Parameters.ENROLLEDSTUDENTS);
-                public WhereParameter FIXEDCOST => _clause.Add(ColumnNames.FIXEDCOST, Parameters.FIXEDCOST);
-                public WhereParameter DEFAULTSTUDENTCOST => _clause.Add(ColumnNames.DEFAULTSTUDENTCOST, Parameters.DEFAULTSTUDENTCOST);
-                public WhereParameter TOTALSTUDENTCOST => _clause.Add(ColumnNames.TOTALSTUDENTCOST, Parameters.TOTALSTUDENTCOST);
-                public WhereParameter HOURS => _clause.Add(ColumnNames.HOURS, Parameters.HOURS);
-                public WhereParameter LOCKED => _clause.Add(ColumnNames.LOCKED, Parameters.LOCKED);
-                public WhereParameter NOTES => _clause.Add(ColumnNames.NOTES, Parameters.NOTES);
-                public WhereParameter DATECREATED => _clause.Add(ColumnNames.DATECREATED, Parameters.DATECREATED);
-                public WhereParameter DATEUPDATED => _clause.Add(ColumnNames.DATEUPDATED, Parameters.DATEUPDATED);
             }
             public WhereParameter CLASSSESSIONID => Cached(ColumnNames.CLASSSESSIONID, Parameters.CLASSSESSIONID);
             public WhereParameter COURSE_ID => Cached(ColumnNames.COURSE_ID, Parameters.COURSE_ID);

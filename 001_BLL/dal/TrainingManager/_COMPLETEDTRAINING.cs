@@ -28,10 +28,7 @@ namespace TelreRo.TrainingManager.DAL
         public virtual int PERSONNELID { get => Getint(ColumnNames.PERSONNELID); set => Setint(ColumnNames.PERSONNELID, value); }
         public virtual int COURSEVERSION { get => Getint(ColumnNames.COURSEVERSION); set => Setint(ColumnNames.COURSEVERSION, value); }
         public virtual DateTime COMPLETIONDATE { get => GetDateTime(ColumnNames.COMPLETIONDATE); set => SetDateTime(ColumnNames.COMPLETIONDATE, value); }
-        public virtual string s_COURSEID { get => GetintAsString(ColumnNames.COURSEID); set { if (value == "") SetColumnNull(ColumnNames.COURSEID); else COURSEID = SetintAsString(ColumnNames.COURSEID, value); } }
         public virtual string s_PERSONNELID { get => GetintAsString(ColumnNames.PERSONNELID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELID); else PERSONNELID = SetintAsString(ColumnNames.PERSONNELID, value); } }
-        public virtual string s_COURSEVERSION { get => GetintAsString(ColumnNames.COURSEVERSION); set { if (value == "") SetColumnNull(ColumnNames.COURSEVERSION); else COURSEVERSION = SetintAsString(ColumnNames.COURSEVERSION, value); } }
-        public virtual string s_COMPLETIONDATE { get => GetDateTimeAsString(ColumnNames.COMPLETIONDATE); set { if (value == "") SetColumnNull(ColumnNames.COMPLETIONDATE); else COMPLETIONDATE = SetDateTimeAsString(ColumnNames.COMPLETIONDATE, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -42,8 +39,6 @@ namespace TelreRo.TrainingManager.DAL
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
                 public WhereParameter COURSEID => _clause.Add(ColumnNames.COURSEID, Parameters.COURSEID);
                 public WhereParameter PERSONNELID => _clause.Add(ColumnNames.PERSONNELID, Parameters.PERSONNELID);
-                public WhereParameter COURSEVERSION => _clause.Add(ColumnNames.COURSEVERSION, Parameters.COURSEVERSION);
-                public WhereParameter COMPLETIONDATE => _clause.Add(ColumnNames.COMPLETIONDATE, Parameters.COMPLETIONDATE);
             }
             public WhereParameter COURSEID => Cached(ColumnNames.COURSEID, Parameters.COURSEID);
             public WhereParameter PERSONNELID => Cached(ColumnNames.PERSONNELID, Parameters.PERSONNELID);

@@ -82,28 +82,6 @@ namespace TelreRo.TrainingManager.DAL
         public virtual decimal DEFAULTFIXEDCOST { get => Getdecimal(ColumnNames.DEFAULTFIXEDCOST); set => Setdecimal(ColumnNames.DEFAULTFIXEDCOST, value); }
         public virtual decimal DEFAULTSTUDENTCOST { get => Getdecimal(ColumnNames.DEFAULTSTUDENTCOST); set => Setdecimal(ColumnNames.DEFAULTSTUDENTCOST, value); }
         public virtual byte[] NOTES { get => GetByteArray(ColumnNames.NOTES); set => SetByteArray(ColumnNames.NOTES, value); }
-        public virtual string s_COURSEID { get => GetintAsString(ColumnNames.COURSEID); set { if (value == "") SetColumnNull(ColumnNames.COURSEID); else COURSEID = SetintAsString(ColumnNames.COURSEID, value); } }
-        public virtual string s_COURSECATEGORY_ID { get => GetintAsString(ColumnNames.COURSECATEGORY_ID); set { if (value == "") SetColumnNull(ColumnNames.COURSECATEGORY_ID); else COURSECATEGORY_ID = SetintAsString(ColumnNames.COURSECATEGORY_ID, value); } }
-        public virtual string s_COURSENUMBER { get => GetstringAsString(ColumnNames.COURSENUMBER); set { if (value == "") SetColumnNull(ColumnNames.COURSENUMBER); else COURSENUMBER = value; } }
-        public virtual string s_COURSETITLE { get => GetstringAsString(ColumnNames.COURSETITLE); set { if (value == "") SetColumnNull(ColumnNames.COURSETITLE); else COURSETITLE = value; } }
-        public virtual string s_DEFAULTLOCATION_ID { get => GetintAsString(ColumnNames.DEFAULTLOCATION_ID); set { if (value == "") SetColumnNull(ColumnNames.DEFAULTLOCATION_ID); else DEFAULTLOCATION_ID = SetintAsString(ColumnNames.DEFAULTLOCATION_ID, value); } }
-        public virtual string s_DEFAULTTRAINER_ID { get => GetintAsString(ColumnNames.DEFAULTTRAINER_ID); set { if (value == "") SetColumnNull(ColumnNames.DEFAULTTRAINER_ID); else DEFAULTTRAINER_ID = SetintAsString(ColumnNames.DEFAULTTRAINER_ID, value); } }
-        public virtual string s_STATUS_ID { get => GetintAsString(ColumnNames.STATUS_ID); set { if (value == "") SetColumnNull(ColumnNames.STATUS_ID); else STATUS_ID = SetintAsString(ColumnNames.STATUS_ID, value); } }
-        public virtual string s_DATECREATED { get => GetDateTimeAsString(ColumnNames.DATECREATED); set { if (value == "") SetColumnNull(ColumnNames.DATECREATED); else DATECREATED = SetDateTimeAsString(ColumnNames.DATECREATED, value); } }
-        public virtual string s_DATEUPDATED { get => GetDateTimeAsString(ColumnNames.DATEUPDATED); set { if (value == "") SetColumnNull(ColumnNames.DATEUPDATED); else DATEUPDATED = SetDateTimeAsString(ColumnNames.DATEUPDATED, value); } }
-        public virtual string s_CREDITS { get => GetdecimalAsString(ColumnNames.CREDITS); set { if (value == "") SetColumnNull(ColumnNames.CREDITS); else CREDITS = SetdecimalAsString(ColumnNames.CREDITS, value); } }
-        public virtual string s_CURRENTCOURSEVERSION { get => GetintAsString(ColumnNames.CURRENTCOURSEVERSION); set { if (value == "") SetColumnNull(ColumnNames.CURRENTCOURSEVERSION); else CURRENTCOURSEVERSION = SetintAsString(ColumnNames.CURRENTCOURSEVERSION, value); } }
-        public virtual string s_CURRENTEFFECTIVEDATE { get => GetDateTimeAsString(ColumnNames.CURRENTEFFECTIVEDATE); set { if (value == "") SetColumnNull(ColumnNames.CURRENTEFFECTIVEDATE); else CURRENTEFFECTIVEDATE = SetDateTimeAsString(ColumnNames.CURRENTEFFECTIVEDATE, value); } }
-        public virtual string s_CURRENTDOCUMENTNUMBER { get => GetstringAsString(ColumnNames.CURRENTDOCUMENTNUMBER); set { if (value == "") SetColumnNull(ColumnNames.CURRENTDOCUMENTNUMBER); else CURRENTDOCUMENTNUMBER = value; } }
-        public virtual string s_CURRENTDOCUMENTTITLE { get => GetstringAsString(ColumnNames.CURRENTDOCUMENTTITLE); set { if (value == "") SetColumnNull(ColumnNames.CURRENTDOCUMENTTITLE); else CURRENTDOCUMENTTITLE = value; } }
-        public virtual string s_CURRENTDOCUMENTVERSION { get => GetstringAsString(ColumnNames.CURRENTDOCUMENTVERSION); set { if (value == "") SetColumnNull(ColumnNames.CURRENTDOCUMENTVERSION); else CURRENTDOCUMENTVERSION = value; } }
-        public virtual string s_CURRENTDOCUMENTEXPIRATIONDATE { get => GetDateTimeAsString(ColumnNames.CURRENTDOCUMENTEXPIRATIONDATE); set { if (value == "") SetColumnNull(ColumnNames.CURRENTDOCUMENTEXPIRATIONDATE); else CURRENTDOCUMENTEXPIRATIONDATE = SetDateTimeAsString(ColumnNames.CURRENTDOCUMENTEXPIRATIONDATE, value); } }
-        public virtual string s_COURSECATEGORY { get => GetstringAsString(ColumnNames.COURSECATEGORY); set { if (value == "") SetColumnNull(ColumnNames.COURSECATEGORY); else COURSECATEGORY = value; } }
-        public virtual string s_DEFAULTTRAINER { get => GetstringAsString(ColumnNames.DEFAULTTRAINER); set { if (value == "") SetColumnNull(ColumnNames.DEFAULTTRAINER); else DEFAULTTRAINER = value; } }
-        public virtual string s_DEFAULTLOCATION { get => GetstringAsString(ColumnNames.DEFAULTLOCATION); set { if (value == "") SetColumnNull(ColumnNames.DEFAULTLOCATION); else DEFAULTLOCATION = value; } }
-        public virtual string s_DEFAULTFIXEDCOST { get => GetdecimalAsString(ColumnNames.DEFAULTFIXEDCOST); set { if (value == "") SetColumnNull(ColumnNames.DEFAULTFIXEDCOST); else DEFAULTFIXEDCOST = SetdecimalAsString(ColumnNames.DEFAULTFIXEDCOST, value); } }
-        public virtual string s_DEFAULTSTUDENTCOST { get => GetdecimalAsString(ColumnNames.DEFAULTSTUDENTCOST); set { if (value == "") SetColumnNull(ColumnNames.DEFAULTSTUDENTCOST); else DEFAULTSTUDENTCOST = SetdecimalAsString(ColumnNames.DEFAULTSTUDENTCOST, value); } }
-        public virtual string s_NOTES { get => GetByteArrayAsString(ColumnNames.NOTES); set { if (value == "") SetColumnNull(ColumnNames.NOTES); else NOTES = SetByteArrayAsString(ColumnNames.NOTES, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -114,26 +92,6 @@ namespace TelreRo.TrainingManager.DAL
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
                 public WhereParameter COURSEID => _clause.Add(ColumnNames.COURSEID, Parameters.COURSEID);
                 public WhereParameter COURSECATEGORY_ID => _clause.Add(ColumnNames.COURSECATEGORY_ID, Parameters.COURSECATEGORY_ID);
-                public WhereParameter COURSENUMBER => _clause.Add(ColumnNames.COURSENUMBER, Parameters.COURSENUMBER);
-                public WhereParameter COURSETITLE => _clause.Add(ColumnNames.COURSETITLE, Parameters.COURSETITLE);
-                public WhereParameter DEFAULTLOCATION_ID => _clause.Add(ColumnNames.DEFAULTLOCATION_ID, Parameters.DEFAULTLOCATION_ID);
-                public WhereParameter DEFAULTTRAINER_ID => _clause.Add(ColumnNames.DEFAULTTRAINER_ID, Parameters.DEFAULTTRAINER_ID);
-                public WhereParameter STATUS_ID => _clause.Add(ColumnNames.STATUS_ID, Parameters.STATUS_ID);
-                public WhereParameter DATECREATED => _clause.Add(ColumnNames.DATECREATED, Parameters.DATECREATED);
-                public WhereParameter DATEUPDATED => _clause.Add(ColumnNames.DATEUPDATED, Parameters.DATEUPDATED);
-                public WhereParameter CREDITS => _clause.Add(ColumnNames.CREDITS, Parameters.CREDITS);
-                public WhereParameter CURRENTCOURSEVERSION => _clause.Add(ColumnNames.CURRENTCOURSEVERSION, Parameters.CURRENTCOURSEVERSION);
-                public WhereParameter CURRENTEFFECTIVEDATE => _clause.Add(ColumnNames.CURRENTEFFECTIVEDATE, Parameters.CURRENTEFFECTIVEDATE);
-                public WhereParameter CURRENTDOCUMENTNUMBER => _clause.Add(ColumnNames.CURRENTDOCUMENTNUMBER, Parameters.CURRENTDOCUMENTNUMBER);
-                public WhereParameter CURRENTDOCUMENTTITLE => _clause.Add(ColumnNames.CURRENTDOCUMENTTITLE, Parameters.CURRENTDOCUMENTTITLE);
-                public WhereParameter CURRENTDOCUMENTVERSION => _clause.Add(ColumnNames.CURRENTDOCUMENTVERSION, Parameters.CURRENTDOCUMENTVERSION);
-                public WhereParameter CURRENTDOCUMENTEXPIRATIONDATE => _clause.Add(ColumnNames.CURRENTDOCUMENTEXPIRATIONDATE, Parameters.CURRENTDOCUMENTEXPIRATIONDATE);
-                public WhereParameter COURSECATEGORY => _clause.Add(ColumnNames.COURSECATEGORY, Parameters.COURSECATEGORY);
-                public WhereParameter DEFAULTTRAINER => _clause.Add(ColumnNames.DEFAULTTRAINER, Parameters.DEFAULTTRAINER);
-                public WhereParameter DEFAULTLOCATION => _clause.Add(ColumnNames.DEFAULTLOCATION, Parameters.DEFAULTLOCATION);
-                public WhereParameter DEFAULTFIXEDCOST => _clause.Add(ColumnNames.DEFAULTFIXEDCOST, Parameters.DEFAULTFIXEDCOST);
-                public WhereParameter DEFAULTSTUDENTCOST => _clause.Add(ColumnNames.DEFAULTSTUDENTCOST, Parameters.DEFAULTSTUDENTCOST);
-                public WhereParameter NOTES => _clause.Add(ColumnNames.NOTES, Parameters.NOTES);
             }
             public WhereParameter COURSEID => Cached(ColumnNames.COURSEID, Parameters.COURSEID);
             public WhereParameter COURSECATEGORY_ID => Cached(ColumnNames.COURSECATEGORY_ID, Parameters.COURSECATEGORY_ID);

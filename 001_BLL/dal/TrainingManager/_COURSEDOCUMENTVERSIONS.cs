@@ -41,30 +41,9 @@ namespace TelreRo.TrainingManager.DAL
         public virtual string DOCUMENTVERSION { get => Getstring(ColumnNames.DOCUMENTVERSION); set => Setstring(ColumnNames.DOCUMENTVERSION, value); }
         public virtual string COURSEDOCVERSION { get => Getstring(ColumnNames.COURSEDOCVERSION); set => Setstring(ColumnNames.COURSEDOCVERSION, value); }
         public virtual string s_COURSE_ID { get => GetintAsString(ColumnNames.COURSE_ID); set { if (value == "") SetColumnNull(ColumnNames.COURSE_ID); else COURSE_ID = SetintAsString(ColumnNames.COURSE_ID, value); } }
-        public virtual string s_COURSEVERSION { get => GetintAsString(ColumnNames.COURSEVERSION); set { if (value == "") SetColumnNull(ColumnNames.COURSEVERSION); else COURSEVERSION = SetintAsString(ColumnNames.COURSEVERSION, value); } }
-        public virtual string s_EFFECTIVEDATE { get => GetDateTimeAsString(ColumnNames.EFFECTIVEDATE); set { if (value == "") SetColumnNull(ColumnNames.EFFECTIVEDATE); else EFFECTIVEDATE = SetDateTimeAsString(ColumnNames.EFFECTIVEDATE, value); } }
-        public virtual string s_EXPIRATIONDATE { get => GetDateTimeAsString(ColumnNames.EXPIRATIONDATE); set { if (value == "") SetColumnNull(ColumnNames.EXPIRATIONDATE); else EXPIRATIONDATE = SetDateTimeAsString(ColumnNames.EXPIRATIONDATE, value); } }
-        public virtual string s_DOCUMENTNUMBER { get => GetstringAsString(ColumnNames.DOCUMENTNUMBER); set { if (value == "") SetColumnNull(ColumnNames.DOCUMENTNUMBER); else DOCUMENTNUMBER = value; } }
-        public virtual string s_DOCUMENTTITLE { get => GetstringAsString(ColumnNames.DOCUMENTTITLE); set { if (value == "") SetColumnNull(ColumnNames.DOCUMENTTITLE); else DOCUMENTTITLE = value; } }
-        public virtual string s_DOCUMENTVERSION { get => GetstringAsString(ColumnNames.DOCUMENTVERSION); set { if (value == "") SetColumnNull(ColumnNames.DOCUMENTVERSION); else DOCUMENTVERSION = value; } }
-        public virtual string s_COURSEDOCVERSION { get => GetstringAsString(ColumnNames.COURSEDOCVERSION); set { if (value == "") SetColumnNull(ColumnNames.COURSEDOCVERSION); else COURSEDOCVERSION = value; } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter COURSE_ID => _clause.Add(ColumnNames.COURSE_ID, Parameters.COURSE_ID);
-                public WhereParameter COURSEVERSION => _clause.Add(ColumnNames.COURSEVERSION, Parameters.COURSEVERSION);
-                public WhereParameter EFFECTIVEDATE => _clause.Add(ColumnNames.EFFECTIVEDATE, Parameters.EFFECTIVEDATE);
-                public WhereParameter EXPIRATIONDATE => _clause.Add(ColumnNames.EXPIRATIONDATE, Parameters.EXPIRATIONDATE);
-                public WhereParameter DOCUMENTNUMBER => _clause.Add(ColumnNames.DOCUMENTNUMBER, Parameters.DOCUMENTNUMBER);
-                public WhereParameter DOCUMENTTITLE => _clause.Add(ColumnNames.DOCUMENTTITLE, Parameters.DOCUMENTTITLE);
-                public WhereParameter DOCUMENTVERSION => _clause.Add(ColumnNames.DOCUMENTVERSION, Parameters.DOCUMENTVERSION);
-                public WhereParameter COURSEDOCVERSION => _clause.Add(ColumnNames.COURSEDOCVERSION, Parameters.COURSEDOCVERSION);
-            }
             public WhereParameter COURSE_ID => Cached(ColumnNames.COURSE_ID, Parameters.COURSE_ID);
             public WhereParameter COURSEVERSION => Cached(ColumnNames.COURSEVERSION, Parameters.COURSEVERSION);
             public WhereParameter EFFECTIVEDATE => Cached(ColumnNames.EFFECTIVEDATE, Parameters.EFFECTIVEDATE);

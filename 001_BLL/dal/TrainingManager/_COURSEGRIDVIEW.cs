@@ -73,25 +73,6 @@ namespace TelreRo.TrainingManager.DAL
         public virtual decimal DEFAULTSTUDENTCOST { get => Getdecimal(ColumnNames.DEFAULTSTUDENTCOST); set => Setdecimal(ColumnNames.DEFAULTSTUDENTCOST, value); }
         public virtual DateTime DATECREATED { get => GetDateTime(ColumnNames.DATECREATED); set => SetDateTime(ColumnNames.DATECREATED, value); }
         public virtual DateTime DATEUPDATED { get => GetDateTime(ColumnNames.DATEUPDATED); set => SetDateTime(ColumnNames.DATEUPDATED, value); }
-        public virtual string s_COURSEID { get => GetintAsString(ColumnNames.COURSEID); set { if (value == "") SetColumnNull(ColumnNames.COURSEID); else COURSEID = SetintAsString(ColumnNames.COURSEID, value); } }
-        public virtual string s_COURSECATEGORY_ID { get => GetintAsString(ColumnNames.COURSECATEGORY_ID); set { if (value == "") SetColumnNull(ColumnNames.COURSECATEGORY_ID); else COURSECATEGORY_ID = SetintAsString(ColumnNames.COURSECATEGORY_ID, value); } }
-        public virtual string s_COURSENUMBER { get => GetstringAsString(ColumnNames.COURSENUMBER); set { if (value == "") SetColumnNull(ColumnNames.COURSENUMBER); else COURSENUMBER = value; } }
-        public virtual string s_COURSETITLE { get => GetstringAsString(ColumnNames.COURSETITLE); set { if (value == "") SetColumnNull(ColumnNames.COURSETITLE); else COURSETITLE = value; } }
-        public virtual string s_STATUS_ID { get => GetintAsString(ColumnNames.STATUS_ID); set { if (value == "") SetColumnNull(ColumnNames.STATUS_ID); else STATUS_ID = SetintAsString(ColumnNames.STATUS_ID, value); } }
-        public virtual string s_STATUS { get => GetstringAsString(ColumnNames.STATUS); set { if (value == "") SetColumnNull(ColumnNames.STATUS); else STATUS = value; } }
-        public virtual string s_COURSECATEGORY { get => GetstringAsString(ColumnNames.COURSECATEGORY); set { if (value == "") SetColumnNull(ColumnNames.COURSECATEGORY); else COURSECATEGORY = value; } }
-        public virtual string s_DEFAULTTRAINER { get => GetstringAsString(ColumnNames.DEFAULTTRAINER); set { if (value == "") SetColumnNull(ColumnNames.DEFAULTTRAINER); else DEFAULTTRAINER = value; } }
-        public virtual string s_DEFAULTLOCATION { get => GetstringAsString(ColumnNames.DEFAULTLOCATION); set { if (value == "") SetColumnNull(ColumnNames.DEFAULTLOCATION); else DEFAULTLOCATION = value; } }
-        public virtual string s_CREDITS { get => GetdecimalAsString(ColumnNames.CREDITS); set { if (value == "") SetColumnNull(ColumnNames.CREDITS); else CREDITS = SetdecimalAsString(ColumnNames.CREDITS, value); } }
-        public virtual string s_COURSEVERSION { get => GetintAsString(ColumnNames.COURSEVERSION); set { if (value == "") SetColumnNull(ColumnNames.COURSEVERSION); else COURSEVERSION = SetintAsString(ColumnNames.COURSEVERSION, value); } }
-        public virtual string s_EFFECTIVEDATE { get => GetDateTimeAsString(ColumnNames.EFFECTIVEDATE); set { if (value == "") SetColumnNull(ColumnNames.EFFECTIVEDATE); else EFFECTIVEDATE = SetDateTimeAsString(ColumnNames.EFFECTIVEDATE, value); } }
-        public virtual string s_DOCUMENTNUMBER { get => GetstringAsString(ColumnNames.DOCUMENTNUMBER); set { if (value == "") SetColumnNull(ColumnNames.DOCUMENTNUMBER); else DOCUMENTNUMBER = value; } }
-        public virtual string s_DOCUMENTTITLE { get => GetstringAsString(ColumnNames.DOCUMENTTITLE); set { if (value == "") SetColumnNull(ColumnNames.DOCUMENTTITLE); else DOCUMENTTITLE = value; } }
-        public virtual string s_DOCUMENTVERSION { get => GetstringAsString(ColumnNames.DOCUMENTVERSION); set { if (value == "") SetColumnNull(ColumnNames.DOCUMENTVERSION); else DOCUMENTVERSION = value; } }
-        public virtual string s_DEFAULTFIXEDCOST { get => GetdecimalAsString(ColumnNames.DEFAULTFIXEDCOST); set { if (value == "") SetColumnNull(ColumnNames.DEFAULTFIXEDCOST); else DEFAULTFIXEDCOST = SetdecimalAsString(ColumnNames.DEFAULTFIXEDCOST, value); } }
-        public virtual string s_DEFAULTSTUDENTCOST { get => GetdecimalAsString(ColumnNames.DEFAULTSTUDENTCOST); set { if (value == "") SetColumnNull(ColumnNames.DEFAULTSTUDENTCOST); else DEFAULTSTUDENTCOST = SetdecimalAsString(ColumnNames.DEFAULTSTUDENTCOST, value); } }
-        public virtual string s_DATECREATED { get => GetDateTimeAsString(ColumnNames.DATECREATED); set { if (value == "") SetColumnNull(ColumnNames.DATECREATED); else DATECREATED = SetDateTimeAsString(ColumnNames.DATECREATED, value); } }
-        public virtual string s_DATEUPDATED { get => GetDateTimeAsString(ColumnNames.DATEUPDATED); set { if (value == "") SetColumnNull(ColumnNames.DATEUPDATED); else DATEUPDATED = SetDateTimeAsString(ColumnNames.DATEUPDATED, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -102,23 +83,6 @@ namespace TelreRo.TrainingManager.DAL
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
                 public WhereParameter COURSEID => _clause.Add(ColumnNames.COURSEID, Parameters.COURSEID);
                 public WhereParameter COURSECATEGORY_ID => _clause.Add(ColumnNames.COURSECATEGORY_ID, Parameters.COURSECATEGORY_ID);
-                public WhereParameter COURSENUMBER => _clause.Add(ColumnNames.COURSENUMBER, Parameters.COURSENUMBER);
-                public WhereParameter COURSETITLE => _clause.Add(ColumnNames.COURSETITLE, Parameters.COURSETITLE);
-                public WhereParameter STATUS_ID => _clause.Add(ColumnNames.STATUS_ID, Parameters.STATUS_ID);
-                public WhereParameter STATUS => _clause.Add(ColumnNames.STATUS, Parameters.STATUS);
-                public WhereParameter COURSECATEGORY => _clause.Add(ColumnNames.COURSECATEGORY, Parameters.COURSECATEGORY);
-                public WhereParameter DEFAULTTRAINER => _clause.Add(ColumnNames.DEFAULTTRAINER, Parameters.DEFAULTTRAINER);
-                public WhereParameter DEFAULTLOCATION => _clause.Add(ColumnNames.DEFAULTLOCATION, Parameters.DEFAULTLOCATION);
-                public WhereParameter CREDITS => _clause.Add(ColumnNames.CREDITS, Parameters.CREDITS);
-                public WhereParameter COURSEVERSION => _clause.Add(ColumnNames.COURSEVERSION, Parameters.COURSEVERSION);
-                public WhereParameter EFFECTIVEDATE => _clause.Add(ColumnNames.EFFECTIVEDATE, Parameters.EFFECTIVEDATE);
-                public WhereParameter DOCUMENTNUMBER => _clause.Add(ColumnNames.DOCUMENTNUMBER, Parameters.DOCUMENTNUMBER);
-                public WhereParameter DOCUMENTTITLE => _clause.Add(ColumnNames.DOCUMENTTITLE, Parameters.DOCUMENTTITLE);
-                public WhereParameter DOCUMENTVERSION => _clause.Add(ColumnNames.DOCUMENTVERSION, Parameters.DOCUMENTVERSION);
-                public WhereParameter DEFAULTFIXEDCOST => _clause.Add(ColumnNames.DEFAULTFIXEDCOST, Parameters.DEFAULTFIXEDCOST);
-                public WhereParameter DEFAULTSTUDENTCOST => _clause.Add(ColumnNames.DEFAULTSTUDENTCOST, Parameters.DEFAULTSTUDENTCOST);
-                public WhereParameter DATECREATED => _clause.Add(ColumnNames.DATECREATED, Parameters.DATECREATED);
-                public WhereParameter DATEUPDATED => _clause.Add(ColumnNames.DATEUPDATED, Parameters.DATEUPDATED);
             }
             public WhereParameter COURSEID => Cached(ColumnNames.COURSEID, Parameters.COURSEID);
             public WhereParameter COURSECATEGORY_ID => Cached(ColumnNames.COURSECATEGORY_ID, Parameters.COURSECATEGORY_ID);

@@ -22,19 +22,9 @@ namespace TelreRo.TrainingManager.DAL
         }
         public virtual int COURSESTATUSID { get => Getint(ColumnNames.COURSESTATUSID); set => Setint(ColumnNames.COURSESTATUSID, value); }
         public virtual string COURSESTATUS { get => Getstring(ColumnNames.COURSESTATUS); set => Setstring(ColumnNames.COURSESTATUS, value); }
-        public virtual string s_COURSESTATUSID { get => GetintAsString(ColumnNames.COURSESTATUSID); set { if (value == "") SetColumnNull(ColumnNames.COURSESTATUSID); else COURSESTATUSID = SetintAsString(ColumnNames.COURSESTATUSID, value); } }
-        public virtual string s_COURSESTATUS { get => GetstringAsString(ColumnNames.COURSESTATUS); set { if (value == "") SetColumnNull(ColumnNames.COURSESTATUS); else COURSESTATUS = value; } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter COURSESTATUSID => _clause.Add(ColumnNames.COURSESTATUSID, Parameters.COURSESTATUSID);
-                public WhereParameter COURSESTATUS => _clause.Add(ColumnNames.COURSESTATUS, Parameters.COURSESTATUS);
-            }
             public WhereParameter COURSESTATUSID => Cached(ColumnNames.COURSESTATUSID, Parameters.COURSESTATUSID);
             public WhereParameter COURSESTATUS => Cached(ColumnNames.COURSESTATUS, Parameters.COURSESTATUS);
         }

@@ -78,17 +78,9 @@ namespace TelreRo.TrainingManager.DAL
         public virtual string s_Trainer_ID { get => GetintAsString(ColumnNames.Trainer_ID); set { if (value == "") SetColumnNull(ColumnNames.Trainer_ID); else Trainer_ID = SetintAsString(ColumnNames.Trainer_ID, value); } }
         public virtual string s_StartDateTime { get => GetDateTimeAsString(ColumnNames.StartDateTime); set { if (value == "") SetColumnNull(ColumnNames.StartDateTime); else StartDateTime = SetDateTimeAsString(ColumnNames.StartDateTime, value); } }
         public virtual string s_EndDateTime { get => GetDateTimeAsString(ColumnNames.EndDateTime); set { if (value == "") SetColumnNull(ColumnNames.EndDateTime); else EndDateTime = SetDateTimeAsString(ColumnNames.EndDateTime, value); } }
-        public virtual string s_Hours { get => GetdecimalAsString(ColumnNames.Hours); set { if (value == "") SetColumnNull(ColumnNames.Hours); else Hours = SetdecimalAsString(ColumnNames.Hours, value); } }
-        public virtual string s_Locked { get => GetshortAsString(ColumnNames.Locked); set { if (value == "") SetColumnNull(ColumnNames.Locked); else Locked = SetshortAsString(ColumnNames.Locked, value); } }
         public virtual string s_Capacity { get => GetintAsString(ColumnNames.Capacity); set { if (value == "") SetColumnNull(ColumnNames.Capacity); else Capacity = SetintAsString(ColumnNames.Capacity, value); } }
-        public virtual string s_Notes { get => GetstringAsString(ColumnNames.Notes); set { if (value == "") SetColumnNull(ColumnNames.Notes); else Notes = value; } }
-        public virtual string s_FixedCost { get => GetdecimalAsString(ColumnNames.FixedCost); set { if (value == "") SetColumnNull(ColumnNames.FixedCost); else FixedCost = SetdecimalAsString(ColumnNames.FixedCost, value); } }
-        public virtual string s_DefaultStudentCost { get => GetdecimalAsString(ColumnNames.DefaultStudentCost); set { if (value == "") SetColumnNull(ColumnNames.DefaultStudentCost); else DefaultStudentCost = SetdecimalAsString(ColumnNames.DefaultStudentCost, value); } }
-        public virtual string s_TotalStudentCost { get => GetdecimalAsString(ColumnNames.TotalStudentCost); set { if (value == "") SetColumnNull(ColumnNames.TotalStudentCost); else TotalStudentCost = SetdecimalAsString(ColumnNames.TotalStudentCost, value); } }
-        public virtual string s_EnrolledStudents { get => GetintAsString(ColumnNames.EnrolledStudents); set { if (value == "") SetColumnNull(ColumnNames.EnrolledStudents); else EnrolledStudents = SetintAsString(ColumnNames.EnrolledStudents, value); } }
         public virtual string s_DateCreated { get => GetDateTimeAsString(ColumnNames.DateCreated); set { if (value == "") SetColumnNull(ColumnNames.DateCreated); else DateCreated = SetDateTimeAsString(ColumnNames.DateCreated, value); } }
         public virtual string s_DateUpdated { get => GetDateTimeAsString(ColumnNames.DateUpdated); set { if (value == "") SetColumnNull(ColumnNames.DateUpdated); else DateUpdated = SetDateTimeAsString(ColumnNames.DateUpdated, value); } }
-        public virtual string s_TransactionID { get => GetintAsString(ColumnNames.TransactionID); set { if (value == "") SetColumnNull(ColumnNames.TransactionID); else TransactionID = SetintAsString(ColumnNames.TransactionID, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -97,24 +89,7 @@ namespace TelreRo.TrainingManager.DAL
             {
                 private readonly WhereClause _clause;
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter ClassSessionID => _clause.Add(ColumnNames.ClassSessionID, Parameters.ClassSessionID);
                 public WhereParameter Course_ID => _clause.Add(ColumnNames.Course_ID, Parameters.Course_ID);
-                public WhereParameter CourseVersion => _clause.Add(ColumnNames.CourseVersion, Parameters.CourseVersion);
-                public WhereParameter Location_ID => _clause.Add(ColumnNames.Location_ID, Parameters.Location_ID);
-                public WhereParameter Trainer_ID => _clause.Add(ColumnNames.Trainer_ID, Parameters.Trainer_ID);
-                public WhereParameter StartDateTime => _clause.Add(ColumnNames.StartDateTime, Parameters.StartDateTime);
-                public WhereParameter EndDateTime => _clause.Add(ColumnNames.EndDateTime, Parameters.EndDateTime);
-                public WhereParameter Hours => _clause.Add(ColumnNames.Hours, Parameters.Hours);
-                public WhereParameter Locked => _clause.Add(ColumnNames.Locked, Parameters.Locked);
-                public WhereParameter Capacity => _clause.Add(ColumnNames.Capacity, Parameters.Capacity);
-                public WhereParameter Notes => _clause.Add(ColumnNames.Notes, Parameters.Notes);
-                public WhereParameter FixedCost => _clause.Add(ColumnNames.FixedCost, Parameters.FixedCost);
-                public WhereParameter DefaultStudentCost => _clause.Add(ColumnNames.DefaultStudentCost, Parameters.DefaultStudentCost);
-                public WhereParameter TotalStudentCost => _clause.Add(ColumnNames.TotalStudentCost, Parameters.TotalStudentCost);
-                public WhereParameter EnrolledStudents => _clause.Add(ColumnNames.EnrolledStudents, Parameters.EnrolledStudents);
-                public WhereParameter DateCreated => _clause.Add(ColumnNames.DateCreated, Parameters.DateCreated);
-                public WhereParameter DateUpdated => _clause.Add(ColumnNames.DateUpdated, Parameters.DateUpdated);
-                public WhereParameter TransactionID => _clause.Add(ColumnNames.TransactionID, Parameters.TransactionID);
             }
             public WhereParameter ClassSessionID => Cached(ColumnNames.ClassSessionID, Parameters.ClassSessionID);
             public WhereParameter Course_ID => Cached(ColumnNames.Course_ID, Parameters.Course_ID);

@@ -35,27 +35,11 @@ namespace TelreRo.TrainingManager.DAL
         public virtual DateTime DateCreated { get => GetDateTime(ColumnNames.DateCreated); set => SetDateTime(ColumnNames.DateCreated, value); }
         public virtual DateTime DateUpdated { get => GetDateTime(ColumnNames.DateUpdated); set => SetDateTime(ColumnNames.DateUpdated, value); }
         public virtual int TransactionID { get => Getint(ColumnNames.TransactionID); set => Setint(ColumnNames.TransactionID, value); }
-        public virtual string s_CourseCategoryID { get => GetintAsString(ColumnNames.CourseCategoryID); set { if (value == "") SetColumnNull(ColumnNames.CourseCategoryID); else CourseCategoryID = SetintAsString(ColumnNames.CourseCategoryID, value); } }
-        public virtual string s_CourseCategoryName { get => GetstringAsString(ColumnNames.CourseCategoryName); set { if (value == "") SetColumnNull(ColumnNames.CourseCategoryName); else CourseCategoryName = value; } }
-        public virtual string s_ParentCourseCategory_ID { get => GetintAsString(ColumnNames.ParentCourseCategory_ID); set { if (value == "") SetColumnNull(ColumnNames.ParentCourseCategory_ID); else ParentCourseCategory_ID = SetintAsString(ColumnNames.ParentCourseCategory_ID, value); } }
         public virtual string s_DateCreated { get => GetDateTimeAsString(ColumnNames.DateCreated); set { if (value == "") SetColumnNull(ColumnNames.DateCreated); else DateCreated = SetDateTimeAsString(ColumnNames.DateCreated, value); } }
         public virtual string s_DateUpdated { get => GetDateTimeAsString(ColumnNames.DateUpdated); set { if (value == "") SetColumnNull(ColumnNames.DateUpdated); else DateUpdated = SetDateTimeAsString(ColumnNames.DateUpdated, value); } }
-        public virtual string s_TransactionID { get => GetintAsString(ColumnNames.TransactionID); set { if (value == "") SetColumnNull(ColumnNames.TransactionID); else TransactionID = SetintAsString(ColumnNames.TransactionID, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter CourseCategoryID => _clause.Add(ColumnNames.CourseCategoryID, Parameters.CourseCategoryID);
-                public WhereParameter CourseCategoryName => _clause.Add(ColumnNames.CourseCategoryName, Parameters.CourseCategoryName);
-                public WhereParameter ParentCourseCategory_ID => _clause.Add(ColumnNames.ParentCourseCategory_ID, Parameters.ParentCourseCategory_ID);
-                public WhereParameter DateCreated => _clause.Add(ColumnNames.DateCreated, Parameters.DateCreated);
-                public WhereParameter DateUpdated => _clause.Add(ColumnNames.DateUpdated, Parameters.DateUpdated);
-                public WhereParameter TransactionID => _clause.Add(ColumnNames.TransactionID, Parameters.TransactionID);
-            }
             public WhereParameter CourseCategoryID => Cached(ColumnNames.CourseCategoryID, Parameters.CourseCategoryID);
             public WhereParameter CourseCategoryName => Cached(ColumnNames.CourseCategoryName, Parameters.CourseCategoryName);
             public WhereParameter ParentCourseCategory_ID => Cached(ColumnNames.ParentCourseCategory_ID, Parameters.ParentCourseCategory_ID);

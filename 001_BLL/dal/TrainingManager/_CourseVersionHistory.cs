@@ -53,18 +53,14 @@ namespace TelreRo.TrainingManager.DAL
         public virtual DateTime DateCreated { get => GetDateTime(ColumnNames.DateCreated); set => SetDateTime(ColumnNames.DateCreated, value); }
         public virtual DateTime DateUpdated { get => GetDateTime(ColumnNames.DateUpdated); set => SetDateTime(ColumnNames.DateUpdated, value); }
         public virtual int TransactionID { get => Getint(ColumnNames.TransactionID); set => Setint(ColumnNames.TransactionID, value); }
-        public virtual string s_CourseVersionID { get => GetintAsString(ColumnNames.CourseVersionID); set { if (value == "") SetColumnNull(ColumnNames.CourseVersionID); else CourseVersionID = SetintAsString(ColumnNames.CourseVersionID, value); } }
         public virtual string s_Course_ID { get => GetintAsString(ColumnNames.Course_ID); set { if (value == "") SetColumnNull(ColumnNames.Course_ID); else Course_ID = SetintAsString(ColumnNames.Course_ID, value); } }
         public virtual string s_CourseVersion { get => GetintAsString(ColumnNames.CourseVersion); set { if (value == "") SetColumnNull(ColumnNames.CourseVersion); else CourseVersion = SetintAsString(ColumnNames.CourseVersion, value); } }
-        public virtual string s_EffectiveDate { get => GetDateTimeAsString(ColumnNames.EffectiveDate); set { if (value == "") SetColumnNull(ColumnNames.EffectiveDate); else EffectiveDate = SetDateTimeAsString(ColumnNames.EffectiveDate, value); } }
-        public virtual string s_ExpirationDate { get => GetDateTimeAsString(ColumnNames.ExpirationDate); set { if (value == "") SetColumnNull(ColumnNames.ExpirationDate); else ExpirationDate = SetDateTimeAsString(ColumnNames.ExpirationDate, value); } }
         public virtual string s_DocumentNumber { get => GetstringAsString(ColumnNames.DocumentNumber); set { if (value == "") SetColumnNull(ColumnNames.DocumentNumber); else DocumentNumber = value; } }
         public virtual string s_DocumentTitle { get => GetstringAsString(ColumnNames.DocumentTitle); set { if (value == "") SetColumnNull(ColumnNames.DocumentTitle); else DocumentTitle = value; } }
         public virtual string s_DocumentVersion { get => GetstringAsString(ColumnNames.DocumentVersion); set { if (value == "") SetColumnNull(ColumnNames.DocumentVersion); else DocumentVersion = value; } }
         public virtual string s_RetrainingRequired { get => GetshortAsString(ColumnNames.RetrainingRequired); set { if (value == "") SetColumnNull(ColumnNames.RetrainingRequired); else RetrainingRequired = SetshortAsString(ColumnNames.RetrainingRequired, value); } }
         public virtual string s_DateCreated { get => GetDateTimeAsString(ColumnNames.DateCreated); set { if (value == "") SetColumnNull(ColumnNames.DateCreated); else DateCreated = SetDateTimeAsString(ColumnNames.DateCreated, value); } }
         public virtual string s_DateUpdated { get => GetDateTimeAsString(ColumnNames.DateUpdated); set { if (value == "") SetColumnNull(ColumnNames.DateUpdated); else DateUpdated = SetDateTimeAsString(ColumnNames.DateUpdated, value); } }
-        public virtual string s_TransactionID { get => GetintAsString(ColumnNames.TransactionID); set { if (value == "") SetColumnNull(ColumnNames.TransactionID); else TransactionID = SetintAsString(ColumnNames.TransactionID, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -73,18 +69,7 @@ namespace TelreRo.TrainingManager.DAL
             {
                 private readonly WhereClause _clause;
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter CourseVersionID => _clause.Add(ColumnNames.CourseVersionID, Parameters.CourseVersionID);
                 public WhereParameter Course_ID => _clause.Add(ColumnNames.Course_ID, Parameters.Course_ID);
-                public WhereParameter CourseVersion => _clause.Add(ColumnNames.CourseVersion, Parameters.CourseVersion);
-                public WhereParameter EffectiveDate => _clause.Add(ColumnNames.EffectiveDate, Parameters.EffectiveDate);
-                public WhereParameter ExpirationDate => _clause.Add(ColumnNames.ExpirationDate, Parameters.ExpirationDate);
-                public WhereParameter DocumentNumber => _clause.Add(ColumnNames.DocumentNumber, Parameters.DocumentNumber);
-                public WhereParameter DocumentTitle => _clause.Add(ColumnNames.DocumentTitle, Parameters.DocumentTitle);
-                public WhereParameter DocumentVersion => _clause.Add(ColumnNames.DocumentVersion, Parameters.DocumentVersion);
-                public WhereParameter RetrainingRequired => _clause.Add(ColumnNames.RetrainingRequired, Parameters.RetrainingRequired);
-                public WhereParameter DateCreated => _clause.Add(ColumnNames.DateCreated, Parameters.DateCreated);
-                public WhereParameter DateUpdated => _clause.Add(ColumnNames.DateUpdated, Parameters.DateUpdated);
-                public WhereParameter TransactionID => _clause.Add(ColumnNames.TransactionID, Parameters.TransactionID);
             }
             public WhereParameter CourseVersionID => Cached(ColumnNames.CourseVersionID, Parameters.CourseVersionID);
             public WhereParameter Course_ID => Cached(ColumnNames.Course_ID, Parameters.Course_ID);

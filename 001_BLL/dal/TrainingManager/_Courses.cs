@@ -85,47 +85,15 @@ namespace TelreRo.TrainingManager.DAL
         public virtual string s_DefaultTrainer_ID { get => GetintAsString(ColumnNames.DefaultTrainer_ID); set { if (value == "") SetColumnNull(ColumnNames.DefaultTrainer_ID); else DefaultTrainer_ID = SetintAsString(ColumnNames.DefaultTrainer_ID, value); } }
         public virtual string s_Status_ID { get => GetintAsString(ColumnNames.Status_ID); set { if (value == "") SetColumnNull(ColumnNames.Status_ID); else Status_ID = SetintAsString(ColumnNames.Status_ID, value); } }
         public virtual string s_AutoBarcode { get => GetshortAsString(ColumnNames.AutoBarcode); set { if (value == "") SetColumnNull(ColumnNames.AutoBarcode); else AutoBarcode = SetshortAsString(ColumnNames.AutoBarcode, value); } }
-        public virtual string s_NOTES { get => GetByteArrayAsString(ColumnNames.NOTES); set { if (value == "") SetColumnNull(ColumnNames.NOTES); else NOTES = SetByteArrayAsString(ColumnNames.NOTES, value); } }
         public virtual string s_RecertificationRequirement_ID { get => GetintAsString(ColumnNames.RecertificationRequirement_ID); set { if (value == "") SetColumnNull(ColumnNames.RecertificationRequirement_ID); else RecertificationRequirement_ID = SetintAsString(ColumnNames.RecertificationRequirement_ID, value); } }
         public virtual string s_RecertificationValue { get => GetintAsString(ColumnNames.RecertificationValue); set { if (value == "") SetColumnNull(ColumnNames.RecertificationValue); else RecertificationValue = SetintAsString(ColumnNames.RecertificationValue, value); } }
         public virtual string s_RecertificationUnit_ID { get => GetintAsString(ColumnNames.RecertificationUnit_ID); set { if (value == "") SetColumnNull(ColumnNames.RecertificationUnit_ID); else RecertificationUnit_ID = SetintAsString(ColumnNames.RecertificationUnit_ID, value); } }
-        public virtual string s_Credits { get => GetdecimalAsString(ColumnNames.Credits); set { if (value == "") SetColumnNull(ColumnNames.Credits); else Credits = SetdecimalAsString(ColumnNames.Credits, value); } }
-        public virtual string s_DefaultFixedCost { get => GetdecimalAsString(ColumnNames.DefaultFixedCost); set { if (value == "") SetColumnNull(ColumnNames.DefaultFixedCost); else DefaultFixedCost = SetdecimalAsString(ColumnNames.DefaultFixedCost, value); } }
-        public virtual string s_DefaultStudentCost { get => GetdecimalAsString(ColumnNames.DefaultStudentCost); set { if (value == "") SetColumnNull(ColumnNames.DefaultStudentCost); else DefaultStudentCost = SetdecimalAsString(ColumnNames.DefaultStudentCost, value); } }
         public virtual string s_CourseVersion { get => GetintAsString(ColumnNames.CourseVersion); set { if (value == "") SetColumnNull(ColumnNames.CourseVersion); else CourseVersion = SetintAsString(ColumnNames.CourseVersion, value); } }
-        public virtual string s_EffectiveDate { get => GetDateTimeAsString(ColumnNames.EffectiveDate); set { if (value == "") SetColumnNull(ColumnNames.EffectiveDate); else EffectiveDate = SetDateTimeAsString(ColumnNames.EffectiveDate, value); } }
         public virtual string s_DateCreated { get => GetDateTimeAsString(ColumnNames.DateCreated); set { if (value == "") SetColumnNull(ColumnNames.DateCreated); else DateCreated = SetDateTimeAsString(ColumnNames.DateCreated, value); } }
         public virtual string s_DateUpdated { get => GetDateTimeAsString(ColumnNames.DateUpdated); set { if (value == "") SetColumnNull(ColumnNames.DateUpdated); else DateUpdated = SetDateTimeAsString(ColumnNames.DateUpdated, value); } }
-        public virtual string s_TransactionID { get => GetintAsString(ColumnNames.TransactionID); set { if (value == "") SetColumnNull(ColumnNames.TransactionID); else TransactionID = SetintAsString(ColumnNames.TransactionID, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter CourseID => _clause.Add(ColumnNames.CourseID, Parameters.CourseID);
-                public WhereParameter CourseNumber => _clause.Add(ColumnNames.CourseNumber, Parameters.CourseNumber);
-                public WhereParameter CourseTitle => _clause.Add(ColumnNames.CourseTitle, Parameters.CourseTitle);
-                public WhereParameter CourseCategory_ID => _clause.Add(ColumnNames.CourseCategory_ID, Parameters.CourseCategory_ID);
-                public WhereParameter DefaultLocation_ID => _clause.Add(ColumnNames.DefaultLocation_ID, Parameters.DefaultLocation_ID);
-                public WhereParameter DefaultTrainer_ID => _clause.Add(ColumnNames.DefaultTrainer_ID, Parameters.DefaultTrainer_ID);
-                public WhereParameter Status_ID => _clause.Add(ColumnNames.Status_ID, Parameters.Status_ID);
-                public WhereParameter AutoBarcode => _clause.Add(ColumnNames.AutoBarcode, Parameters.AutoBarcode);
-                public WhereParameter NOTES => _clause.Add(ColumnNames.NOTES, Parameters.NOTES);
-                public WhereParameter RecertificationRequirement_ID => _clause.Add(ColumnNames.RecertificationRequirement_ID, Parameters.RecertificationRequirement_ID);
-                public WhereParameter RecertificationValue => _clause.Add(ColumnNames.RecertificationValue, Parameters.RecertificationValue);
-                public WhereParameter RecertificationUnit_ID => _clause.Add(ColumnNames.RecertificationUnit_ID, Parameters.RecertificationUnit_ID);
-                public WhereParameter Credits => _clause.Add(ColumnNames.Credits, Parameters.Credits);
-                public WhereParameter DefaultFixedCost => _clause.Add(ColumnNames.DefaultFixedCost, Parameters.DefaultFixedCost);
-                public WhereParameter DefaultStudentCost => _clause.Add(ColumnNames.DefaultStudentCost, Parameters.DefaultStudentCost);
-                public WhereParameter CourseVersion => _clause.Add(ColumnNames.CourseVersion, Parameters.CourseVersion);
-                public WhereParameter EffectiveDate => _clause.Add(ColumnNames.EffectiveDate, Parameters.EffectiveDate);
-                public WhereParameter DateCreated => _clause.Add(ColumnNames.DateCreated, Parameters.DateCreated);
-                public WhereParameter DateUpdated => _clause.Add(ColumnNames.DateUpdated, Parameters.DateUpdated);
-                public WhereParameter TransactionID => _clause.Add(ColumnNames.TransactionID, Parameters.TransactionID);
-            }
             public WhereParameter CourseID => Cached(ColumnNames.CourseID, Parameters.CourseID);
             public WhereParameter CourseNumber => Cached(ColumnNames.CourseNumber, Parameters.CourseNumber);
             public WhereParameter CourseTitle => Cached(ColumnNames.CourseTitle, Parameters.CourseTitle);

@@ -71,23 +71,11 @@ namespace TelreRo.TrainingManager.DAL
         public virtual decimal SCORE { get => Getdecimal(ColumnNames.SCORE); set => Setdecimal(ColumnNames.SCORE, value); }
         public virtual decimal STUDENTCOST { get => Getdecimal(ColumnNames.STUDENTCOST); set => Setdecimal(ColumnNames.STUDENTCOST, value); }
         public virtual string s_CLASSSESSIONID { get => GetintAsString(ColumnNames.CLASSSESSIONID); set { if (value == "") SetColumnNull(ColumnNames.CLASSSESSIONID); else CLASSSESSIONID = SetintAsString(ColumnNames.CLASSSESSIONID, value); } }
-        public virtual string s_COURSEID { get => GetintAsString(ColumnNames.COURSEID); set { if (value == "") SetColumnNull(ColumnNames.COURSEID); else COURSEID = SetintAsString(ColumnNames.COURSEID, value); } }
-        public virtual string s_COURSEVERSION { get => GetintAsString(ColumnNames.COURSEVERSION); set { if (value == "") SetColumnNull(ColumnNames.COURSEVERSION); else COURSEVERSION = SetintAsString(ColumnNames.COURSEVERSION, value); } }
         public virtual string s_TranscriptID { get => GetintAsString(ColumnNames.TranscriptID); set { if (value == "") SetColumnNull(ColumnNames.TranscriptID); else TranscriptID = SetintAsString(ColumnNames.TranscriptID, value); } }
         public virtual string s_PERSONNELID { get => GetintAsString(ColumnNames.PERSONNELID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELID); else PERSONNELID = SetintAsString(ColumnNames.PERSONNELID, value); } }
-        public virtual string s_PERSONNELNUMBER { get => GetstringAsString(ColumnNames.PERSONNELNUMBER); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELNUMBER); else PERSONNELNUMBER = value; } }
-        public virtual string s_PERSONNELDISPLAYNAME { get => GetstringAsString(ColumnNames.PERSONNELDISPLAYNAME); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELDISPLAYNAME); else PERSONNELDISPLAYNAME = value; } }
         public virtual string s_FIRSTNAME { get => GetstringAsString(ColumnNames.FIRSTNAME); set { if (value == "") SetColumnNull(ColumnNames.FIRSTNAME); else FIRSTNAME = value; } }
         public virtual string s_LASTNAME { get => GetstringAsString(ColumnNames.LASTNAME); set { if (value == "") SetColumnNull(ColumnNames.LASTNAME); else LASTNAME = value; } }
-        public virtual string s_PERSONNELGROUPNAME { get => GetstringAsString(ColumnNames.PERSONNELGROUPNAME); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELGROUPNAME); else PERSONNELGROUPNAME = value; } }
-        public virtual string s_PERSONNELJOBROLES { get => GetstringAsString(ColumnNames.PERSONNELJOBROLES); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELJOBROLES); else PERSONNELJOBROLES = value; } }
-        public virtual string s_EMAILADDRESS { get => GetstringAsString(ColumnNames.EMAILADDRESS); set { if (value == "") SetColumnNull(ColumnNames.EMAILADDRESS); else EMAILADDRESS = value; } }
         public virtual string s_SUPERVISOR_ID { get => GetintAsString(ColumnNames.SUPERVISOR_ID); set { if (value == "") SetColumnNull(ColumnNames.SUPERVISOR_ID); else SUPERVISOR_ID = SetintAsString(ColumnNames.SUPERVISOR_ID, value); } }
-        public virtual string s_STATUSVALUE { get => GetintAsString(ColumnNames.STATUSVALUE); set { if (value == "") SetColumnNull(ColumnNames.STATUSVALUE); else STATUSVALUE = SetintAsString(ColumnNames.STATUSVALUE, value); } }
-        public virtual string s_STATUSDISPLAY { get => GetstringAsString(ColumnNames.STATUSDISPLAY); set { if (value == "") SetColumnNull(ColumnNames.STATUSDISPLAY); else STATUSDISPLAY = value; } }
-        public virtual string s_COMPLETIONDATE { get => GetDateTimeAsString(ColumnNames.COMPLETIONDATE); set { if (value == "") SetColumnNull(ColumnNames.COMPLETIONDATE); else COMPLETIONDATE = SetDateTimeAsString(ColumnNames.COMPLETIONDATE, value); } }
-        public virtual string s_SCORE { get => GetdecimalAsString(ColumnNames.SCORE); set { if (value == "") SetColumnNull(ColumnNames.SCORE); else SCORE = SetdecimalAsString(ColumnNames.SCORE, value); } }
-        public virtual string s_STUDENTCOST { get => GetdecimalAsString(ColumnNames.STUDENTCOST); set { if (value == "") SetColumnNull(ColumnNames.STUDENTCOST); else STUDENTCOST = SetdecimalAsString(ColumnNames.STUDENTCOST, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -96,24 +84,9 @@ namespace TelreRo.TrainingManager.DAL
             {
                 private readonly WhereClause _clause;
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter CLASSSESSIONID => _clause.Add(ColumnNames.CLASSSESSIONID, Parameters.CLASSSESSIONID);
                 public WhereParameter COURSEID => _clause.Add(ColumnNames.COURSEID, Parameters.COURSEID);
-                public WhereParameter COURSEVERSION => _clause.Add(ColumnNames.COURSEVERSION, Parameters.COURSEVERSION);
                 public WhereParameter TranscriptID => _clause.Add(ColumnNames.TranscriptID, Parameters.TranscriptID);
                 public WhereParameter PERSONNELID => _clause.Add(ColumnNames.PERSONNELID, Parameters.PERSONNELID);
-                public WhereParameter PERSONNELNUMBER => _clause.Add(ColumnNames.PERSONNELNUMBER, Parameters.PERSONNELNUMBER);
-                public WhereParameter PERSONNELDISPLAYNAME => _clause.Add(ColumnNames.PERSONNELDISPLAYNAME, Parameters.PERSONNELDISPLAYNAME);
-                public WhereParameter FIRSTNAME => _clause.Add(ColumnNames.FIRSTNAME, Parameters.FIRSTNAME);
-                public WhereParameter LASTNAME => _clause.Add(ColumnNames.LASTNAME, Parameters.LASTNAME);
-                public WhereParameter PERSONNELGROUPNAME => _clause.Add(ColumnNames.PERSONNELGROUPNAME, Parameters.PERSONNELGROUPNAME);
-                public WhereParameter PERSONNELJOBROLES => _clause.Add(ColumnNames.PERSONNELJOBROLES, Parameters.PERSONNELJOBROLES);
-                public WhereParameter EMAILADDRESS => _clause.Add(ColumnNames.EMAILADDRESS, Parameters.EMAILADDRESS);
-                public WhereParameter SUPERVISOR_ID => _clause.Add(ColumnNames.SUPERVISOR_ID, Parameters.SUPERVISOR_ID);
-                public WhereParameter STATUSVALUE => _clause.Add(ColumnNames.STATUSVALUE, Parameters.STATUSVALUE);
-                public WhereParameter STATUSDISPLAY => _clause.Add(ColumnNames.STATUSDISPLAY, Parameters.STATUSDISPLAY);
-                public WhereParameter COMPLETIONDATE => _clause.Add(ColumnNames.COMPLETIONDATE, Parameters.COMPLETIONDATE);
-                public WhereParameter SCORE => _clause.Add(ColumnNames.SCORE, Parameters.SCORE);
-                public WhereParameter STUDENTCOST => _clause.Add(ColumnNames.STUDENTCOST, Parameters.STUDENTCOST);
             }
             public WhereParameter CLASSSESSIONID => Cached(ColumnNames.CLASSSESSIONID, Parameters.CLASSSESSIONID);
             public WhereParameter COURSEID => Cached(ColumnNames.COURSEID, Parameters.COURSEID);

@@ -35,27 +35,9 @@ namespace TelreRo.TrainingManager.DAL
         public virtual string EmailCC { get => Getstring(ColumnNames.EmailCC); set => Setstring(ColumnNames.EmailCC, value); }
         public virtual string Subject { get => Getstring(ColumnNames.Subject); set => Setstring(ColumnNames.Subject, value); }
         public virtual string Message { get => Getstring(ColumnNames.Message); set => Setstring(ColumnNames.Message, value); }
-        public virtual string s_EmailTemplateID { get => GetintAsString(ColumnNames.EmailTemplateID); set { if (value == "") SetColumnNull(ColumnNames.EmailTemplateID); else EmailTemplateID = SetintAsString(ColumnNames.EmailTemplateID, value); } }
-        public virtual string s_TemplateName { get => GetstringAsString(ColumnNames.TemplateName); set { if (value == "") SetColumnNull(ColumnNames.TemplateName); else TemplateName = value; } }
-        public virtual string s_SendTo { get => GetstringAsString(ColumnNames.SendTo); set { if (value == "") SetColumnNull(ColumnNames.SendTo); else SendTo = value; } }
-        public virtual string s_EmailCC { get => GetstringAsString(ColumnNames.EmailCC); set { if (value == "") SetColumnNull(ColumnNames.EmailCC); else EmailCC = value; } }
-        public virtual string s_Subject { get => GetstringAsString(ColumnNames.Subject); set { if (value == "") SetColumnNull(ColumnNames.Subject); else Subject = value; } }
-        public virtual string s_Message { get => GetstringAsString(ColumnNames.Message); set { if (value == "") SetColumnNull(ColumnNames.Message); else Message = value; } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter EmailTemplateID => _clause.Add(ColumnNames.EmailTemplateID, Parameters.EmailTemplateID);
-                public WhereParameter TemplateName => _clause.Add(ColumnNames.TemplateName, Parameters.TemplateName);
-                public WhereParameter SendTo => _clause.Add(ColumnNames.SendTo, Parameters.SendTo);
-                public WhereParameter EmailCC => _clause.Add(ColumnNames.EmailCC, Parameters.EmailCC);
-                public WhereParameter Subject => _clause.Add(ColumnNames.Subject, Parameters.Subject);
-                public WhereParameter Message => _clause.Add(ColumnNames.Message, Parameters.Message);
-            }
             public WhereParameter EmailTemplateID => Cached(ColumnNames.EmailTemplateID, Parameters.EmailTemplateID);
             public WhereParameter TemplateName => Cached(ColumnNames.TemplateName, Parameters.TemplateName);
             public WhereParameter SendTo => Cached(ColumnNames.SendTo, Parameters.SendTo);

@@ -50,37 +50,9 @@ namespace TelreRo.TrainingManager.DAL
         public virtual string SourceValueField { get => Getstring(ColumnNames.SourceValueField); set => Setstring(ColumnNames.SourceValueField, value); }
         public virtual string ForeignKey { get => Getstring(ColumnNames.ForeignKey); set => Setstring(ColumnNames.ForeignKey, value); }
         public virtual short CANIMPORT { get => Getshort(ColumnNames.CANIMPORT); set => Setshort(ColumnNames.CANIMPORT, value); }
-        public virtual string s_FieldID { get => GetintAsString(ColumnNames.FieldID); set { if (value == "") SetColumnNull(ColumnNames.FieldID); else FieldID = SetintAsString(ColumnNames.FieldID, value); } }
-        public virtual string s_FieldName { get => GetstringAsString(ColumnNames.FieldName); set { if (value == "") SetColumnNull(ColumnNames.FieldName); else FieldName = value; } }
-        public virtual string s_FieldLabel { get => GetstringAsString(ColumnNames.FieldLabel); set { if (value == "") SetColumnNull(ColumnNames.FieldLabel); else FieldLabel = value; } }
-        public virtual string s_FieldType { get => GetstringAsString(ColumnNames.FieldType); set { if (value == "") SetColumnNull(ColumnNames.FieldType); else FieldType = value; } }
-        public virtual string s_RecordType { get => GetstringAsString(ColumnNames.RecordType); set { if (value == "") SetColumnNull(ColumnNames.RecordType); else RecordType = value; } }
-        public virtual string s_PickList_ID { get => GetintAsString(ColumnNames.PickList_ID); set { if (value == "") SetColumnNull(ColumnNames.PickList_ID); else PickList_ID = SetintAsString(ColumnNames.PickList_ID, value); } }
-        public virtual string s_SourceTable { get => GetstringAsString(ColumnNames.SourceTable); set { if (value == "") SetColumnNull(ColumnNames.SourceTable); else SourceTable = value; } }
-        public virtual string s_SourceDisplayField { get => GetstringAsString(ColumnNames.SourceDisplayField); set { if (value == "") SetColumnNull(ColumnNames.SourceDisplayField); else SourceDisplayField = value; } }
-        public virtual string s_SourceValueField { get => GetstringAsString(ColumnNames.SourceValueField); set { if (value == "") SetColumnNull(ColumnNames.SourceValueField); else SourceValueField = value; } }
-        public virtual string s_ForeignKey { get => GetstringAsString(ColumnNames.ForeignKey); set { if (value == "") SetColumnNull(ColumnNames.ForeignKey); else ForeignKey = value; } }
-        public virtual string s_CANIMPORT { get => GetshortAsString(ColumnNames.CANIMPORT); set { if (value == "") SetColumnNull(ColumnNames.CANIMPORT); else CANIMPORT = SetshortAsString(ColumnNames.CANIMPORT, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter FieldID => _clause.Add(ColumnNames.FieldID, Parameters.FieldID);
-                public WhereParameter FieldName => _clause.Add(ColumnNames.FieldName, Parameters.FieldName);
-                public WhereParameter FieldLabel => _clause.Add(ColumnNames.FieldLabel, Parameters.FieldLabel);
-                public WhereParameter FieldType => _clause.Add(ColumnNames.FieldType, Parameters.FieldType);
-                public WhereParameter RecordType => _clause.Add(ColumnNames.RecordType, Parameters.RecordType);
-                public WhereParameter PickList_ID => _clause.Add(ColumnNames.PickList_ID, Parameters.PickList_ID);
-                public WhereParameter SourceTable => _clause.Add(ColumnNames.SourceTable, Parameters.SourceTable);
-                public WhereParameter SourceDisplayField => _clause.Add(ColumnNames.SourceDisplayField, Parameters.SourceDisplayField);
-                public WhereParameter SourceValueField => _clause.Add(ColumnNames.SourceValueField, Parameters.SourceValueField);
-                public WhereParameter ForeignKey => _clause.Add(ColumnNames.ForeignKey, Parameters.ForeignKey);
-                public WhereParameter CANIMPORT => _clause.Add(ColumnNames.CANIMPORT, Parameters.CANIMPORT);
-            }
             public WhereParameter FieldID => Cached(ColumnNames.FieldID, Parameters.FieldID);
             public WhereParameter FieldName => Cached(ColumnNames.FieldName, Parameters.FieldName);
             public WhereParameter FieldLabel => Cached(ColumnNames.FieldLabel, Parameters.FieldLabel);

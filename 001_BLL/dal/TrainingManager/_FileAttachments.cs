@@ -39,12 +39,7 @@ namespace TelreRo.TrainingManager.DAL
         public virtual string RecordType { get => Getstring(ColumnNames.RecordType); set => Setstring(ColumnNames.RecordType, value); }
         public virtual int TransactionID { get => Getint(ColumnNames.TransactionID); set => Setint(ColumnNames.TransactionID, value); }
         public virtual string s_FileAttachmentID { get => GetintAsString(ColumnNames.FileAttachmentID); set { if (value == "") SetColumnNull(ColumnNames.FileAttachmentID); else FileAttachmentID = SetintAsString(ColumnNames.FileAttachmentID, value); } }
-        public virtual string s_FileName { get => GetstringAsString(ColumnNames.FileName); set { if (value == "") SetColumnNull(ColumnNames.FileName); else FileName = value; } }
-        public virtual string s_FileData { get => GetByteArrayAsString(ColumnNames.FileData); set { if (value == "") SetColumnNull(ColumnNames.FileData); else FileData = SetByteArrayAsString(ColumnNames.FileData, value); } }
-        public virtual string s_IsPicture { get => GetshortAsString(ColumnNames.IsPicture); set { if (value == "") SetColumnNull(ColumnNames.IsPicture); else IsPicture = SetshortAsString(ColumnNames.IsPicture, value); } }
         public virtual string s_Record_ID { get => GetintAsString(ColumnNames.Record_ID); set { if (value == "") SetColumnNull(ColumnNames.Record_ID); else Record_ID = SetintAsString(ColumnNames.Record_ID, value); } }
-        public virtual string s_RecordType { get => GetstringAsString(ColumnNames.RecordType); set { if (value == "") SetColumnNull(ColumnNames.RecordType); else RecordType = value; } }
-        public virtual string s_TransactionID { get => GetintAsString(ColumnNames.TransactionID); set { if (value == "") SetColumnNull(ColumnNames.TransactionID); else TransactionID = SetintAsString(ColumnNames.TransactionID, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -53,13 +48,7 @@ namespace TelreRo.TrainingManager.DAL
             {
                 private readonly WhereClause _clause;
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter FileAttachmentID => _clause.Add(ColumnNames.FileAttachmentID, Parameters.FileAttachmentID);
                 public WhereParameter FileName => _clause.Add(ColumnNames.FileName, Parameters.FileName);
-                public WhereParameter FileData => _clause.Add(ColumnNames.FileData, Parameters.FileData);
-                public WhereParameter IsPicture => _clause.Add(ColumnNames.IsPicture, Parameters.IsPicture);
-                public WhereParameter Record_ID => _clause.Add(ColumnNames.Record_ID, Parameters.Record_ID);
-                public WhereParameter RecordType => _clause.Add(ColumnNames.RecordType, Parameters.RecordType);
-                public WhereParameter TransactionID => _clause.Add(ColumnNames.TransactionID, Parameters.TransactionID);
             }
             public WhereParameter FileAttachmentID => Cached(ColumnNames.FileAttachmentID, Parameters.FileAttachmentID);
             public WhereParameter FileName => Cached(ColumnNames.FileName, Parameters.FileName);

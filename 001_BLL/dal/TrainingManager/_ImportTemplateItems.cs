@@ -29,23 +29,9 @@ namespace TelreRo.TrainingManager.DAL
         public virtual int ImportTemplate_ID { get => Getint(ColumnNames.ImportTemplate_ID); set => Setint(ColumnNames.ImportTemplate_ID, value); }
         public virtual string ImportFieldName { get => Getstring(ColumnNames.ImportFieldName); set => Setstring(ColumnNames.ImportFieldName, value); }
         public virtual string SystemFieldName { get => Getstring(ColumnNames.SystemFieldName); set => Setstring(ColumnNames.SystemFieldName, value); }
-        public virtual string s_ImportTemplateItemID { get => GetintAsString(ColumnNames.ImportTemplateItemID); set { if (value == "") SetColumnNull(ColumnNames.ImportTemplateItemID); else ImportTemplateItemID = SetintAsString(ColumnNames.ImportTemplateItemID, value); } }
-        public virtual string s_ImportTemplate_ID { get => GetintAsString(ColumnNames.ImportTemplate_ID); set { if (value == "") SetColumnNull(ColumnNames.ImportTemplate_ID); else ImportTemplate_ID = SetintAsString(ColumnNames.ImportTemplate_ID, value); } }
-        public virtual string s_ImportFieldName { get => GetstringAsString(ColumnNames.ImportFieldName); set { if (value == "") SetColumnNull(ColumnNames.ImportFieldName); else ImportFieldName = value; } }
-        public virtual string s_SystemFieldName { get => GetstringAsString(ColumnNames.SystemFieldName); set { if (value == "") SetColumnNull(ColumnNames.SystemFieldName); else SystemFieldName = value; } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter ImportTemplateItemID => _clause.Add(ColumnNames.ImportTemplateItemID, Parameters.ImportTemplateItemID);
-                public WhereParameter ImportTemplate_ID => _clause.Add(ColumnNames.ImportTemplate_ID, Parameters.ImportTemplate_ID);
-                public WhereParameter ImportFieldName => _clause.Add(ColumnNames.ImportFieldName, Parameters.ImportFieldName);
-                public WhereParameter SystemFieldName => _clause.Add(ColumnNames.SystemFieldName, Parameters.SystemFieldName);
-            }
             public WhereParameter ImportTemplateItemID => Cached(ColumnNames.ImportTemplateItemID, Parameters.ImportTemplateItemID);
             public WhereParameter ImportTemplate_ID => Cached(ColumnNames.ImportTemplate_ID, Parameters.ImportTemplate_ID);
             public WhereParameter ImportFieldName => Cached(ColumnNames.ImportFieldName, Parameters.ImportFieldName);

@@ -35,27 +35,9 @@ namespace TelreRo.TrainingManager.DAL
         public virtual string TextQualifier { get => Getstring(ColumnNames.TextQualifier); set => Setstring(ColumnNames.TextQualifier, value); }
         public virtual short HasHeaderRow { get => Getshort(ColumnNames.HasHeaderRow); set => Setshort(ColumnNames.HasHeaderRow, value); }
         public virtual string ImportFilePath { get => Getstring(ColumnNames.ImportFilePath); set => Setstring(ColumnNames.ImportFilePath, value); }
-        public virtual string s_ImportTemplateID { get => GetintAsString(ColumnNames.ImportTemplateID); set { if (value == "") SetColumnNull(ColumnNames.ImportTemplateID); else ImportTemplateID = SetintAsString(ColumnNames.ImportTemplateID, value); } }
-        public virtual string s_TemplateName { get => GetstringAsString(ColumnNames.TemplateName); set { if (value == "") SetColumnNull(ColumnNames.TemplateName); else TemplateName = value; } }
-        public virtual string s_FieldDelimiter { get => GetstringAsString(ColumnNames.FieldDelimiter); set { if (value == "") SetColumnNull(ColumnNames.FieldDelimiter); else FieldDelimiter = value; } }
-        public virtual string s_TextQualifier { get => GetstringAsString(ColumnNames.TextQualifier); set { if (value == "") SetColumnNull(ColumnNames.TextQualifier); else TextQualifier = value; } }
-        public virtual string s_HasHeaderRow { get => GetshortAsString(ColumnNames.HasHeaderRow); set { if (value == "") SetColumnNull(ColumnNames.HasHeaderRow); else HasHeaderRow = SetshortAsString(ColumnNames.HasHeaderRow, value); } }
-        public virtual string s_ImportFilePath { get => GetstringAsString(ColumnNames.ImportFilePath); set { if (value == "") SetColumnNull(ColumnNames.ImportFilePath); else ImportFilePath = value; } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter ImportTemplateID => _clause.Add(ColumnNames.ImportTemplateID, Parameters.ImportTemplateID);
-                public WhereParameter TemplateName => _clause.Add(ColumnNames.TemplateName, Parameters.TemplateName);
-                public WhereParameter FieldDelimiter => _clause.Add(ColumnNames.FieldDelimiter, Parameters.FieldDelimiter);
-                public WhereParameter TextQualifier => _clause.Add(ColumnNames.TextQualifier, Parameters.TextQualifier);
-                public WhereParameter HasHeaderRow => _clause.Add(ColumnNames.HasHeaderRow, Parameters.HasHeaderRow);
-                public WhereParameter ImportFilePath => _clause.Add(ColumnNames.ImportFilePath, Parameters.ImportFilePath);
-            }
             public WhereParameter ImportTemplateID => Cached(ColumnNames.ImportTemplateID, Parameters.ImportTemplateID);
             public WhereParameter TemplateName => Cached(ColumnNames.TemplateName, Parameters.TemplateName);
             public WhereParameter FieldDelimiter => Cached(ColumnNames.FieldDelimiter, Parameters.FieldDelimiter);

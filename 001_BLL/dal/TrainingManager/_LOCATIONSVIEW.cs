@@ -22,19 +22,9 @@ namespace TelreRo.TrainingManager.DAL
         }
         public virtual int LOCATIONID { get => Getint(ColumnNames.LOCATIONID); set => Setint(ColumnNames.LOCATIONID, value); }
         public virtual string LOCATIONNAME { get => Getstring(ColumnNames.LOCATIONNAME); set => Setstring(ColumnNames.LOCATIONNAME, value); }
-        public virtual string s_LOCATIONID { get => GetintAsString(ColumnNames.LOCATIONID); set { if (value == "") SetColumnNull(ColumnNames.LOCATIONID); else LOCATIONID = SetintAsString(ColumnNames.LOCATIONID, value); } }
-        public virtual string s_LOCATIONNAME { get => GetstringAsString(ColumnNames.LOCATIONNAME); set { if (value == "") SetColumnNull(ColumnNames.LOCATIONNAME); else LOCATIONNAME = value; } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter LOCATIONID => _clause.Add(ColumnNames.LOCATIONID, Parameters.LOCATIONID);
-                public WhereParameter LOCATIONNAME => _clause.Add(ColumnNames.LOCATIONNAME, Parameters.LOCATIONNAME);
-            }
             public WhereParameter LOCATIONID => Cached(ColumnNames.LOCATIONID, Parameters.LOCATIONID);
             public WhereParameter LOCATIONNAME => Cached(ColumnNames.LOCATIONNAME, Parameters.LOCATIONNAME);
         }

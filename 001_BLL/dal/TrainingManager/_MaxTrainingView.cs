@@ -29,9 +29,6 @@ namespace TelreRo.TrainingManager.DAL
         public virtual int MaxTrainedCourseVersion { get => Getint(ColumnNames.MaxTrainedCourseVersion); set => Setint(ColumnNames.MaxTrainedCourseVersion, value); }
         public virtual DateTime MaxTrainedCompletionDate { get => GetDateTime(ColumnNames.MaxTrainedCompletionDate); set => SetDateTime(ColumnNames.MaxTrainedCompletionDate, value); }
         public virtual string s_Course_ID { get => GetintAsString(ColumnNames.Course_ID); set { if (value == "") SetColumnNull(ColumnNames.Course_ID); else Course_ID = SetintAsString(ColumnNames.Course_ID, value); } }
-        public virtual string s_Personnel_ID { get => GetintAsString(ColumnNames.Personnel_ID); set { if (value == "") SetColumnNull(ColumnNames.Personnel_ID); else Personnel_ID = SetintAsString(ColumnNames.Personnel_ID, value); } }
-        public virtual string s_MaxTrainedCourseVersion { get => GetintAsString(ColumnNames.MaxTrainedCourseVersion); set { if (value == "") SetColumnNull(ColumnNames.MaxTrainedCourseVersion); else MaxTrainedCourseVersion = SetintAsString(ColumnNames.MaxTrainedCourseVersion, value); } }
-        public virtual string s_MaxTrainedCompletionDate { get => GetDateTimeAsString(ColumnNames.MaxTrainedCompletionDate); set { if (value == "") SetColumnNull(ColumnNames.MaxTrainedCompletionDate); else MaxTrainedCompletionDate = SetDateTimeAsString(ColumnNames.MaxTrainedCompletionDate, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -42,8 +39,6 @@ namespace TelreRo.TrainingManager.DAL
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
                 public WhereParameter Course_ID => _clause.Add(ColumnNames.Course_ID, Parameters.Course_ID);
                 public WhereParameter Personnel_ID => _clause.Add(ColumnNames.Personnel_ID, Parameters.Personnel_ID);
-                public WhereParameter MaxTrainedCourseVersion => _clause.Add(ColumnNames.MaxTrainedCourseVersion, Parameters.MaxTrainedCourseVersion);
-                public WhereParameter MaxTrainedCompletionDate => _clause.Add(ColumnNames.MaxTrainedCompletionDate, Parameters.MaxTrainedCompletionDate);
             }
             public WhereParameter Course_ID => Cached(ColumnNames.Course_ID, Parameters.Course_ID);
             public WhereParameter Personnel_ID => Cached(ColumnNames.Personnel_ID, Parameters.Personnel_ID);

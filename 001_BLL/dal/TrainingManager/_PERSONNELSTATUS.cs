@@ -22,19 +22,9 @@ namespace TelreRo.TrainingManager.DAL
         }
         public virtual int PERSONNELSTATUSID { get => Getint(ColumnNames.PERSONNELSTATUSID); set => Setint(ColumnNames.PERSONNELSTATUSID, value); }
         public virtual string PERSONNELSTATUS { get => Getstring(ColumnNames.PERSONNELSTATUS); set => Setstring(ColumnNames.PERSONNELSTATUS, value); }
-        public virtual string s_PERSONNELSTATUSID { get => GetintAsString(ColumnNames.PERSONNELSTATUSID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELSTATUSID); else PERSONNELSTATUSID = SetintAsString(ColumnNames.PERSONNELSTATUSID, value); } }
-        public virtual string s_PERSONNELSTATUS { get => GetstringAsString(ColumnNames.PERSONNELSTATUS); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELSTATUS); else PERSONNELSTATUS = value; } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter PERSONNELSTATUSID => _clause.Add(ColumnNames.PERSONNELSTATUSID, Parameters.PERSONNELSTATUSID);
-                public WhereParameter PERSONNELSTATUS => _clause.Add(ColumnNames.PERSONNELSTATUS, Parameters.PERSONNELSTATUS);
-            }
             public WhereParameter PERSONNELSTATUSID => Cached(ColumnNames.PERSONNELSTATUSID, Parameters.PERSONNELSTATUSID);
             public WhereParameter PERSONNELSTATUS => Cached(ColumnNames.PERSONNELSTATUS, Parameters.PERSONNELSTATUS);
         }

@@ -77,25 +77,12 @@ namespace TelreRo.TrainingManager.DAL
         public virtual DateTime DATECREATED { get => GetDateTime(ColumnNames.DATECREATED); set => SetDateTime(ColumnNames.DATECREATED, value); }
         public virtual DateTime DATEUPDATED { get => GetDateTime(ColumnNames.DATEUPDATED); set => SetDateTime(ColumnNames.DATEUPDATED, value); }
         public virtual string s_PERSONNELID { get => GetintAsString(ColumnNames.PERSONNELID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELID); else PERSONNELID = SetintAsString(ColumnNames.PERSONNELID, value); } }
-        public virtual string s_DISPLAYNAME { get => GetstringAsString(ColumnNames.DISPLAYNAME); set { if (value == "") SetColumnNull(ColumnNames.DISPLAYNAME); else DISPLAYNAME = value; } }
-        public virtual string s_DISPLAYNAMEANDNUMBER { get => GetstringAsString(ColumnNames.DISPLAYNAMEANDNUMBER); set { if (value == "") SetColumnNull(ColumnNames.DISPLAYNAMEANDNUMBER); else DISPLAYNAMEANDNUMBER = value; } }
         public virtual string s_FIRSTNAME { get => GetstringAsString(ColumnNames.FIRSTNAME); set { if (value == "") SetColumnNull(ColumnNames.FIRSTNAME); else FIRSTNAME = value; } }
         public virtual string s_LASTNAME { get => GetstringAsString(ColumnNames.LASTNAME); set { if (value == "") SetColumnNull(ColumnNames.LASTNAME); else LASTNAME = value; } }
         public virtual string s_PERSONNELBARCODE { get => GetstringAsString(ColumnNames.PERSONNELBARCODE); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELBARCODE); else PERSONNELBARCODE = value; } }
         public virtual string s_LOGINNAME { get => GetstringAsString(ColumnNames.LOGINNAME); set { if (value == "") SetColumnNull(ColumnNames.LOGINNAME); else LOGINNAME = value; } }
-        public virtual string s_EMAILADDRESS { get => GetstringAsString(ColumnNames.EMAILADDRESS); set { if (value == "") SetColumnNull(ColumnNames.EMAILADDRESS); else EMAILADDRESS = value; } }
-        public virtual string s_PHONENUMBER { get => GetstringAsString(ColumnNames.PHONENUMBER); set { if (value == "") SetColumnNull(ColumnNames.PHONENUMBER); else PHONENUMBER = value; } }
-        public virtual string s_JOBROLESUMMARY { get => GetstringAsString(ColumnNames.JOBROLESUMMARY); set { if (value == "") SetColumnNull(ColumnNames.JOBROLESUMMARY); else JOBROLESUMMARY = value; } }
-        public virtual string s_PERSONNELGROUPNAME { get => GetstringAsString(ColumnNames.PERSONNELGROUPNAME); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELGROUPNAME); else PERSONNELGROUPNAME = value; } }
         public virtual string s_PERSONNELGROUPID { get => GetintAsString(ColumnNames.PERSONNELGROUPID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELGROUPID); else PERSONNELGROUPID = SetintAsString(ColumnNames.PERSONNELGROUPID, value); } }
         public virtual string s_SUPERVISOR_ID { get => GetintAsString(ColumnNames.SUPERVISOR_ID); set { if (value == "") SetColumnNull(ColumnNames.SUPERVISOR_ID); else SUPERVISOR_ID = SetintAsString(ColumnNames.SUPERVISOR_ID, value); } }
-        public virtual string s_SUPERVISOR { get => GetstringAsString(ColumnNames.SUPERVISOR); set { if (value == "") SetColumnNull(ColumnNames.SUPERVISOR); else SUPERVISOR = value; } }
-        public virtual string s_PERSONNELSTATUSID { get => GetintAsString(ColumnNames.PERSONNELSTATUSID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELSTATUSID); else PERSONNELSTATUSID = SetintAsString(ColumnNames.PERSONNELSTATUSID, value); } }
-        public virtual string s_PERSONNELSTATUS { get => GetstringAsString(ColumnNames.PERSONNELSTATUS); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELSTATUS); else PERSONNELSTATUS = value; } }
-        public virtual string s_ISSUPERVISOR { get => GetstringAsString(ColumnNames.ISSUPERVISOR); set { if (value == "") SetColumnNull(ColumnNames.ISSUPERVISOR); else ISSUPERVISOR = value; } }
-        public virtual string s_ISTRAINER { get => GetstringAsString(ColumnNames.ISTRAINER); set { if (value == "") SetColumnNull(ColumnNames.ISTRAINER); else ISTRAINER = value; } }
-        public virtual string s_DATECREATED { get => GetDateTimeAsString(ColumnNames.DATECREATED); set { if (value == "") SetColumnNull(ColumnNames.DATECREATED); else DATECREATED = SetDateTimeAsString(ColumnNames.DATECREATED, value); } }
-        public virtual string s_DATEUPDATED { get => GetDateTimeAsString(ColumnNames.DATEUPDATED); set { if (value == "") SetColumnNull(ColumnNames.DATEUPDATED); else DATEUPDATED = SetDateTimeAsString(ColumnNames.DATEUPDATED, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -105,25 +92,7 @@ namespace TelreRo.TrainingManager.DAL
                 private readonly WhereClause _clause;
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
                 public WhereParameter PERSONNELID => _clause.Add(ColumnNames.PERSONNELID, Parameters.PERSONNELID);
-                public WhereParameter DISPLAYNAME => _clause.Add(ColumnNames.DISPLAYNAME, Parameters.DISPLAYNAME);
-                public WhereParameter DISPLAYNAMEANDNUMBER => _clause.Add(ColumnNames.DISPLAYNAMEANDNUMBER, Parameters.DISPLAYNAMEANDNUMBER);
-                public WhereParameter FIRSTNAME => _clause.Add(ColumnNames.FIRSTNAME, Parameters.FIRSTNAME);
-                public WhereParameter LASTNAME => _clause.Add(ColumnNames.LASTNAME, Parameters.LASTNAME);
-                public WhereParameter PERSONNELBARCODE => _clause.Add(ColumnNames.PERSONNELBARCODE, Parameters.PERSONNELBARCODE);
-                public WhereParameter LOGINNAME => _clause.Add(ColumnNames.LOGINNAME, Parameters.LOGINNAME);
-                public WhereParameter EMAILADDRESS => _clause.Add(ColumnNames.EMAILADDRESS, Parameters.EMAILADDRESS);
-                public WhereParameter PHONENUMBER => _clause.Add(ColumnNames.PHONENUMBER, Parameters.PHONENUMBER);
-                public WhereParameter JOBROLESUMMARY => _clause.Add(ColumnNames.JOBROLESUMMARY, Parameters.JOBROLESUMMARY);
-                public WhereParameter PERSONNELGROUPNAME => _clause.Add(ColumnNames.PERSONNELGROUPNAME, Parameters.PERSONNELGROUPNAME);
                 public WhereParameter PERSONNELGROUPID => _clause.Add(ColumnNames.PERSONNELGROUPID, Parameters.PERSONNELGROUPID);
-                public WhereParameter SUPERVISOR_ID => _clause.Add(ColumnNames.SUPERVISOR_ID, Parameters.SUPERVISOR_ID);
-                public WhereParameter SUPERVISOR => _clause.Add(ColumnNames.SUPERVISOR, Parameters.SUPERVISOR);
-                public WhereParameter PERSONNELSTATUSID => _clause.Add(ColumnNames.PERSONNELSTATUSID, Parameters.PERSONNELSTATUSID);
-                public WhereParameter PERSONNELSTATUS => _clause.Add(ColumnNames.PERSONNELSTATUS, Parameters.PERSONNELSTATUS);
-                public WhereParameter ISSUPERVISOR => _clause.Add(ColumnNames.ISSUPERVISOR, Parameters.ISSUPERVISOR);
-                public WhereParameter ISTRAINER => _clause.Add(ColumnNames.ISTRAINER, Parameters.ISTRAINER);
-                public WhereParameter DATECREATED => _clause.Add(ColumnNames.DATECREATED, Parameters.DATECREATED);
-                public WhereParameter DATEUPDATED => _clause.Add(ColumnNames.DATEUPDATED, Parameters.DATEUPDATED);
             }
             public WhereParameter PERSONNELID => Cached(ColumnNames.PERSONNELID, Parameters.PERSONNELID);
             public WhereParameter DISPLAYNAME => Cached(ColumnNames.DISPLAYNAME, Parameters.DISPLAYNAME);

@@ -56,18 +56,9 @@ namespace TelreRo.TrainingManager.DAL
         public virtual int JOBROLEID { get => Getint(ColumnNames.JOBROLEID); set => Setint(ColumnNames.JOBROLEID, value); }
         public virtual string JOBROLE { get => Getstring(ColumnNames.JOBROLE); set => Setstring(ColumnNames.JOBROLE, value); }
         public virtual string s_PERSONNELID { get => GetintAsString(ColumnNames.PERSONNELID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELID); else PERSONNELID = SetintAsString(ColumnNames.PERSONNELID, value); } }
-        public virtual string s_DISPLAYNAME { get => GetstringAsString(ColumnNames.DISPLAYNAME); set { if (value == "") SetColumnNull(ColumnNames.DISPLAYNAME); else DISPLAYNAME = value; } }
-        public virtual string s_DISPLAYNAMEANDNUMBER { get => GetstringAsString(ColumnNames.DISPLAYNAMEANDNUMBER); set { if (value == "") SetColumnNull(ColumnNames.DISPLAYNAMEANDNUMBER); else DISPLAYNAMEANDNUMBER = value; } }
         public virtual string s_PERSONNELBARCODE { get => GetstringAsString(ColumnNames.PERSONNELBARCODE); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELBARCODE); else PERSONNELBARCODE = value; } }
-        public virtual string s_EMAILADDRESS { get => GetstringAsString(ColumnNames.EMAILADDRESS); set { if (value == "") SetColumnNull(ColumnNames.EMAILADDRESS); else EMAILADDRESS = value; } }
         public virtual string s_PERSONNELGROUPID { get => GetintAsString(ColumnNames.PERSONNELGROUPID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELGROUPID); else PERSONNELGROUPID = SetintAsString(ColumnNames.PERSONNELGROUPID, value); } }
-        public virtual string s_PERSONNELGROUPNAME { get => GetstringAsString(ColumnNames.PERSONNELGROUPNAME); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELGROUPNAME); else PERSONNELGROUPNAME = value; } }
         public virtual string s_SUPERVISOR_ID { get => GetintAsString(ColumnNames.SUPERVISOR_ID); set { if (value == "") SetColumnNull(ColumnNames.SUPERVISOR_ID); else SUPERVISOR_ID = SetintAsString(ColumnNames.SUPERVISOR_ID, value); } }
-        public virtual string s_SUPERVISOR { get => GetstringAsString(ColumnNames.SUPERVISOR); set { if (value == "") SetColumnNull(ColumnNames.SUPERVISOR); else SUPERVISOR = value; } }
-        public virtual string s_PERSONNELSTATUSID { get => GetintAsString(ColumnNames.PERSONNELSTATUSID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELSTATUSID); else PERSONNELSTATUSID = SetintAsString(ColumnNames.PERSONNELSTATUSID, value); } }
-        public virtual string s_PERSONNELSTATUS { get => GetstringAsString(ColumnNames.PERSONNELSTATUS); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELSTATUS); else PERSONNELSTATUS = value; } }
-        public virtual string s_JOBROLEID { get => GetintAsString(ColumnNames.JOBROLEID); set { if (value == "") SetColumnNull(ColumnNames.JOBROLEID); else JOBROLEID = SetintAsString(ColumnNames.JOBROLEID, value); } }
-        public virtual string s_JOBROLE { get => GetstringAsString(ColumnNames.JOBROLE); set { if (value == "") SetColumnNull(ColumnNames.JOBROLE); else JOBROLE = value; } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -77,18 +68,7 @@ namespace TelreRo.TrainingManager.DAL
                 private readonly WhereClause _clause;
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
                 public WhereParameter PERSONNELID => _clause.Add(ColumnNames.PERSONNELID, Parameters.PERSONNELID);
-                public WhereParameter DISPLAYNAME => _clause.Add(ColumnNames.DISPLAYNAME, Parameters.DISPLAYNAME);
-                public WhereParameter DISPLAYNAMEANDNUMBER => _clause.Add(ColumnNames.DISPLAYNAMEANDNUMBER, Parameters.DISPLAYNAMEANDNUMBER);
-                public WhereParameter PERSONNELBARCODE => _clause.Add(ColumnNames.PERSONNELBARCODE, Parameters.PERSONNELBARCODE);
-                public WhereParameter EMAILADDRESS => _clause.Add(ColumnNames.EMAILADDRESS, Parameters.EMAILADDRESS);
                 public WhereParameter PERSONNELGROUPID => _clause.Add(ColumnNames.PERSONNELGROUPID, Parameters.PERSONNELGROUPID);
-                public WhereParameter PERSONNELGROUPNAME => _clause.Add(ColumnNames.PERSONNELGROUPNAME, Parameters.PERSONNELGROUPNAME);
-                public WhereParameter SUPERVISOR_ID => _clause.Add(ColumnNames.SUPERVISOR_ID, Parameters.SUPERVISOR_ID);
-                public WhereParameter SUPERVISOR => _clause.Add(ColumnNames.SUPERVISOR, Parameters.SUPERVISOR);
-                public WhereParameter PERSONNELSTATUSID => _clause.Add(ColumnNames.PERSONNELSTATUSID, Parameters.PERSONNELSTATUSID);
-                public WhereParameter PERSONNELSTATUS => _clause.Add(ColumnNames.PERSONNELSTATUS, Parameters.PERSONNELSTATUS);
-                public WhereParameter JOBROLEID => _clause.Add(ColumnNames.JOBROLEID, Parameters.JOBROLEID);
-                public WhereParameter JOBROLE => _clause.Add(ColumnNames.JOBROLE, Parameters.JOBROLE);
             }
             public WhereParameter PERSONNELID => Cached(ColumnNames.PERSONNELID, Parameters.PERSONNELID);
             public WhereParameter DISPLAYNAME => Cached(ColumnNames.DISPLAYNAME, Parameters.DISPLAYNAME);

@@ -102,28 +102,8 @@ namespace TelreRo.TrainingManager.DAL
         public virtual string s_FIRSTNAME { get => GetstringAsString(ColumnNames.FIRSTNAME); set { if (value == "") SetColumnNull(ColumnNames.FIRSTNAME); else FIRSTNAME = value; } }
         public virtual string s_LASTNAME { get => GetstringAsString(ColumnNames.LASTNAME); set { if (value == "") SetColumnNull(ColumnNames.LASTNAME); else LASTNAME = value; } }
         public virtual string s_LOGINNAME { get => GetstringAsString(ColumnNames.LOGINNAME); set { if (value == "") SetColumnNull(ColumnNames.LOGINNAME); else LOGINNAME = value; } }
-        public virtual string s_EMAILADDRESS { get => GetstringAsString(ColumnNames.EMAILADDRESS); set { if (value == "") SetColumnNull(ColumnNames.EMAILADDRESS); else EMAILADDRESS = value; } }
-        public virtual string s_PHONENUMBER { get => GetstringAsString(ColumnNames.PHONENUMBER); set { if (value == "") SetColumnNull(ColumnNames.PHONENUMBER); else PHONENUMBER = value; } }
-        public virtual string s_HIREDATE { get => GetDateTimeAsString(ColumnNames.HIREDATE); set { if (value == "") SetColumnNull(ColumnNames.HIREDATE); else HIREDATE = SetDateTimeAsString(ColumnNames.HIREDATE, value); } }
         public virtual string s_SUPERVISOR_ID { get => GetintAsString(ColumnNames.SUPERVISOR_ID); set { if (value == "") SetColumnNull(ColumnNames.SUPERVISOR_ID); else SUPERVISOR_ID = SetintAsString(ColumnNames.SUPERVISOR_ID, value); } }
-        public virtual string s_SUPERVISOR { get => GetstringAsString(ColumnNames.SUPERVISOR); set { if (value == "") SetColumnNull(ColumnNames.SUPERVISOR); else SUPERVISOR = value; } }
-        public virtual string s_CLASSIFICATION { get => GetstringAsString(ColumnNames.CLASSIFICATION); set { if (value == "") SetColumnNull(ColumnNames.CLASSIFICATION); else CLASSIFICATION = value; } }
-        public virtual string s_CLASSIFICATION_ID { get => GetintAsString(ColumnNames.CLASSIFICATION_ID); set { if (value == "") SetColumnNull(ColumnNames.CLASSIFICATION_ID); else CLASSIFICATION_ID = SetintAsString(ColumnNames.CLASSIFICATION_ID, value); } }
         public virtual string s_PERSONNELGROUPID { get => GetintAsString(ColumnNames.PERSONNELGROUPID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELGROUPID); else PERSONNELGROUPID = SetintAsString(ColumnNames.PERSONNELGROUPID, value); } }
-        public virtual string s_PARENTPERSONNELGROUP_ID { get => GetintAsString(ColumnNames.PARENTPERSONNELGROUP_ID); set { if (value == "") SetColumnNull(ColumnNames.PARENTPERSONNELGROUP_ID); else PARENTPERSONNELGROUP_ID = SetintAsString(ColumnNames.PARENTPERSONNELGROUP_ID, value); } }
-        public virtual string s_PERSONNELGROUPNAME { get => GetstringAsString(ColumnNames.PERSONNELGROUPNAME); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELGROUPNAME); else PERSONNELGROUPNAME = value; } }
-        public virtual string s_PERSONNELGROUP { get => GetstringAsString(ColumnNames.PERSONNELGROUP); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELGROUP); else PERSONNELGROUP = value; } }
-        public virtual string s_JOBROLESUMMARY { get => GetstringAsString(ColumnNames.JOBROLESUMMARY); set { if (value == "") SetColumnNull(ColumnNames.JOBROLESUMMARY); else JOBROLESUMMARY = value; } }
-        public virtual string s_JOBROLEIDSUMMARY { get => GetstringAsString(ColumnNames.JOBROLEIDSUMMARY); set { if (value == "") SetColumnNull(ColumnNames.JOBROLEIDSUMMARY); else JOBROLEIDSUMMARY = value; } }
-        public virtual string s_PERSONNELSTATUSID { get => GetintAsString(ColumnNames.PERSONNELSTATUSID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELSTATUSID); else PERSONNELSTATUSID = SetintAsString(ColumnNames.PERSONNELSTATUSID, value); } }
-        public virtual string s_PERSONNELSTATUS { get => GetstringAsString(ColumnNames.PERSONNELSTATUS); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELSTATUS); else PERSONNELSTATUS = value; } }
-        public virtual string s_DISPLAYNAME { get => GetstringAsString(ColumnNames.DISPLAYNAME); set { if (value == "") SetColumnNull(ColumnNames.DISPLAYNAME); else DISPLAYNAME = value; } }
-        public virtual string s_DISPLAYNAMEANDNUMBER { get => GetstringAsString(ColumnNames.DISPLAYNAMEANDNUMBER); set { if (value == "") SetColumnNull(ColumnNames.DISPLAYNAMEANDNUMBER); else DISPLAYNAMEANDNUMBER = value; } }
-        public virtual string s_ISSUPERVISOR { get => GetstringAsString(ColumnNames.ISSUPERVISOR); set { if (value == "") SetColumnNull(ColumnNames.ISSUPERVISOR); else ISSUPERVISOR = value; } }
-        public virtual string s_ISTRAINER { get => GetstringAsString(ColumnNames.ISTRAINER); set { if (value == "") SetColumnNull(ColumnNames.ISTRAINER); else ISTRAINER = value; } }
-        public virtual string s_NOTES { get => GetByteArrayAsString(ColumnNames.NOTES); set { if (value == "") SetColumnNull(ColumnNames.NOTES); else NOTES = SetByteArrayAsString(ColumnNames.NOTES, value); } }
-        public virtual string s_DATECREATED { get => GetDateTimeAsString(ColumnNames.DATECREATED); set { if (value == "") SetColumnNull(ColumnNames.DATECREATED); else DATECREATED = SetDateTimeAsString(ColumnNames.DATECREATED, value); } }
-        public virtual string s_DATEUPDATED { get => GetDateTimeAsString(ColumnNames.DATEUPDATED); set { if (value == "") SetColumnNull(ColumnNames.DATEUPDATED); else DATEUPDATED = SetDateTimeAsString(ColumnNames.DATEUPDATED, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -133,32 +113,8 @@ namespace TelreRo.TrainingManager.DAL
                 private readonly WhereClause _clause;
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
                 public WhereParameter PERSONNELID => _clause.Add(ColumnNames.PERSONNELID, Parameters.PERSONNELID);
-                public WhereParameter PERSONNELBARCODE => _clause.Add(ColumnNames.PERSONNELBARCODE, Parameters.PERSONNELBARCODE);
-                public WhereParameter FIRSTNAME => _clause.Add(ColumnNames.FIRSTNAME, Parameters.FIRSTNAME);
-                public WhereParameter LASTNAME => _clause.Add(ColumnNames.LASTNAME, Parameters.LASTNAME);
-                public WhereParameter LOGINNAME => _clause.Add(ColumnNames.LOGINNAME, Parameters.LOGINNAME);
-                public WhereParameter EMAILADDRESS => _clause.Add(ColumnNames.EMAILADDRESS, Parameters.EMAILADDRESS);
-                public WhereParameter PHONENUMBER => _clause.Add(ColumnNames.PHONENUMBER, Parameters.PHONENUMBER);
-                public WhereParameter HIREDATE => _clause.Add(ColumnNames.HIREDATE, Parameters.HIREDATE);
-                public WhereParameter SUPERVISOR_ID => _clause.Add(ColumnNames.SUPERVISOR_ID, Parameters.SUPERVISOR_ID);
-                public WhereParameter SUPERVISOR => _clause.Add(ColumnNames.SUPERVISOR, Parameters.SUPERVISOR);
-                public WhereParameter CLASSIFICATION => _clause.Add(ColumnNames.CLASSIFICATION, Parameters.CLASSIFICATION);
-                public WhereParameter CLASSIFICATION_ID => _clause.Add(ColumnNames.CLASSIFICATION_ID, Parameters.CLASSIFICATION_ID);
                 public WhereParameter PERSONNELGROUPID => _clause.Add(ColumnNames.PERSONNELGROUPID, Parameters.PERSONNELGROUPID);
-                public WhereParameter PARENTPERSONNELGROUP_ID => _clause.Add(ColumnNames.PARENTPERSONNELGROUP_ID, Parameters.PARENTPERSONNELGROUP_ID);
-                public WhereParameter PERSONNELGROUPNAME => _clause.Add(ColumnNames.PERSONNELGROUPNAME, Parameters.PERSONNELGROUPNAME);
-                public WhereParameter PERSONNELGROUP => _clause.Add(ColumnNames.PERSONNELGROUP, Parameters.PERSONNELGROUP);
-                public WhereParameter JOBROLESUMMARY => _clause.Add(ColumnNames.JOBROLESUMMARY, Parameters.JOBROLESUMMARY);
                 public WhereParameter JOBROLEIDSUMMARY => _clause.Add(ColumnNames.JOBROLEIDSUMMARY, Parameters.JOBROLEIDSUMMARY);
-                public WhereParameter PERSONNELSTATUSID => _clause.Add(ColumnNames.PERSONNELSTATUSID, Parameters.PERSONNELSTATUSID);
-                public WhereParameter PERSONNELSTATUS => _clause.Add(ColumnNames.PERSONNELSTATUS, Parameters.PERSONNELSTATUS);
-                public WhereParameter DISPLAYNAME => _clause.Add(ColumnNames.DISPLAYNAME, Parameters.DISPLAYNAME);
-                public WhereParameter DISPLAYNAMEANDNUMBER => _clause.Add(ColumnNames.DISPLAYNAMEANDNUMBER, Parameters.DISPLAYNAMEANDNUMBER);
-                public WhereParameter ISSUPERVISOR => _clause.Add(ColumnNames.ISSUPERVISOR, Parameters.ISSUPERVISOR);
-                public WhereParameter ISTRAINER => _clause.Add(ColumnNames.ISTRAINER, Parameters.ISTRAINER);
-                public WhereParameter NOTES => _clause.Add(ColumnNames.NOTES, Parameters.NOTES);
-                public WhereParameter DATECREATED => _clause.Add(ColumnNames.DATECREATED, Parameters.DATECREATED);
-                public WhereParameter DATEUPDATED => _clause.Add(ColumnNames.DATEUPDATED, Parameters.DATEUPDATED);
             }
             public WhereParameter PERSONNELID => Cached(ColumnNames.PERSONNELID, Parameters.PERSONNELID);
             public WhereParameter PERSONNELBARCODE => Cached(ColumnNames.PERSONNELBARCODE, Parameters.PERSONNELBARCODE);

@@ -53,17 +53,9 @@ namespace TelreRo.TrainingManager.DAL
         public virtual int SYSTEMROLEID { get => Getint(ColumnNames.SYSTEMROLEID); set => Setint(ColumnNames.SYSTEMROLEID, value); }
         public virtual string SYSTEMROLE { get => Getstring(ColumnNames.SYSTEMROLE); set => Setstring(ColumnNames.SYSTEMROLE, value); }
         public virtual string s_PERSONNELID { get => GetintAsString(ColumnNames.PERSONNELID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELID); else PERSONNELID = SetintAsString(ColumnNames.PERSONNELID, value); } }
-        public virtual string s_DISPLAYNAME { get => GetstringAsString(ColumnNames.DISPLAYNAME); set { if (value == "") SetColumnNull(ColumnNames.DISPLAYNAME); else DISPLAYNAME = value; } }
-        public virtual string s_DISPLAYNAMEANDNUMBER { get => GetstringAsString(ColumnNames.DISPLAYNAMEANDNUMBER); set { if (value == "") SetColumnNull(ColumnNames.DISPLAYNAMEANDNUMBER); else DISPLAYNAMEANDNUMBER = value; } }
         public virtual string s_PERSONNELBARCODE { get => GetstringAsString(ColumnNames.PERSONNELBARCODE); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELBARCODE); else PERSONNELBARCODE = value; } }
         public virtual string s_LOGINNAME { get => GetstringAsString(ColumnNames.LOGINNAME); set { if (value == "") SetColumnNull(ColumnNames.LOGINNAME); else LOGINNAME = value; } }
         public virtual string s_PERSONNELGROUPID { get => GetintAsString(ColumnNames.PERSONNELGROUPID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELGROUPID); else PERSONNELGROUPID = SetintAsString(ColumnNames.PERSONNELGROUPID, value); } }
-        public virtual string s_PERSONNELGROUPNAME { get => GetstringAsString(ColumnNames.PERSONNELGROUPNAME); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELGROUPNAME); else PERSONNELGROUPNAME = value; } }
-        public virtual string s_JOBROLEIDS { get => GetstringAsString(ColumnNames.JOBROLEIDS); set { if (value == "") SetColumnNull(ColumnNames.JOBROLEIDS); else JOBROLEIDS = value; } }
-        public virtual string s_PERSONNELSTATUSID { get => GetintAsString(ColumnNames.PERSONNELSTATUSID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELSTATUSID); else PERSONNELSTATUSID = SetintAsString(ColumnNames.PERSONNELSTATUSID, value); } }
-        public virtual string s_PERSONNELSTATUS { get => GetstringAsString(ColumnNames.PERSONNELSTATUS); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELSTATUS); else PERSONNELSTATUS = value; } }
-        public virtual string s_SYSTEMROLEID { get => GetintAsString(ColumnNames.SYSTEMROLEID); set { if (value == "") SetColumnNull(ColumnNames.SYSTEMROLEID); else SYSTEMROLEID = SetintAsString(ColumnNames.SYSTEMROLEID, value); } }
-        public virtual string s_SYSTEMROLE { get => GetstringAsString(ColumnNames.SYSTEMROLE); set { if (value == "") SetColumnNull(ColumnNames.SYSTEMROLE); else SYSTEMROLE = value; } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -73,17 +65,7 @@ namespace TelreRo.TrainingManager.DAL
                 private readonly WhereClause _clause;
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
                 public WhereParameter PERSONNELID => _clause.Add(ColumnNames.PERSONNELID, Parameters.PERSONNELID);
-                public WhereParameter DISPLAYNAME => _clause.Add(ColumnNames.DISPLAYNAME, Parameters.DISPLAYNAME);
-                public WhereParameter DISPLAYNAMEANDNUMBER => _clause.Add(ColumnNames.DISPLAYNAMEANDNUMBER, Parameters.DISPLAYNAMEANDNUMBER);
-                public WhereParameter PERSONNELBARCODE => _clause.Add(ColumnNames.PERSONNELBARCODE, Parameters.PERSONNELBARCODE);
-                public WhereParameter LOGINNAME => _clause.Add(ColumnNames.LOGINNAME, Parameters.LOGINNAME);
                 public WhereParameter PERSONNELGROUPID => _clause.Add(ColumnNames.PERSONNELGROUPID, Parameters.PERSONNELGROUPID);
-                public WhereParameter PERSONNELGROUPNAME => _clause.Add(ColumnNames.PERSONNELGROUPNAME, Parameters.PERSONNELGROUPNAME);
-                public WhereParameter JOBROLEIDS => _clause.Add(ColumnNames.JOBROLEIDS, Parameters.JOBROLEIDS);
-                public WhereParameter PERSONNELSTATUSID => _clause.Add(ColumnNames.PERSONNELSTATUSID, Parameters.PERSONNELSTATUSID);
-                public WhereParameter PERSONNELSTATUS => _clause.Add(ColumnNames.PERSONNELSTATUS, Parameters.PERSONNELSTATUS);
-                public WhereParameter SYSTEMROLEID => _clause.Add(ColumnNames.SYSTEMROLEID, Parameters.SYSTEMROLEID);
-                public WhereParameter SYSTEMROLE => _clause.Add(ColumnNames.SYSTEMROLE, Parameters.SYSTEMROLE);
             }
             public WhereParameter PERSONNELID => Cached(ColumnNames.PERSONNELID, Parameters.PERSONNELID);
             public WhereParameter DISPLAYNAME => Cached(ColumnNames.DISPLAYNAME, Parameters.DISPLAYNAME);

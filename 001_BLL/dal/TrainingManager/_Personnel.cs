@@ -96,19 +96,11 @@ namespace TelreRo.TrainingManager.DAL
         public virtual string s_Classification_ID { get => GetintAsString(ColumnNames.Classification_ID); set { if (value == "") SetColumnNull(ColumnNames.Classification_ID); else Classification_ID = SetintAsString(ColumnNames.Classification_ID, value); } }
         public virtual string s_Status_ID { get => GetintAsString(ColumnNames.Status_ID); set { if (value == "") SetColumnNull(ColumnNames.Status_ID); else Status_ID = SetintAsString(ColumnNames.Status_ID, value); } }
         public virtual string s_HireDate { get => GetDateTimeAsString(ColumnNames.HireDate); set { if (value == "") SetColumnNull(ColumnNames.HireDate); else HireDate = SetDateTimeAsString(ColumnNames.HireDate, value); } }
-        public virtual string s_Notes { get => GetByteArrayAsString(ColumnNames.Notes); set { if (value == "") SetColumnNull(ColumnNames.Notes); else Notes = SetByteArrayAsString(ColumnNames.Notes, value); } }
         public virtual string s_EmailAddress { get => GetstringAsString(ColumnNames.EmailAddress); set { if (value == "") SetColumnNull(ColumnNames.EmailAddress); else EmailAddress = value; } }
-        public virtual string s_PhoneNumber { get => GetstringAsString(ColumnNames.PhoneNumber); set { if (value == "") SetColumnNull(ColumnNames.PhoneNumber); else PhoneNumber = value; } }
-        public virtual string s_IsTrainer { get => GetshortAsString(ColumnNames.IsTrainer); set { if (value == "") SetColumnNull(ColumnNames.IsTrainer); else IsTrainer = SetshortAsString(ColumnNames.IsTrainer, value); } }
-        public virtual string s_IsSupervisor { get => GetshortAsString(ColumnNames.IsSupervisor); set { if (value == "") SetColumnNull(ColumnNames.IsSupervisor); else IsSupervisor = SetshortAsString(ColumnNames.IsSupervisor, value); } }
-        public virtual string s_ExcludeFromAssignments { get => GetshortAsString(ColumnNames.ExcludeFromAssignments); set { if (value == "") SetColumnNull(ColumnNames.ExcludeFromAssignments); else ExcludeFromAssignments = SetshortAsString(ColumnNames.ExcludeFromAssignments, value); } }
         public virtual string s_AutoBarcode { get => GetshortAsString(ColumnNames.AutoBarcode); set { if (value == "") SetColumnNull(ColumnNames.AutoBarcode); else AutoBarcode = SetshortAsString(ColumnNames.AutoBarcode, value); } }
-        public virtual string s_JOBROLEIDSUMMARY { get => GetstringAsString(ColumnNames.JOBROLEIDSUMMARY); set { if (value == "") SetColumnNull(ColumnNames.JOBROLEIDSUMMARY); else JOBROLEIDSUMMARY = value; } }
-        public virtual string s_JOBROLESUMMARY { get => GetstringAsString(ColumnNames.JOBROLESUMMARY); set { if (value == "") SetColumnNull(ColumnNames.JOBROLESUMMARY); else JOBROLESUMMARY = value; } }
         public virtual string s_PASSWORDHASH { get => GetstringAsString(ColumnNames.PASSWORDHASH); set { if (value == "") SetColumnNull(ColumnNames.PASSWORDHASH); else PASSWORDHASH = value; } }
         public virtual string s_DateCreated { get => GetDateTimeAsString(ColumnNames.DateCreated); set { if (value == "") SetColumnNull(ColumnNames.DateCreated); else DateCreated = SetDateTimeAsString(ColumnNames.DateCreated, value); } }
         public virtual string s_DateUpdated { get => GetDateTimeAsString(ColumnNames.DateUpdated); set { if (value == "") SetColumnNull(ColumnNames.DateUpdated); else DateUpdated = SetDateTimeAsString(ColumnNames.DateUpdated, value); } }
-        public virtual string s_TransactionID { get => GetintAsString(ColumnNames.TransactionID); set { if (value == "") SetColumnNull(ColumnNames.TransactionID); else TransactionID = SetintAsString(ColumnNames.TransactionID, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -117,29 +109,7 @@ namespace TelreRo.TrainingManager.DAL
             {
                 private readonly WhereClause _clause;
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter PersonnelID => _clause.Add(ColumnNames.PersonnelID, Parameters.PersonnelID);
-                public WhereParameter FirstName => _clause.Add(ColumnNames.FirstName, Parameters.FirstName);
-                public WhereParameter LastName => _clause.Add(ColumnNames.LastName, Parameters.LastName);
-                public WhereParameter LOGINNAME => _clause.Add(ColumnNames.LOGINNAME, Parameters.LOGINNAME);
-                public WhereParameter PersonnelBarcode => _clause.Add(ColumnNames.PersonnelBarcode, Parameters.PersonnelBarcode);
-                public WhereParameter PersonnelGroup_ID => _clause.Add(ColumnNames.PersonnelGroup_ID, Parameters.PersonnelGroup_ID);
-                public WhereParameter SUPERVISOR_ID => _clause.Add(ColumnNames.SUPERVISOR_ID, Parameters.SUPERVISOR_ID);
-                public WhereParameter Classification_ID => _clause.Add(ColumnNames.Classification_ID, Parameters.Classification_ID);
-                public WhereParameter Status_ID => _clause.Add(ColumnNames.Status_ID, Parameters.Status_ID);
-                public WhereParameter HireDate => _clause.Add(ColumnNames.HireDate, Parameters.HireDate);
-                public WhereParameter Notes => _clause.Add(ColumnNames.Notes, Parameters.Notes);
-                public WhereParameter EmailAddress => _clause.Add(ColumnNames.EmailAddress, Parameters.EmailAddress);
-                public WhereParameter PhoneNumber => _clause.Add(ColumnNames.PhoneNumber, Parameters.PhoneNumber);
-                public WhereParameter IsTrainer => _clause.Add(ColumnNames.IsTrainer, Parameters.IsTrainer);
-                public WhereParameter IsSupervisor => _clause.Add(ColumnNames.IsSupervisor, Parameters.IsSupervisor);
-                public WhereParameter ExcludeFromAssignments => _clause.Add(ColumnNames.ExcludeFromAssignments, Parameters.ExcludeFromAssignments);
-                public WhereParameter AutoBarcode => _clause.Add(ColumnNames.AutoBarcode, Parameters.AutoBarcode);
                 public WhereParameter JOBROLEIDSUMMARY => _clause.Add(ColumnNames.JOBROLEIDSUMMARY, Parameters.JOBROLEIDSUMMARY);
-                public WhereParameter JOBROLESUMMARY => _clause.Add(ColumnNames.JOBROLESUMMARY, Parameters.JOBROLESUMMARY);
-                public WhereParameter PASSWORDHASH => _clause.Add(ColumnNames.PASSWORDHASH, Parameters.PASSWORDHASH);
-                public WhereParameter DateCreated => _clause.Add(ColumnNames.DateCreated, Parameters.DateCreated);
-                public WhereParameter DateUpdated => _clause.Add(ColumnNames.DateUpdated, Parameters.DateUpdated);
-                public WhereParameter TransactionID => _clause.Add(ColumnNames.TransactionID, Parameters.TransactionID);
             }
             public WhereParameter PersonnelID => Cached(ColumnNames.PersonnelID, Parameters.PersonnelID);
             public WhereParameter FirstName => Cached(ColumnNames.FirstName, Parameters.FirstName);

@@ -40,22 +40,9 @@ namespace TelreRo.TrainingManager.DAL
         public virtual string s_ParentPersonnelGroup_ID { get => GetintAsString(ColumnNames.ParentPersonnelGroup_ID); set { if (value == "") SetColumnNull(ColumnNames.ParentPersonnelGroup_ID); else ParentPersonnelGroup_ID = SetintAsString(ColumnNames.ParentPersonnelGroup_ID, value); } }
         public virtual string s_DateCreated { get => GetDateTimeAsString(ColumnNames.DateCreated); set { if (value == "") SetColumnNull(ColumnNames.DateCreated); else DateCreated = SetDateTimeAsString(ColumnNames.DateCreated, value); } }
         public virtual string s_DateUpdated { get => GetDateTimeAsString(ColumnNames.DateUpdated); set { if (value == "") SetColumnNull(ColumnNames.DateUpdated); else DateUpdated = SetDateTimeAsString(ColumnNames.DateUpdated, value); } }
-        public virtual string s_TransactionID { get => GetintAsString(ColumnNames.TransactionID); set { if (value == "") SetColumnNull(ColumnNames.TransactionID); else TransactionID = SetintAsString(ColumnNames.TransactionID, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter PersonnelGroupID => _clause.Add(ColumnNames.PersonnelGroupID, Parameters.PersonnelGroupID);
-                public WhereParameter PersonnelGroupName => _clause.Add(ColumnNames.PersonnelGroupName, Parameters.PersonnelGroupName);
-                public WhereParameter ParentPersonnelGroup_ID => _clause.Add(ColumnNames.ParentPersonnelGroup_ID, Parameters.ParentPersonnelGroup_ID);
-                public WhereParameter DateCreated => _clause.Add(ColumnNames.DateCreated, Parameters.DateCreated);
-                public WhereParameter DateUpdated => _clause.Add(ColumnNames.DateUpdated, Parameters.DateUpdated);
-                public WhereParameter TransactionID => _clause.Add(ColumnNames.TransactionID, Parameters.TransactionID);
-            }
             public WhereParameter PersonnelGroupID => Cached(ColumnNames.PersonnelGroupID, Parameters.PersonnelGroupID);
             public WhereParameter PersonnelGroupName => Cached(ColumnNames.PersonnelGroupName, Parameters.PersonnelGroupName);
             public WhereParameter ParentPersonnelGroup_ID => Cached(ColumnNames.ParentPersonnelGroup_ID, Parameters.ParentPersonnelGroup_ID);

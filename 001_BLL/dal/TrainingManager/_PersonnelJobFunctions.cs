@@ -29,10 +29,6 @@ namespace TelreRo.TrainingManager.DAL
         public virtual int Personnel_ID { get => Getint(ColumnNames.Personnel_ID); set => Setint(ColumnNames.Personnel_ID, value); }
         public virtual int JobFunction_ID { get => Getint(ColumnNames.JobFunction_ID); set => Setint(ColumnNames.JobFunction_ID, value); }
         public virtual int TransactionID { get => Getint(ColumnNames.TransactionID); set => Setint(ColumnNames.TransactionID, value); }
-        public virtual string s_PersonnelJobFunctionID { get => GetintAsString(ColumnNames.PersonnelJobFunctionID); set { if (value == "") SetColumnNull(ColumnNames.PersonnelJobFunctionID); else PersonnelJobFunctionID = SetintAsString(ColumnNames.PersonnelJobFunctionID, value); } }
-        public virtual string s_Personnel_ID { get => GetintAsString(ColumnNames.Personnel_ID); set { if (value == "") SetColumnNull(ColumnNames.Personnel_ID); else Personnel_ID = SetintAsString(ColumnNames.Personnel_ID, value); } }
-        public virtual string s_JobFunction_ID { get => GetintAsString(ColumnNames.JobFunction_ID); set { if (value == "") SetColumnNull(ColumnNames.JobFunction_ID); else JobFunction_ID = SetintAsString(ColumnNames.JobFunction_ID, value); } }
-        public virtual string s_TransactionID { get => GetintAsString(ColumnNames.TransactionID); set { if (value == "") SetColumnNull(ColumnNames.TransactionID); else TransactionID = SetintAsString(ColumnNames.TransactionID, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -41,10 +37,7 @@ namespace TelreRo.TrainingManager.DAL
             {
                 private readonly WhereClause _clause;
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter PersonnelJobFunctionID => _clause.Add(ColumnNames.PersonnelJobFunctionID, Parameters.PersonnelJobFunctionID);
                 public WhereParameter Personnel_ID => _clause.Add(ColumnNames.Personnel_ID, Parameters.Personnel_ID);
-                public WhereParameter JobFunction_ID => _clause.Add(ColumnNames.JobFunction_ID, Parameters.JobFunction_ID);
-                public WhereParameter TransactionID => _clause.Add(ColumnNames.TransactionID, Parameters.TransactionID);
             }
             public WhereParameter PersonnelJobFunctionID => Cached(ColumnNames.PersonnelJobFunctionID, Parameters.PersonnelJobFunctionID);
             public WhereParameter Personnel_ID => Cached(ColumnNames.Personnel_ID, Parameters.Personnel_ID);

@@ -29,10 +29,6 @@ namespace TelreRo.TrainingManager.DAL
         public virtual int Personnel_ID { get => Getint(ColumnNames.Personnel_ID); set => Setint(ColumnNames.Personnel_ID, value); }
         public virtual int SystemRole_ID { get => Getint(ColumnNames.SystemRole_ID); set => Setint(ColumnNames.SystemRole_ID, value); }
         public virtual int TransactionID { get => Getint(ColumnNames.TransactionID); set => Setint(ColumnNames.TransactionID, value); }
-        public virtual string s_PersonnelSystemRoleID { get => GetintAsString(ColumnNames.PersonnelSystemRoleID); set { if (value == "") SetColumnNull(ColumnNames.PersonnelSystemRoleID); else PersonnelSystemRoleID = SetintAsString(ColumnNames.PersonnelSystemRoleID, value); } }
-        public virtual string s_Personnel_ID { get => GetintAsString(ColumnNames.Personnel_ID); set { if (value == "") SetColumnNull(ColumnNames.Personnel_ID); else Personnel_ID = SetintAsString(ColumnNames.Personnel_ID, value); } }
-        public virtual string s_SystemRole_ID { get => GetintAsString(ColumnNames.SystemRole_ID); set { if (value == "") SetColumnNull(ColumnNames.SystemRole_ID); else SystemRole_ID = SetintAsString(ColumnNames.SystemRole_ID, value); } }
-        public virtual string s_TransactionID { get => GetintAsString(ColumnNames.TransactionID); set { if (value == "") SetColumnNull(ColumnNames.TransactionID); else TransactionID = SetintAsString(ColumnNames.TransactionID, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -41,10 +37,7 @@ namespace TelreRo.TrainingManager.DAL
             {
                 private readonly WhereClause _clause;
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter PersonnelSystemRoleID => _clause.Add(ColumnNames.PersonnelSystemRoleID, Parameters.PersonnelSystemRoleID);
                 public WhereParameter Personnel_ID => _clause.Add(ColumnNames.Personnel_ID, Parameters.Personnel_ID);
-                public WhereParameter SystemRole_ID => _clause.Add(ColumnNames.SystemRole_ID, Parameters.SystemRole_ID);
-                public WhereParameter TransactionID => _clause.Add(ColumnNames.TransactionID, Parameters.TransactionID);
             }
             public WhereParameter PersonnelSystemRoleID => Cached(ColumnNames.PersonnelSystemRoleID, Parameters.PersonnelSystemRoleID);
             public WhereParameter Personnel_ID => Cached(ColumnNames.Personnel_ID, Parameters.Personnel_ID);

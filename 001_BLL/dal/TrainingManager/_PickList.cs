@@ -26,21 +26,9 @@ namespace TelreRo.TrainingManager.DAL
         public virtual int PickListID { get => Getint(ColumnNames.PickListID); set => Setint(ColumnNames.PickListID, value); }
         public virtual string PickListName { get => Getstring(ColumnNames.PickListName); set => Setstring(ColumnNames.PickListName, value); }
         public virtual short SystemField { get => Getshort(ColumnNames.SystemField); set => Setshort(ColumnNames.SystemField, value); }
-        public virtual string s_PickListID { get => GetintAsString(ColumnNames.PickListID); set { if (value == "") SetColumnNull(ColumnNames.PickListID); else PickListID = SetintAsString(ColumnNames.PickListID, value); } }
-        public virtual string s_PickListName { get => GetstringAsString(ColumnNames.PickListName); set { if (value == "") SetColumnNull(ColumnNames.PickListName); else PickListName = value; } }
-        public virtual string s_SystemField { get => GetshortAsString(ColumnNames.SystemField); set { if (value == "") SetColumnNull(ColumnNames.SystemField); else SystemField = SetshortAsString(ColumnNames.SystemField, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter PickListID => _clause.Add(ColumnNames.PickListID, Parameters.PickListID);
-                public WhereParameter PickListName => _clause.Add(ColumnNames.PickListName, Parameters.PickListName);
-                public WhereParameter SystemField => _clause.Add(ColumnNames.SystemField, Parameters.SystemField);
-            }
             public WhereParameter PickListID => Cached(ColumnNames.PickListID, Parameters.PickListID);
             public WhereParameter PickListName => Cached(ColumnNames.PickListName, Parameters.PickListName);
             public WhereParameter SystemField => Cached(ColumnNames.SystemField, Parameters.SystemField);

@@ -32,25 +32,10 @@ namespace TelreRo.TrainingManager.DAL
         public virtual string DisplayText { get => Getstring(ColumnNames.DisplayText); set => Setstring(ColumnNames.DisplayText, value); }
         public virtual int SortValue { get => Getint(ColumnNames.SortValue); set => Setint(ColumnNames.SortValue, value); }
         public virtual int TransactionID { get => Getint(ColumnNames.TransactionID); set => Setint(ColumnNames.TransactionID, value); }
-        public virtual string s_PickListValueID { get => GetintAsString(ColumnNames.PickListValueID); set { if (value == "") SetColumnNull(ColumnNames.PickListValueID); else PickListValueID = SetintAsString(ColumnNames.PickListValueID, value); } }
-        public virtual string s_PickList_ID { get => GetintAsString(ColumnNames.PickList_ID); set { if (value == "") SetColumnNull(ColumnNames.PickList_ID); else PickList_ID = SetintAsString(ColumnNames.PickList_ID, value); } }
-        public virtual string s_DisplayText { get => GetstringAsString(ColumnNames.DisplayText); set { if (value == "") SetColumnNull(ColumnNames.DisplayText); else DisplayText = value; } }
         public virtual string s_SortValue { get => GetintAsString(ColumnNames.SortValue); set { if (value == "") SetColumnNull(ColumnNames.SortValue); else SortValue = SetintAsString(ColumnNames.SortValue, value); } }
-        public virtual string s_TransactionID { get => GetintAsString(ColumnNames.TransactionID); set { if (value == "") SetColumnNull(ColumnNames.TransactionID); else TransactionID = SetintAsString(ColumnNames.TransactionID, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter PickListValueID => _clause.Add(ColumnNames.PickListValueID, Parameters.PickListValueID);
-                public WhereParameter PickList_ID => _clause.Add(ColumnNames.PickList_ID, Parameters.PickList_ID);
-                public WhereParameter DisplayText => _clause.Add(ColumnNames.DisplayText, Parameters.DisplayText);
-                public WhereParameter SortValue => _clause.Add(ColumnNames.SortValue, Parameters.SortValue);
-                public WhereParameter TransactionID => _clause.Add(ColumnNames.TransactionID, Parameters.TransactionID);
-            }
             public WhereParameter PickListValueID => Cached(ColumnNames.PickListValueID, Parameters.PickListValueID);
             public WhereParameter PickList_ID => Cached(ColumnNames.PickList_ID, Parameters.PickList_ID);
             public WhereParameter DisplayText => Cached(ColumnNames.DisplayText, Parameters.DisplayText);

@@ -76,26 +76,6 @@ namespace TelreRo.TrainingManager.DAL
         public virtual string PERSONNELSTATUS { get => Getstring(ColumnNames.PERSONNELSTATUS); set => Setstring(ColumnNames.PERSONNELSTATUS, value); }
         public virtual DateTime DATECREATED { get => GetDateTime(ColumnNames.DATECREATED); set => SetDateTime(ColumnNames.DATECREATED, value); }
         public virtual DateTime DATEUPDATED { get => GetDateTime(ColumnNames.DATEUPDATED); set => SetDateTime(ColumnNames.DATEUPDATED, value); }
-        public virtual string s_TRAININGTEMPLATEITEMID { get => GetintAsString(ColumnNames.TRAININGTEMPLATEITEMID); set { if (value == "") SetColumnNull(ColumnNames.TRAININGTEMPLATEITEMID); else TRAININGTEMPLATEITEMID = SetintAsString(ColumnNames.TRAININGTEMPLATEITEMID, value); } }
-        public virtual string s_REQID { get => GetintAsString(ColumnNames.REQID); set { if (value == "") SetColumnNull(ColumnNames.REQID); else REQID = SetintAsString(ColumnNames.REQID, value); } }
-        public virtual string s_REQTYPE { get => GetstringAsString(ColumnNames.REQTYPE); set { if (value == "") SetColumnNull(ColumnNames.REQTYPE); else REQTYPE = value; } }
-        public virtual string s_REQNAME { get => GetstringAsString(ColumnNames.REQNAME); set { if (value == "") SetColumnNull(ColumnNames.REQNAME); else REQNAME = value; } }
-        public virtual string s_TEMPLATETYPE_ID { get => GetintAsString(ColumnNames.TEMPLATETYPE_ID); set { if (value == "") SetColumnNull(ColumnNames.TEMPLATETYPE_ID); else TEMPLATETYPE_ID = SetintAsString(ColumnNames.TEMPLATETYPE_ID, value); } }
-        public virtual string s_COURSEID { get => GetintAsString(ColumnNames.COURSEID); set { if (value == "") SetColumnNull(ColumnNames.COURSEID); else COURSEID = SetintAsString(ColumnNames.COURSEID, value); } }
-        public virtual string s_COURSENUMBER { get => GetstringAsString(ColumnNames.COURSENUMBER); set { if (value == "") SetColumnNull(ColumnNames.COURSENUMBER); else COURSENUMBER = value; } }
-        public virtual string s_COURSETITLE { get => GetstringAsString(ColumnNames.COURSETITLE); set { if (value == "") SetColumnNull(ColumnNames.COURSETITLE); else COURSETITLE = value; } }
-        public virtual string s_COURSECATEGORY_ID { get => GetintAsString(ColumnNames.COURSECATEGORY_ID); set { if (value == "") SetColumnNull(ColumnNames.COURSECATEGORY_ID); else COURSECATEGORY_ID = SetintAsString(ColumnNames.COURSECATEGORY_ID, value); } }
-        public virtual string s_INITIALTYPE { get => GetstringAsString(ColumnNames.INITIALTYPE); set { if (value == "") SetColumnNull(ColumnNames.INITIALTYPE); else INITIALTYPE = value; } }
-        public virtual string s_INITIALDUEDATE { get => GetDateTimeAsString(ColumnNames.INITIALDUEDATE); set { if (value == "") SetColumnNull(ColumnNames.INITIALDUEDATE); else INITIALDUEDATE = SetDateTimeAsString(ColumnNames.INITIALDUEDATE, value); } }
-        public virtual string s_GRACEPERIODFROMHIREDATE { get => GetintAsString(ColumnNames.GRACEPERIODFROMHIREDATE); set { if (value == "") SetColumnNull(ColumnNames.GRACEPERIODFROMHIREDATE); else GRACEPERIODFROMHIREDATE = SetintAsString(ColumnNames.GRACEPERIODFROMHIREDATE, value); } }
-        public virtual string s_RETRAININGDATEBASEDON { get => GetstringAsString(ColumnNames.RETRAININGDATEBASEDON); set { if (value == "") SetColumnNull(ColumnNames.RETRAININGDATEBASEDON); else RETRAININGDATEBASEDON = value; } }
-        public virtual string s_RECERTIFICATIONREQUIREMENT_ID { get => GetintAsString(ColumnNames.RECERTIFICATIONREQUIREMENT_ID); set { if (value == "") SetColumnNull(ColumnNames.RECERTIFICATIONREQUIREMENT_ID); else RECERTIFICATIONREQUIREMENT_ID = SetintAsString(ColumnNames.RECERTIFICATIONREQUIREMENT_ID, value); } }
-        public virtual string s_RECERTIFICATIONUNIT_ID { get => GetintAsString(ColumnNames.RECERTIFICATIONUNIT_ID); set { if (value == "") SetColumnNull(ColumnNames.RECERTIFICATIONUNIT_ID); else RECERTIFICATIONUNIT_ID = SetintAsString(ColumnNames.RECERTIFICATIONUNIT_ID, value); } }
-        public virtual string s_RECERTIFICATIONVALUE { get => GetintAsString(ColumnNames.RECERTIFICATIONVALUE); set { if (value == "") SetColumnNull(ColumnNames.RECERTIFICATIONVALUE); else RECERTIFICATIONVALUE = SetintAsString(ColumnNames.RECERTIFICATIONVALUE, value); } }
-        public virtual string s_STATUS_ID { get => GetintAsString(ColumnNames.STATUS_ID); set { if (value == "") SetColumnNull(ColumnNames.STATUS_ID); else STATUS_ID = SetintAsString(ColumnNames.STATUS_ID, value); } }
-        public virtual string s_PERSONNELSTATUS { get => GetstringAsString(ColumnNames.PERSONNELSTATUS); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELSTATUS); else PERSONNELSTATUS = value; } }
-        public virtual string s_DATECREATED { get => GetDateTimeAsString(ColumnNames.DATECREATED); set { if (value == "") SetColumnNull(ColumnNames.DATECREATED); else DATECREATED = SetDateTimeAsString(ColumnNames.DATECREATED, value); } }
-        public virtual string s_DATEUPDATED { get => GetDateTimeAsString(ColumnNames.DATEUPDATED); set { if (value == "") SetColumnNull(ColumnNames.DATEUPDATED); else DATEUPDATED = SetDateTimeAsString(ColumnNames.DATEUPDATED, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -104,26 +84,9 @@ namespace TelreRo.TrainingManager.DAL
             {
                 private readonly WhereClause _clause;
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter TRAININGTEMPLATEITEMID => _clause.Add(ColumnNames.TRAININGTEMPLATEITEMID, Parameters.TRAININGTEMPLATEITEMID);
-                public WhereParameter REQID => _clause.Add(ColumnNames.REQID, Parameters.REQID);
-                public WhereParameter REQTYPE => _clause.Add(ColumnNames.REQTYPE, Parameters.REQTYPE);
                 public WhereParameter REQNAME => _clause.Add(ColumnNames.REQNAME, Parameters.REQNAME);
-                public WhereParameter TEMPLATETYPE_ID => _clause.Add(ColumnNames.TEMPLATETYPE_ID, Parameters.TEMPLATETYPE_ID);
                 public WhereParameter COURSEID => _clause.Add(ColumnNames.COURSEID, Parameters.COURSEID);
-                public WhereParameter COURSENUMBER => _clause.Add(ColumnNames.COURSENUMBER, Parameters.COURSENUMBER);
-                public WhereParameter COURSETITLE => _clause.Add(ColumnNames.COURSETITLE, Parameters.COURSETITLE);
                 public WhereParameter COURSECATEGORY_ID => _clause.Add(ColumnNames.COURSECATEGORY_ID, Parameters.COURSECATEGORY_ID);
-                public WhereParameter INITIALTYPE => _clause.Add(ColumnNames.INITIALTYPE, Parameters.INITIALTYPE);
-                public WhereParameter INITIALDUEDATE => _clause.Add(ColumnNames.INITIALDUEDATE, Parameters.INITIALDUEDATE);
-                public WhereParameter GRACEPERIODFROMHIREDATE => _clause.Add(ColumnNames.GRACEPERIODFROMHIREDATE, Parameters.GRACEPERIODFROMHIREDATE);
-                public WhereParameter RETRAININGDATEBASEDON => _clause.Add(ColumnNames.RETRAININGDATEBASEDON, Parameters.RETRAININGDATEBASEDON);
-                public WhereParameter RECERTIFICATIONREQUIREMENT_ID => _clause.Add(ColumnNames.RECERTIFICATIONREQUIREMENT_ID, Parameters.RECERTIFICATIONREQUIREMENT_ID);
-                public WhereParameter RECERTIFICATIONUNIT_ID => _clause.Add(ColumnNames.RECERTIFICATIONUNIT_ID, Parameters.RECERTIFICATIONUNIT_ID);
-                public WhereParameter RECERTIFICATIONVALUE => _clause.Add(ColumnNames.RECERTIFICATIONVALUE, Parameters.RECERTIFICATIONVALUE);
-                public WhereParameter STATUS_ID => _clause.Add(ColumnNames.STATUS_ID, Parameters.STATUS_ID);
-                public WhereParameter PERSONNELSTATUS => _clause.Add(ColumnNames.PERSONNELSTATUS, Parameters.PERSONNELSTATUS);
-                public WhereParameter DATECREATED => _clause.Add(ColumnNames.DATECREATED, Parameters.DATECREATED);
-                public WhereParameter DATEUPDATED => _clause.Add(ColumnNames.DATEUPDATED, Parameters.DATEUPDATED);
             }
             public WhereParameter TRAININGTEMPLATEITEMID => Cached(ColumnNames.TRAININGTEMPLATEITEMID, Parameters.TRAININGTEMPLATEITEMID);
             public WhereParameter REQID => Cached(ColumnNames.REQID, Parameters.REQID);

@@ -97,33 +97,8 @@ namespace TelreRo.TrainingManager.DAL
         public virtual string REQNAME { get => Getstring(ColumnNames.REQNAME); set => Setstring(ColumnNames.REQNAME, value); }
         public virtual string REQTYPE { get => Getstring(ColumnNames.REQTYPE); set => Setstring(ColumnNames.REQTYPE, value); }
         public virtual int TRAININGTEMPLATEITEMID { get => Getint(ColumnNames.TRAININGTEMPLATEITEMID); set => Setint(ColumnNames.TRAININGTEMPLATEITEMID, value); }
-        public virtual string s_COURSECATEGORY_ID { get => GetintAsString(ColumnNames.COURSECATEGORY_ID); set { if (value == "") SetColumnNull(ColumnNames.COURSECATEGORY_ID); else COURSECATEGORY_ID = SetintAsString(ColumnNames.COURSECATEGORY_ID, value); } }
-        public virtual string s_COURSEID { get => GetintAsString(ColumnNames.COURSEID); set { if (value == "") SetColumnNull(ColumnNames.COURSEID); else COURSEID = SetintAsString(ColumnNames.COURSEID, value); } }
-        public virtual string s_COURSENUMBER { get => GetstringAsString(ColumnNames.COURSENUMBER); set { if (value == "") SetColumnNull(ColumnNames.COURSENUMBER); else COURSENUMBER = value; } }
-        public virtual string s_COURSETITLE { get => GetstringAsString(ColumnNames.COURSETITLE); set { if (value == "") SetColumnNull(ColumnNames.COURSETITLE); else COURSETITLE = value; } }
-        public virtual string s_STATUS_ID { get => GetintAsString(ColumnNames.STATUS_ID); set { if (value == "") SetColumnNull(ColumnNames.STATUS_ID); else STATUS_ID = SetintAsString(ColumnNames.STATUS_ID, value); } }
-        public virtual string s_GRACEPERIODFROMHIREDATE { get => GetintAsString(ColumnNames.GRACEPERIODFROMHIREDATE); set { if (value == "") SetColumnNull(ColumnNames.GRACEPERIODFROMHIREDATE); else GRACEPERIODFROMHIREDATE = SetintAsString(ColumnNames.GRACEPERIODFROMHIREDATE, value); } }
-        public virtual string s_HIREDATE { get => GetDateTimeAsString(ColumnNames.HIREDATE); set { if (value == "") SetColumnNull(ColumnNames.HIREDATE); else HIREDATE = SetDateTimeAsString(ColumnNames.HIREDATE, value); } }
-        public virtual string s_INITIALDUEDATE { get => GetDateTimeAsString(ColumnNames.INITIALDUEDATE); set { if (value == "") SetColumnNull(ColumnNames.INITIALDUEDATE); else INITIALDUEDATE = SetDateTimeAsString(ColumnNames.INITIALDUEDATE, value); } }
-        public virtual string s_INITIALTYPE { get => GetstringAsString(ColumnNames.INITIALTYPE); set { if (value == "") SetColumnNull(ColumnNames.INITIALTYPE); else INITIALTYPE = value; } }
-        public virtual string s_PERSONNELGROUP { get => GetstringAsString(ColumnNames.PERSONNELGROUP); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELGROUP); else PERSONNELGROUP = value; } }
         public virtual string s_PERSONNELGROUPID { get => GetintAsString(ColumnNames.PERSONNELGROUPID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELGROUPID); else PERSONNELGROUPID = SetintAsString(ColumnNames.PERSONNELGROUPID, value); } }
         public virtual string s_PERSONNELID { get => GetintAsString(ColumnNames.PERSONNELID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELID); else PERSONNELID = SetintAsString(ColumnNames.PERSONNELID, value); } }
-        public virtual string s_PERSONNELJOBROLEIDS { get => GetstringAsString(ColumnNames.PERSONNELJOBROLEIDS); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELJOBROLEIDS); else PERSONNELJOBROLEIDS = value; } }
-        public virtual string s_PERSONNELJOBROLES { get => GetstringAsString(ColumnNames.PERSONNELJOBROLES); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELJOBROLES); else PERSONNELJOBROLES = value; } }
-        public virtual string s_PERSONNELNAME { get => GetstringAsString(ColumnNames.PERSONNELNAME); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELNAME); else PERSONNELNAME = value; } }
-        public virtual string s_PERSONNELNAMEANDNUMBER { get => GetstringAsString(ColumnNames.PERSONNELNAMEANDNUMBER); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELNAMEANDNUMBER); else PERSONNELNAMEANDNUMBER = value; } }
-        public virtual string s_PERSONNELSTATUS { get => GetstringAsString(ColumnNames.PERSONNELSTATUS); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELSTATUS); else PERSONNELSTATUS = value; } }
-        public virtual string s_PERSONNELSUPERVISOR { get => GetstringAsString(ColumnNames.PERSONNELSUPERVISOR); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELSUPERVISOR); else PERSONNELSUPERVISOR = value; } }
-        public virtual string s_REQCOURSEVERSION { get => GetintAsString(ColumnNames.REQCOURSEVERSION); set { if (value == "") SetColumnNull(ColumnNames.REQCOURSEVERSION); else REQCOURSEVERSION = SetintAsString(ColumnNames.REQCOURSEVERSION, value); } }
-        public virtual string s_RECERTIFICATIONREQUIREMENT_ID { get => GetintAsString(ColumnNames.RECERTIFICATIONREQUIREMENT_ID); set { if (value == "") SetColumnNull(ColumnNames.RECERTIFICATIONREQUIREMENT_ID); else RECERTIFICATIONREQUIREMENT_ID = SetintAsString(ColumnNames.RECERTIFICATIONREQUIREMENT_ID, value); } }
-        public virtual string s_RECERTIFICATIONUNIT_ID { get => GetintAsString(ColumnNames.RECERTIFICATIONUNIT_ID); set { if (value == "") SetColumnNull(ColumnNames.RECERTIFICATIONUNIT_ID); else RECERTIFICATIONUNIT_ID = SetintAsString(ColumnNames.RECERTIFICATIONUNIT_ID, value); } }
-        public virtual string s_RECERTIFICATIONVALUE { get => GetintAsString(ColumnNames.RECERTIFICATIONVALUE); set { if (value == "") SetColumnNull(ColumnNames.RECERTIFICATIONVALUE); else RECERTIFICATIONVALUE = SetintAsString(ColumnNames.RECERTIFICATIONVALUE, value); } }
-        public virtual string s_REQEFFECTIVEDATE { get => GetDateTimeAsString(ColumnNames.REQEFFECTIVEDATE); set { if (value == "") SetColumnNull(ColumnNames.REQEFFECTIVEDATE); else REQEFFECTIVEDATE = SetDateTimeAsString(ColumnNames.REQEFFECTIVEDATE, value); } }
-        public virtual string s_RETRAININGSCHEDULE { get => GetstringAsString(ColumnNames.RETRAININGSCHEDULE); set { if (value == "") SetColumnNull(ColumnNames.RETRAININGSCHEDULE); else RETRAININGSCHEDULE = value; } }
-        public virtual string s_REQNAME { get => GetstringAsString(ColumnNames.REQNAME); set { if (value == "") SetColumnNull(ColumnNames.REQNAME); else REQNAME = value; } }
-        public virtual string s_REQTYPE { get => GetstringAsString(ColumnNames.REQTYPE); set { if (value == "") SetColumnNull(ColumnNames.REQTYPE); else REQTYPE = value; } }
-        public virtual string s_TRAININGTEMPLATEITEMID { get => GetintAsString(ColumnNames.TRAININGTEMPLATEITEMID); set { if (value == "") SetColumnNull(ColumnNames.TRAININGTEMPLATEITEMID); else TRAININGTEMPLATEITEMID = SetintAsString(ColumnNames.TRAININGTEMPLATEITEMID, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -134,31 +109,10 @@ namespace TelreRo.TrainingManager.DAL
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
                 public WhereParameter COURSECATEGORY_ID => _clause.Add(ColumnNames.COURSECATEGORY_ID, Parameters.COURSECATEGORY_ID);
                 public WhereParameter COURSEID => _clause.Add(ColumnNames.COURSEID, Parameters.COURSEID);
-                public WhereParameter COURSENUMBER => _clause.Add(ColumnNames.COURSENUMBER, Parameters.COURSENUMBER);
-                public WhereParameter COURSETITLE => _clause.Add(ColumnNames.COURSETITLE, Parameters.COURSETITLE);
-                public WhereParameter STATUS_ID => _clause.Add(ColumnNames.STATUS_ID, Parameters.STATUS_ID);
-                public WhereParameter GRACEPERIODFROMHIREDATE => _clause.Add(ColumnNames.GRACEPERIODFROMHIREDATE, Parameters.GRACEPERIODFROMHIREDATE);
-                public WhereParameter HIREDATE => _clause.Add(ColumnNames.HIREDATE, Parameters.HIREDATE);
-                public WhereParameter INITIALDUEDATE => _clause.Add(ColumnNames.INITIALDUEDATE, Parameters.INITIALDUEDATE);
-                public WhereParameter INITIALTYPE => _clause.Add(ColumnNames.INITIALTYPE, Parameters.INITIALTYPE);
-                public WhereParameter PERSONNELGROUP => _clause.Add(ColumnNames.PERSONNELGROUP, Parameters.PERSONNELGROUP);
                 public WhereParameter PERSONNELGROUPID => _clause.Add(ColumnNames.PERSONNELGROUPID, Parameters.PERSONNELGROUPID);
                 public WhereParameter PERSONNELID => _clause.Add(ColumnNames.PERSONNELID, Parameters.PERSONNELID);
                 public WhereParameter PERSONNELJOBROLEIDS => _clause.Add(ColumnNames.PERSONNELJOBROLEIDS, Parameters.PERSONNELJOBROLEIDS);
-                public WhereParameter PERSONNELJOBROLES => _clause.Add(ColumnNames.PERSONNELJOBROLES, Parameters.PERSONNELJOBROLES);
-                public WhereParameter PERSONNELNAME => _clause.Add(ColumnNames.PERSONNELNAME, Parameters.PERSONNELNAME);
-                public WhereParameter PERSONNELNAMEANDNUMBER => _clause.Add(ColumnNames.PERSONNELNAMEANDNUMBER, Parameters.PERSONNELNAMEANDNUMBER);
-                public WhereParameter PERSONNELSTATUS => _clause.Add(ColumnNames.PERSONNELSTATUS, Parameters.PERSONNELSTATUS);
-                public WhereParameter PERSONNELSUPERVISOR => _clause.Add(ColumnNames.PERSONNELSUPERVISOR, Parameters.PERSONNELSUPERVISOR);
-                public WhereParameter REQCOURSEVERSION => _clause.Add(ColumnNames.REQCOURSEVERSION, Parameters.REQCOURSEVERSION);
-                public WhereParameter RECERTIFICATIONREQUIREMENT_ID => _clause.Add(ColumnNames.RECERTIFICATIONREQUIREMENT_ID, Parameters.RECERTIFICATIONREQUIREMENT_ID);
-                public WhereParameter RECERTIFICATIONUNIT_ID => _clause.Add(ColumnNames.RECERTIFICATIONUNIT_ID, Parameters.RECERTIFICATIONUNIT_ID);
-                public WhereParameter RECERTIFICATIONVALUE => _clause.Add(ColumnNames.RECERTIFICATIONVALUE, Parameters.RECERTIFICATIONVALUE);
-                public WhereParameter REQEFFECTIVEDATE => _clause.Add(ColumnNames.REQEFFECTIVEDATE, Parameters.REQEFFECTIVEDATE);
-                public WhereParameter RETRAININGSCHEDULE => _clause.Add(ColumnNames.RETRAININGSCHEDULE, Parameters.RETRAININGSCHEDULE);
                 public WhereParameter REQNAME => _clause.Add(ColumnNames.REQNAME, Parameters.REQNAME);
-                public WhereParameter REQTYPE => _clause.Add(ColumnNames.REQTYPE, Parameters.REQTYPE);
-                public WhereParameter TRAININGTEMPLATEITEMID => _clause.Add(ColumnNames.TRAININGTEMPLATEITEMID, Parameters.TRAININGTEMPLATEITEMID);
             }
             public WhereParameter COURSECATEGORY_ID => Cached(ColumnNames.COURSECATEGORY_ID, Parameters.COURSECATEGORY_ID);
             public WhereParameter COURSEID => Cached(ColumnNames.COURSEID, Parameters.COURSEID);

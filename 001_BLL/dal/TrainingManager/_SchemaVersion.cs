@@ -19,17 +19,9 @@ namespace TelreRo.TrainingManager.DAL
         {
             public const string SchemaVersion = "SchemaVersion";
         }
-        public virtual string s_SchemaVersion { get => GetintAsString(ColumnNames.SchemaVersion); set { if (value == "") SetColumnNull(ColumnNames.SchemaVersion); else SetColumn(ColumnNames.SchemaVersion, SetintAsString(ColumnNames.SchemaVersion, value)); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter SchemaVersion => _clause.Add(ColumnNames.SchemaVersion, Parameters.SchemaVersion);
-            }
             public WhereParameter SchemaVersion => Cached(ColumnNames.SchemaVersion, Parameters.SchemaVersion);
         }
         public WhereClause Where => _whereClause ?? (_whereClause = new WhereClause(this));

@@ -26,21 +26,9 @@ namespace TelreRo.TrainingManager.DAL
         public virtual int SystemGridID { get => Getint(ColumnNames.SystemGridID); set => Setint(ColumnNames.SystemGridID, value); }
         public virtual string GridName { get => Getstring(ColumnNames.GridName); set => Setstring(ColumnNames.GridName, value); }
         public virtual string RecordType { get => Getstring(ColumnNames.RecordType); set => Setstring(ColumnNames.RecordType, value); }
-        public virtual string s_SystemGridID { get => GetintAsString(ColumnNames.SystemGridID); set { if (value == "") SetColumnNull(ColumnNames.SystemGridID); else SystemGridID = SetintAsString(ColumnNames.SystemGridID, value); } }
-        public virtual string s_GridName { get => GetstringAsString(ColumnNames.GridName); set { if (value == "") SetColumnNull(ColumnNames.GridName); else GridName = value; } }
-        public virtual string s_RecordType { get => GetstringAsString(ColumnNames.RecordType); set { if (value == "") SetColumnNull(ColumnNames.RecordType); else RecordType = value; } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter SystemGridID => _clause.Add(ColumnNames.SystemGridID, Parameters.SystemGridID);
-                public WhereParameter GridName => _clause.Add(ColumnNames.GridName, Parameters.GridName);
-                public WhereParameter RecordType => _clause.Add(ColumnNames.RecordType, Parameters.RecordType);
-            }
             public WhereParameter SystemGridID => Cached(ColumnNames.SystemGridID, Parameters.SystemGridID);
             public WhereParameter GridName => Cached(ColumnNames.GridName, Parameters.GridName);
             public WhereParameter RecordType => Cached(ColumnNames.RecordType, Parameters.RecordType);

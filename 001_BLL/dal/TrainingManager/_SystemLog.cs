@@ -38,29 +38,9 @@ namespace TelreRo.TrainingManager.DAL
         public virtual string AppUser { get => Getstring(ColumnNames.AppUser); set => Setstring(ColumnNames.AppUser, value); }
         public virtual string LogType { get => Getstring(ColumnNames.LogType); set => Setstring(ColumnNames.LogType, value); }
         public virtual string LogValue { get => Getstring(ColumnNames.LogValue); set => Setstring(ColumnNames.LogValue, value); }
-        public virtual string s_SystemLogID { get => GetintAsString(ColumnNames.SystemLogID); set { if (value == "") SetColumnNull(ColumnNames.SystemLogID); else SystemLogID = SetintAsString(ColumnNames.SystemLogID, value); } }
-        public virtual string s_CreatedDateTime { get => GetDateTimeAsString(ColumnNames.CreatedDateTime); set { if (value == "") SetColumnNull(ColumnNames.CreatedDateTime); else CreatedDateTime = SetDateTimeAsString(ColumnNames.CreatedDateTime, value); } }
-        public virtual string s_MachineName { get => GetstringAsString(ColumnNames.MachineName); set { if (value == "") SetColumnNull(ColumnNames.MachineName); else MachineName = value; } }
-        public virtual string s_MachineUser { get => GetstringAsString(ColumnNames.MachineUser); set { if (value == "") SetColumnNull(ColumnNames.MachineUser); else MachineUser = value; } }
-        public virtual string s_AppUser { get => GetstringAsString(ColumnNames.AppUser); set { if (value == "") SetColumnNull(ColumnNames.AppUser); else AppUser = value; } }
-        public virtual string s_LogType { get => GetstringAsString(ColumnNames.LogType); set { if (value == "") SetColumnNull(ColumnNames.LogType); else LogType = value; } }
-        public virtual string s_LogValue { get => GetstringAsString(ColumnNames.LogValue); set { if (value == "") SetColumnNull(ColumnNames.LogValue); else LogValue = value; } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter SystemLogID => _clause.Add(ColumnNames.SystemLogID, Parameters.SystemLogID);
-                public WhereParameter CreatedDateTime => _clause.Add(ColumnNames.CreatedDateTime, Parameters.CreatedDateTime);
-                public WhereParameter MachineName => _clause.Add(ColumnNames.MachineName, Parameters.MachineName);
-                public WhereParameter MachineUser => _clause.Add(ColumnNames.MachineUser, Parameters.MachineUser);
-                public WhereParameter AppUser => _clause.Add(ColumnNames.AppUser, Parameters.AppUser);
-                public WhereParameter LogType => _clause.Add(ColumnNames.LogType, Parameters.LogType);
-                public WhereParameter LogValue => _clause.Add(ColumnNames.LogValue, Parameters.LogValue);
-            }
             public WhereParameter SystemLogID => Cached(ColumnNames.SystemLogID, Parameters.SystemLogID);
             public WhereParameter CreatedDateTime => Cached(ColumnNames.CreatedDateTime, Parameters.CreatedDateTime);
             public WhereParameter MachineName => Cached(ColumnNames.MachineName, Parameters.MachineName);

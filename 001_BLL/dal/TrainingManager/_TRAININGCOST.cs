@@ -61,21 +61,11 @@ namespace TelreRo.TrainingManager.DAL
         public virtual DateTime ENDDATETIME { get => GetDateTime(ColumnNames.ENDDATETIME); set => SetDateTime(ColumnNames.ENDDATETIME, value); }
         public virtual decimal SHAREOFFIXEDCOST { get => Getdecimal(ColumnNames.SHAREOFFIXEDCOST); set => Setdecimal(ColumnNames.SHAREOFFIXEDCOST, value); }
         public virtual decimal INDIVIDUALSTUDENTCOST { get => Getdecimal(ColumnNames.INDIVIDUALSTUDENTCOST); set => Setdecimal(ColumnNames.INDIVIDUALSTUDENTCOST, value); }
-        public virtual string s_TRANSCRIPTID { get => GetintAsString(ColumnNames.TRANSCRIPTID); set { if (value == "") SetColumnNull(ColumnNames.TRANSCRIPTID); else TRANSCRIPTID = SetintAsString(ColumnNames.TRANSCRIPTID, value); } }
         public virtual string s_CLASSSESSIONID { get => GetintAsString(ColumnNames.CLASSSESSIONID); set { if (value == "") SetColumnNull(ColumnNames.CLASSSESSIONID); else CLASSSESSIONID = SetintAsString(ColumnNames.CLASSSESSIONID, value); } }
-        public virtual string s_COURSEID { get => GetintAsString(ColumnNames.COURSEID); set { if (value == "") SetColumnNull(ColumnNames.COURSEID); else COURSEID = SetintAsString(ColumnNames.COURSEID, value); } }
-        public virtual string s_COURSECATEGORYID { get => GetintAsString(ColumnNames.COURSECATEGORYID); set { if (value == "") SetColumnNull(ColumnNames.COURSECATEGORYID); else COURSECATEGORYID = SetintAsString(ColumnNames.COURSECATEGORYID, value); } }
-        public virtual string s_COURSECATEGORY { get => GetstringAsString(ColumnNames.COURSECATEGORY); set { if (value == "") SetColumnNull(ColumnNames.COURSECATEGORY); else COURSECATEGORY = value; } }
-        public virtual string s_COURSETITLEANDNUMBER { get => GetstringAsString(ColumnNames.COURSETITLEANDNUMBER); set { if (value == "") SetColumnNull(ColumnNames.COURSETITLEANDNUMBER); else COURSETITLEANDNUMBER = value; } }
         public virtual string s_PERSONNELID { get => GetintAsString(ColumnNames.PERSONNELID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELID); else PERSONNELID = SetintAsString(ColumnNames.PERSONNELID, value); } }
-        public virtual string s_PERSONNELNAMEANDNUMBER { get => GetstringAsString(ColumnNames.PERSONNELNAMEANDNUMBER); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELNAMEANDNUMBER); else PERSONNELNAMEANDNUMBER = value; } }
         public virtual string s_PERSONNELGROUPID { get => GetintAsString(ColumnNames.PERSONNELGROUPID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELGROUPID); else PERSONNELGROUPID = SetintAsString(ColumnNames.PERSONNELGROUPID, value); } }
-        public virtual string s_PERSONNELGROUPNAME { get => GetstringAsString(ColumnNames.PERSONNELGROUPNAME); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELGROUPNAME); else PERSONNELGROUPNAME = value; } }
-        public virtual string s_SUPERVISORNAMEANDNUMBER { get => GetstringAsString(ColumnNames.SUPERVISORNAMEANDNUMBER); set { if (value == "") SetColumnNull(ColumnNames.SUPERVISORNAMEANDNUMBER); else SUPERVISORNAMEANDNUMBER = value; } }
         public virtual string s_STARTDATETIME { get => GetDateTimeAsString(ColumnNames.STARTDATETIME); set { if (value == "") SetColumnNull(ColumnNames.STARTDATETIME); else STARTDATETIME = SetDateTimeAsString(ColumnNames.STARTDATETIME, value); } }
         public virtual string s_ENDDATETIME { get => GetDateTimeAsString(ColumnNames.ENDDATETIME); set { if (value == "") SetColumnNull(ColumnNames.ENDDATETIME); else ENDDATETIME = SetDateTimeAsString(ColumnNames.ENDDATETIME, value); } }
-        public virtual string s_SHAREOFFIXEDCOST { get => GetdecimalAsString(ColumnNames.SHAREOFFIXEDCOST); set { if (value == "") SetColumnNull(ColumnNames.SHAREOFFIXEDCOST); else SHAREOFFIXEDCOST = SetdecimalAsString(ColumnNames.SHAREOFFIXEDCOST, value); } }
-        public virtual string s_INDIVIDUALSTUDENTCOST { get => GetdecimalAsString(ColumnNames.INDIVIDUALSTUDENTCOST); set { if (value == "") SetColumnNull(ColumnNames.INDIVIDUALSTUDENTCOST); else INDIVIDUALSTUDENTCOST = SetdecimalAsString(ColumnNames.INDIVIDUALSTUDENTCOST, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -84,21 +74,10 @@ namespace TelreRo.TrainingManager.DAL
             {
                 private readonly WhereClause _clause;
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter TRANSCRIPTID => _clause.Add(ColumnNames.TRANSCRIPTID, Parameters.TRANSCRIPTID);
-                public WhereParameter CLASSSESSIONID => _clause.Add(ColumnNames.CLASSSESSIONID, Parameters.CLASSSESSIONID);
                 public WhereParameter COURSEID => _clause.Add(ColumnNames.COURSEID, Parameters.COURSEID);
                 public WhereParameter COURSECATEGORYID => _clause.Add(ColumnNames.COURSECATEGORYID, Parameters.COURSECATEGORYID);
-                public WhereParameter COURSECATEGORY => _clause.Add(ColumnNames.COURSECATEGORY, Parameters.COURSECATEGORY);
-                public WhereParameter COURSETITLEANDNUMBER => _clause.Add(ColumnNames.COURSETITLEANDNUMBER, Parameters.COURSETITLEANDNUMBER);
                 public WhereParameter PERSONNELID => _clause.Add(ColumnNames.PERSONNELID, Parameters.PERSONNELID);
-                public WhereParameter PERSONNELNAMEANDNUMBER => _clause.Add(ColumnNames.PERSONNELNAMEANDNUMBER, Parameters.PERSONNELNAMEANDNUMBER);
                 public WhereParameter PERSONNELGROUPID => _clause.Add(ColumnNames.PERSONNELGROUPID, Parameters.PERSONNELGROUPID);
-                public WhereParameter PERSONNELGROUPNAME => _clause.Add(ColumnNames.PERSONNELGROUPNAME, Parameters.PERSONNELGROUPNAME);
-                public WhereParameter SUPERVISORNAMEANDNUMBER => _clause.Add(ColumnNames.SUPERVISORNAMEANDNUMBER, Parameters.SUPERVISORNAMEANDNUMBER);
-                public WhereParameter STARTDATETIME => _clause.Add(ColumnNames.STARTDATETIME, Parameters.STARTDATETIME);
-                public WhereParameter ENDDATETIME => _clause.Add(ColumnNames.ENDDATETIME, Parameters.ENDDATETIME);
-                public WhereParameter SHAREOFFIXEDCOST => _clause.Add(ColumnNames.SHAREOFFIXEDCOST, Parameters.SHAREOFFIXEDCOST);
-                public WhereParameter INDIVIDUALSTUDENTCOST => _clause.Add(ColumnNames.INDIVIDUALSTUDENTCOST, Parameters.INDIVIDUALSTUDENTCOST);
             }
             public WhereParameter TRANSCRIPTID => Cached(ColumnNames.TRANSCRIPTID, Parameters.TRANSCRIPTID);
             public WhereParameter CLASSSESSIONID => Cached(ColumnNames.CLASSSESSIONID, Parameters.CLASSSESSIONID);

@@ -56,18 +56,10 @@ namespace TelreRo.TrainingManager.DAL
         public virtual int ENROLLEDSTUDENTS { get => Getint(ColumnNames.ENROLLEDSTUDENTS); set => Setint(ColumnNames.ENROLLEDSTUDENTS, value); }
         public virtual int COMPLETEDSTUDENTS { get => Getint(ColumnNames.COMPLETEDSTUDENTS); set => Setint(ColumnNames.COMPLETEDSTUDENTS, value); }
         public virtual string s_TRAINER_ID { get => GetintAsString(ColumnNames.TRAINER_ID); set { if (value == "") SetColumnNull(ColumnNames.TRAINER_ID); else TRAINER_ID = SetintAsString(ColumnNames.TRAINER_ID, value); } }
-        public virtual string s_TRAINER { get => GetstringAsString(ColumnNames.TRAINER); set { if (value == "") SetColumnNull(ColumnNames.TRAINER); else TRAINER = value; } }
         public virtual string s_COURSE_ID { get => GetintAsString(ColumnNames.COURSE_ID); set { if (value == "") SetColumnNull(ColumnNames.COURSE_ID); else COURSE_ID = SetintAsString(ColumnNames.COURSE_ID, value); } }
-        public virtual string s_COURSECATEGORY_ID { get => GetintAsString(ColumnNames.COURSECATEGORY_ID); set { if (value == "") SetColumnNull(ColumnNames.COURSECATEGORY_ID); else COURSECATEGORY_ID = SetintAsString(ColumnNames.COURSECATEGORY_ID, value); } }
-        public virtual string s_COURSETITLE { get => GetstringAsString(ColumnNames.COURSETITLE); set { if (value == "") SetColumnNull(ColumnNames.COURSETITLE); else COURSETITLE = value; } }
-        public virtual string s_COURSENUMBER { get => GetstringAsString(ColumnNames.COURSENUMBER); set { if (value == "") SetColumnNull(ColumnNames.COURSENUMBER); else COURSENUMBER = value; } }
         public virtual string s_CLASSSESSIONID { get => GetintAsString(ColumnNames.CLASSSESSIONID); set { if (value == "") SetColumnNull(ColumnNames.CLASSSESSIONID); else CLASSSESSIONID = SetintAsString(ColumnNames.CLASSSESSIONID, value); } }
         public virtual string s_STARTDATETIME { get => GetDateTimeAsString(ColumnNames.STARTDATETIME); set { if (value == "") SetColumnNull(ColumnNames.STARTDATETIME); else STARTDATETIME = SetDateTimeAsString(ColumnNames.STARTDATETIME, value); } }
         public virtual string s_ENDDATETIME { get => GetDateTimeAsString(ColumnNames.ENDDATETIME); set { if (value == "") SetColumnNull(ColumnNames.ENDDATETIME); else ENDDATETIME = SetDateTimeAsString(ColumnNames.ENDDATETIME, value); } }
-        public virtual string s_LOCATION { get => GetstringAsString(ColumnNames.LOCATION); set { if (value == "") SetColumnNull(ColumnNames.LOCATION); else LOCATION = value; } }
-        public virtual string s_HOURS { get => GetdecimalAsString(ColumnNames.HOURS); set { if (value == "") SetColumnNull(ColumnNames.HOURS); else HOURS = SetdecimalAsString(ColumnNames.HOURS, value); } }
-        public virtual string s_ENROLLEDSTUDENTS { get => GetintAsString(ColumnNames.ENROLLEDSTUDENTS); set { if (value == "") SetColumnNull(ColumnNames.ENROLLEDSTUDENTS); else ENROLLEDSTUDENTS = SetintAsString(ColumnNames.ENROLLEDSTUDENTS, value); } }
-        public virtual string s_COMPLETEDSTUDENTS { get => GetintAsString(ColumnNames.COMPLETEDSTUDENTS); set { if (value == "") SetColumnNull(ColumnNames.COMPLETEDSTUDENTS); else COMPLETEDSTUDENTS = SetintAsString(ColumnNames.COMPLETEDSTUDENTS, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -76,19 +68,7 @@ namespace TelreRo.TrainingManager.DAL
             {
                 private readonly WhereClause _clause;
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter TRAINER_ID => _clause.Add(ColumnNames.TRAINER_ID, Parameters.TRAINER_ID);
-                public WhereParameter TRAINER => _clause.Add(ColumnNames.TRAINER, Parameters.TRAINER);
-                public WhereParameter COURSE_ID => _clause.Add(ColumnNames.COURSE_ID, Parameters.COURSE_ID);
                 public WhereParameter COURSECATEGORY_ID => _clause.Add(ColumnNames.COURSECATEGORY_ID, Parameters.COURSECATEGORY_ID);
-                public WhereParameter COURSETITLE => _clause.Add(ColumnNames.COURSETITLE, Parameters.COURSETITLE);
-                public WhereParameter COURSENUMBER => _clause.Add(ColumnNames.COURSENUMBER, Parameters.COURSENUMBER);
-                public WhereParameter CLASSSESSIONID => _clause.Add(ColumnNames.CLASSSESSIONID, Parameters.CLASSSESSIONID);
-                public WhereParameter STARTDATETIME => _clause.Add(ColumnNames.STARTDATETIME, Parameters.STARTDATETIME);
-                public WhereParameter ENDDATETIME => _clause.Add(ColumnNames.ENDDATETIME, Parameters.ENDDATETIME);
-                public WhereParameter LOCATION => _clause.Add(ColumnNames.LOCATION, Parameters.LOCATION);
-                public WhereParameter HOURS => _clause.Add(ColumnNames.HOURS, Parameters.HOURS);
-                public WhereParameter ENROLLEDSTUDENTS => _clause.Add(ColumnNames.ENROLLEDSTUDENTS, Parameters.ENROLLEDSTUDENTS);
-                public WhereParameter COMPLETEDSTUDENTS => _clause.Add(ColumnNames.COMPLETEDSTUDENTS, Parameters.COMPLETEDSTUDENTS);
             }
             public WhereParameter TRAINER_ID => Cached(ColumnNames.TRAINER_ID, Parameters.TRAINER_ID);
             public WhereParameter TRAINER => Cached(ColumnNames.TRAINER, Parameters.TRAINER);

@@ -115,39 +115,14 @@ namespace TelreRo.TrainingManager.DAL
         public virtual string NOTES { get => Getstring(ColumnNames.NOTES); set => Setstring(ColumnNames.NOTES, value); }
         public virtual DateTime DATECREATED { get => GetDateTime(ColumnNames.DATECREATED); set => SetDateTime(ColumnNames.DATECREATED, value); }
         public virtual DateTime DATEUPDATED { get => GetDateTime(ColumnNames.DATEUPDATED); set => SetDateTime(ColumnNames.DATEUPDATED, value); }
-        public virtual string s_TRANSCRIPTID { get => GetintAsString(ColumnNames.TRANSCRIPTID); set { if (value == "") SetColumnNull(ColumnNames.TRANSCRIPTID); else TRANSCRIPTID = SetintAsString(ColumnNames.TRANSCRIPTID, value); } }
         public virtual string s_CLASSSESSIONID { get => GetintAsString(ColumnNames.CLASSSESSIONID); set { if (value == "") SetColumnNull(ColumnNames.CLASSSESSIONID); else CLASSSESSIONID = SetintAsString(ColumnNames.CLASSSESSIONID, value); } }
-        public virtual string s_COURSEID { get => GetintAsString(ColumnNames.COURSEID); set { if (value == "") SetColumnNull(ColumnNames.COURSEID); else COURSEID = SetintAsString(ColumnNames.COURSEID, value); } }
-        public virtual string s_COURSECATEGORY_ID { get => GetintAsString(ColumnNames.COURSECATEGORY_ID); set { if (value == "") SetColumnNull(ColumnNames.COURSECATEGORY_ID); else COURSECATEGORY_ID = SetintAsString(ColumnNames.COURSECATEGORY_ID, value); } }
-        public virtual string s_COURSETITLE { get => GetstringAsString(ColumnNames.COURSETITLE); set { if (value == "") SetColumnNull(ColumnNames.COURSETITLE); else COURSETITLE = value; } }
-        public virtual string s_COURSENUMBER { get => GetstringAsString(ColumnNames.COURSENUMBER); set { if (value == "") SetColumnNull(ColumnNames.COURSENUMBER); else COURSENUMBER = value; } }
-        public virtual string s_COURSEVERSION { get => GetintAsString(ColumnNames.COURSEVERSION); set { if (value == "") SetColumnNull(ColumnNames.COURSEVERSION); else COURSEVERSION = SetintAsString(ColumnNames.COURSEVERSION, value); } }
         public virtual string s_PERSONNELID { get => GetintAsString(ColumnNames.PERSONNELID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELID); else PERSONNELID = SetintAsString(ColumnNames.PERSONNELID, value); } }
-        public virtual string s_PERSONNELNUMBER { get => GetstringAsString(ColumnNames.PERSONNELNUMBER); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELNUMBER); else PERSONNELNUMBER = value; } }
-        public virtual string s_PERSONNELDISPLAYNAME { get => GetstringAsString(ColumnNames.PERSONNELDISPLAYNAME); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELDISPLAYNAME); else PERSONNELDISPLAYNAME = value; } }
-        public virtual string s_PERSONNELDISPLAYNAMEANDNUMBER { get => GetstringAsString(ColumnNames.PERSONNELDISPLAYNAMEANDNUMBER); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELDISPLAYNAMEANDNUMBER); else PERSONNELDISPLAYNAMEANDNUMBER = value; } }
         public virtual string s_FIRSTNAME { get => GetstringAsString(ColumnNames.FIRSTNAME); set { if (value == "") SetColumnNull(ColumnNames.FIRSTNAME); else FIRSTNAME = value; } }
         public virtual string s_LASTNAME { get => GetstringAsString(ColumnNames.LASTNAME); set { if (value == "") SetColumnNull(ColumnNames.LASTNAME); else LASTNAME = value; } }
         public virtual string s_PERSONNELGROUPID { get => GetintAsString(ColumnNames.PERSONNELGROUPID); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELGROUPID); else PERSONNELGROUPID = SetintAsString(ColumnNames.PERSONNELGROUPID, value); } }
-        public virtual string s_PERSONNELGROUPNAME { get => GetstringAsString(ColumnNames.PERSONNELGROUPNAME); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELGROUPNAME); else PERSONNELGROUPNAME = value; } }
-        public virtual string s_PERSONNELJOBROLEIDS { get => GetstringAsString(ColumnNames.PERSONNELJOBROLEIDS); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELJOBROLEIDS); else PERSONNELJOBROLEIDS = value; } }
-        public virtual string s_PERSONNELJOBROLES { get => GetstringAsString(ColumnNames.PERSONNELJOBROLES); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELJOBROLES); else PERSONNELJOBROLES = value; } }
-        public virtual string s_PERSONNELSTATUS { get => GetstringAsString(ColumnNames.PERSONNELSTATUS); set { if (value == "") SetColumnNull(ColumnNames.PERSONNELSTATUS); else PERSONNELSTATUS = value; } }
         public virtual string s_SUPERVISOR_ID { get => GetintAsString(ColumnNames.SUPERVISOR_ID); set { if (value == "") SetColumnNull(ColumnNames.SUPERVISOR_ID); else SUPERVISOR_ID = SetintAsString(ColumnNames.SUPERVISOR_ID, value); } }
-        public virtual string s_SUPERVISORNAME { get => GetstringAsString(ColumnNames.SUPERVISORNAME); set { if (value == "") SetColumnNull(ColumnNames.SUPERVISORNAME); else SUPERVISORNAME = value; } }
-        public virtual string s_STATUSVALUE { get => GetintAsString(ColumnNames.STATUSVALUE); set { if (value == "") SetColumnNull(ColumnNames.STATUSVALUE); else STATUSVALUE = SetintAsString(ColumnNames.STATUSVALUE, value); } }
-        public virtual string s_STATUSDISPLAY { get => GetstringAsString(ColumnNames.STATUSDISPLAY); set { if (value == "") SetColumnNull(ColumnNames.STATUSDISPLAY); else STATUSDISPLAY = value; } }
         public virtual string s_STARTDATETIME { get => GetDateTimeAsString(ColumnNames.STARTDATETIME); set { if (value == "") SetColumnNull(ColumnNames.STARTDATETIME); else STARTDATETIME = SetDateTimeAsString(ColumnNames.STARTDATETIME, value); } }
         public virtual string s_ENDDATETIME { get => GetDateTimeAsString(ColumnNames.ENDDATETIME); set { if (value == "") SetColumnNull(ColumnNames.ENDDATETIME); else ENDDATETIME = SetDateTimeAsString(ColumnNames.ENDDATETIME, value); } }
-        public virtual string s_COMPLETIONDATE { get => GetDateTimeAsString(ColumnNames.COMPLETIONDATE); set { if (value == "") SetColumnNull(ColumnNames.COMPLETIONDATE); else COMPLETIONDATE = SetDateTimeAsString(ColumnNames.COMPLETIONDATE, value); } }
-        public virtual string s_SCORE { get => GetdecimalAsString(ColumnNames.SCORE); set { if (value == "") SetColumnNull(ColumnNames.SCORE); else SCORE = SetdecimalAsString(ColumnNames.SCORE, value); } }
-        public virtual string s_STUDENTCOST { get => GetdecimalAsString(ColumnNames.STUDENTCOST); set { if (value == "") SetColumnNull(ColumnNames.STUDENTCOST); else STUDENTCOST = SetdecimalAsString(ColumnNames.STUDENTCOST, value); } }
-        public virtual string s_LOCATION { get => GetstringAsString(ColumnNames.LOCATION); set { if (value == "") SetColumnNull(ColumnNames.LOCATION); else LOCATION = value; } }
-        public virtual string s_TRAINER { get => GetstringAsString(ColumnNames.TRAINER); set { if (value == "") SetColumnNull(ColumnNames.TRAINER); else TRAINER = value; } }
-        public virtual string s_HOURS { get => GetdecimalAsString(ColumnNames.HOURS); set { if (value == "") SetColumnNull(ColumnNames.HOURS); else HOURS = SetdecimalAsString(ColumnNames.HOURS, value); } }
-        public virtual string s_NOTES { get => GetstringAsString(ColumnNames.NOTES); set { if (value == "") SetColumnNull(ColumnNames.NOTES); else NOTES = value; } }
-        public virtual string s_DATECREATED { get => GetDateTimeAsString(ColumnNames.DATECREATED); set { if (value == "") SetColumnNull(ColumnNames.DATECREATED); else DATECREATED = SetDateTimeAsString(ColumnNames.DATECREATED, value); } }
-        public virtual string s_DATEUPDATED { get => GetDateTimeAsString(ColumnNames.DATEUPDATED); set { if (value == "") SetColumnNull(ColumnNames.DATEUPDATED); else DATEUPDATED = SetDateTimeAsString(ColumnNames.DATEUPDATED, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -156,39 +131,11 @@ namespace TelreRo.TrainingManager.DAL
             {
                 private readonly WhereClause _clause;
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter TRANSCRIPTID => _clause.Add(ColumnNames.TRANSCRIPTID, Parameters.TRANSCRIPTID);
-                public WhereParameter CLASSSESSIONID => _clause.Add(ColumnNames.CLASSSESSIONID, Parameters.CLASSSESSIONID);
                 public WhereParameter COURSEID => _clause.Add(ColumnNames.COURSEID, Parameters.COURSEID);
                 public WhereParameter COURSECATEGORY_ID => _clause.Add(ColumnNames.COURSECATEGORY_ID, Parameters.COURSECATEGORY_ID);
-                public WhereParameter COURSETITLE => _clause.Add(ColumnNames.COURSETITLE, Parameters.COURSETITLE);
-                public WhereParameter COURSENUMBER => _clause.Add(ColumnNames.COURSENUMBER, Parameters.COURSENUMBER);
-                public WhereParameter COURSEVERSION => _clause.Add(ColumnNames.COURSEVERSION, Parameters.COURSEVERSION);
                 public WhereParameter PERSONNELID => _clause.Add(ColumnNames.PERSONNELID, Parameters.PERSONNELID);
-                public WhereParameter PERSONNELNUMBER => _clause.Add(ColumnNames.PERSONNELNUMBER, Parameters.PERSONNELNUMBER);
-                public WhereParameter PERSONNELDISPLAYNAME => _clause.Add(ColumnNames.PERSONNELDISPLAYNAME, Parameters.PERSONNELDISPLAYNAME);
-                public WhereParameter PERSONNELDISPLAYNAMEANDNUMBER => _clause.Add(ColumnNames.PERSONNELDISPLAYNAMEANDNUMBER, Parameters.PERSONNELDISPLAYNAMEANDNUMBER);
-                public WhereParameter FIRSTNAME => _clause.Add(ColumnNames.FIRSTNAME, Parameters.FIRSTNAME);
-                public WhereParameter LASTNAME => _clause.Add(ColumnNames.LASTNAME, Parameters.LASTNAME);
                 public WhereParameter PERSONNELGROUPID => _clause.Add(ColumnNames.PERSONNELGROUPID, Parameters.PERSONNELGROUPID);
-                public WhereParameter PERSONNELGROUPNAME => _clause.Add(ColumnNames.PERSONNELGROUPNAME, Parameters.PERSONNELGROUPNAME);
                 public WhereParameter PERSONNELJOBROLEIDS => _clause.Add(ColumnNames.PERSONNELJOBROLEIDS, Parameters.PERSONNELJOBROLEIDS);
-                public WhereParameter PERSONNELJOBROLES => _clause.Add(ColumnNames.PERSONNELJOBROLES, Parameters.PERSONNELJOBROLES);
-                public WhereParameter PERSONNELSTATUS => _clause.Add(ColumnNames.PERSONNELSTATUS, Parameters.PERSONNELSTATUS);
-                public WhereParameter SUPERVISOR_ID => _clause.Add(ColumnNames.SUPERVISOR_ID, Parameters.SUPERVISOR_ID);
-                public WhereParameter SUPERVISORNAME => _clause.Add(ColumnNames.SUPERVISORNAME, Parameters.SUPERVISORNAME);
-                public WhereParameter STATUSVALUE => _clause.Add(ColumnNames.STATUSVALUE, Parameters.STATUSVALUE);
-                public WhereParameter STATUSDISPLAY => _clause.Add(ColumnNames.STATUSDISPLAY, Parameters.STATUSDISPLAY);
-                public WhereParameter STARTDATETIME => _clause.Add(ColumnNames.STARTDATETIME, Parameters.STARTDATETIME);
-                public WhereParameter ENDDATETIME => _clause.Add(ColumnNames.ENDDATETIME, Parameters.ENDDATETIME);
-                public WhereParameter COMPLETIONDATE => _clause.Add(ColumnNames.COMPLETIONDATE, Parameters.COMPLETIONDATE);
-                public WhereParameter SCORE => _clause.Add(ColumnNames.SCORE, Parameters.SCORE);
-                public WhereParameter STUDENTCOST => _clause.Add(ColumnNames.STUDENTCOST, Parameters.STUDENTCOST);
-                public WhereParameter LOCATION => _clause.Add(ColumnNames.LOCATION, Parameters.LOCATION);
-                public WhereParameter TRAINER => _clause.Add(ColumnNames.TRAINER, Parameters.TRAINER);
-                public WhereParameter HOURS => _clause.Add(ColumnNames.HOURS, Parameters.HOURS);
-                public WhereParameter NOTES => _clause.Add(ColumnNames.NOTES, Parameters.NOTES);
-                public WhereParameter DATECREATED => _clause.Add(ColumnNames.DATECREATED, Parameters.DATECREATED);
-                public WhereParameter DATEUPDATED => _clause.Add(ColumnNames.DATEUPDATED, Parameters.DATEUPDATED);
             }
             public WhereParameter TRANSCRIPTID => Cached(ColumnNames.TRANSCRIPTID, Parameters.TRANSCRIPTID);
             public WhereParameter CLASSSESSIONID => Cached(ColumnNames.CLASSSESSIONID, Parameters.CLASSSESSIONID);

@@ -59,20 +59,14 @@ namespace TelreRo.TrainingManager.DAL
         public virtual DateTime DateCreated { get => GetDateTime(ColumnNames.DateCreated); set => SetDateTime(ColumnNames.DateCreated, value); }
         public virtual DateTime DateUpdated { get => GetDateTime(ColumnNames.DateUpdated); set => SetDateTime(ColumnNames.DateUpdated, value); }
         public virtual int TransactionID { get => Getint(ColumnNames.TransactionID); set => Setint(ColumnNames.TransactionID, value); }
-        public virtual string s_TrainingTemplateItemID { get => GetintAsString(ColumnNames.TrainingTemplateItemID); set { if (value == "") SetColumnNull(ColumnNames.TrainingTemplateItemID); else TrainingTemplateItemID = SetintAsString(ColumnNames.TrainingTemplateItemID, value); } }
         public virtual string s_Course_ID { get => GetintAsString(ColumnNames.Course_ID); set { if (value == "") SetColumnNull(ColumnNames.Course_ID); else Course_ID = SetintAsString(ColumnNames.Course_ID, value); } }
         public virtual string s_TemplateType_ID { get => GetintAsString(ColumnNames.TemplateType_ID); set { if (value == "") SetColumnNull(ColumnNames.TemplateType_ID); else TemplateType_ID = SetintAsString(ColumnNames.TemplateType_ID, value); } }
         public virtual string s_Record_ID { get => GetintAsString(ColumnNames.Record_ID); set { if (value == "") SetColumnNull(ColumnNames.Record_ID); else Record_ID = SetintAsString(ColumnNames.Record_ID, value); } }
-        public virtual string s_GracePeriodFromHireDate { get => GetintAsString(ColumnNames.GracePeriodFromHireDate); set { if (value == "") SetColumnNull(ColumnNames.GracePeriodFromHireDate); else GracePeriodFromHireDate = SetintAsString(ColumnNames.GracePeriodFromHireDate, value); } }
-        public virtual string s_InitialType { get => GetstringAsString(ColumnNames.InitialType); set { if (value == "") SetColumnNull(ColumnNames.InitialType); else InitialType = value; } }
-        public virtual string s_InitialDueDate { get => GetDateTimeAsString(ColumnNames.InitialDueDate); set { if (value == "") SetColumnNull(ColumnNames.InitialDueDate); else InitialDueDate = SetDateTimeAsString(ColumnNames.InitialDueDate, value); } }
-        public virtual string s_RetrainingDateBasedOn { get => GetstringAsString(ColumnNames.RetrainingDateBasedOn); set { if (value == "") SetColumnNull(ColumnNames.RetrainingDateBasedOn); else RetrainingDateBasedOn = value; } }
         public virtual string s_RecertificationRequirement_ID { get => GetintAsString(ColumnNames.RecertificationRequirement_ID); set { if (value == "") SetColumnNull(ColumnNames.RecertificationRequirement_ID); else RecertificationRequirement_ID = SetintAsString(ColumnNames.RecertificationRequirement_ID, value); } }
         public virtual string s_RecertificationValue { get => GetintAsString(ColumnNames.RecertificationValue); set { if (value == "") SetColumnNull(ColumnNames.RecertificationValue); else RecertificationValue = SetintAsString(ColumnNames.RecertificationValue, value); } }
         public virtual string s_RecertificationUnit_ID { get => GetintAsString(ColumnNames.RecertificationUnit_ID); set { if (value == "") SetColumnNull(ColumnNames.RecertificationUnit_ID); else RecertificationUnit_ID = SetintAsString(ColumnNames.RecertificationUnit_ID, value); } }
         public virtual string s_DateCreated { get => GetDateTimeAsString(ColumnNames.DateCreated); set { if (value == "") SetColumnNull(ColumnNames.DateCreated); else DateCreated = SetDateTimeAsString(ColumnNames.DateCreated, value); } }
         public virtual string s_DateUpdated { get => GetDateTimeAsString(ColumnNames.DateUpdated); set { if (value == "") SetColumnNull(ColumnNames.DateUpdated); else DateUpdated = SetDateTimeAsString(ColumnNames.DateUpdated, value); } }
-        public virtual string s_TransactionID { get => GetintAsString(ColumnNames.TransactionID); set { if (value == "") SetColumnNull(ColumnNames.TransactionID); else TransactionID = SetintAsString(ColumnNames.TransactionID, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -81,20 +75,7 @@ namespace TelreRo.TrainingManager.DAL
             {
                 private readonly WhereClause _clause;
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter TrainingTemplateItemID => _clause.Add(ColumnNames.TrainingTemplateItemID, Parameters.TrainingTemplateItemID);
                 public WhereParameter Course_ID => _clause.Add(ColumnNames.Course_ID, Parameters.Course_ID);
-                public WhereParameter TemplateType_ID => _clause.Add(ColumnNames.TemplateType_ID, Parameters.TemplateType_ID);
-                public WhereParameter Record_ID => _clause.Add(ColumnNames.Record_ID, Parameters.Record_ID);
-                public WhereParameter GracePeriodFromHireDate => _clause.Add(ColumnNames.GracePeriodFromHireDate, Parameters.GracePeriodFromHireDate);
-                public WhereParameter InitialType => _clause.Add(ColumnNames.InitialType, Parameters.InitialType);
-                public WhereParameter InitialDueDate => _clause.Add(ColumnNames.InitialDueDate, Parameters.InitialDueDate);
-                public WhereParameter RetrainingDateBasedOn => _clause.Add(ColumnNames.RetrainingDateBasedOn, Parameters.RetrainingDateBasedOn);
-                public WhereParameter RecertificationRequirement_ID => _clause.Add(ColumnNames.RecertificationRequirement_ID, Parameters.RecertificationRequirement_ID);
-                public WhereParameter RecertificationValue => _clause.Add(ColumnNames.RecertificationValue, Parameters.RecertificationValue);
-                public WhereParameter RecertificationUnit_ID => _clause.Add(ColumnNames.RecertificationUnit_ID, Parameters.RecertificationUnit_ID);
-                public WhereParameter DateCreated => _clause.Add(ColumnNames.DateCreated, Parameters.DateCreated);
-                public WhereParameter DateUpdated => _clause.Add(ColumnNames.DateUpdated, Parameters.DateUpdated);
-                public WhereParameter TransactionID => _clause.Add(ColumnNames.TransactionID, Parameters.TransactionID);
             }
             public WhereParameter TrainingTemplateItemID => Cached(ColumnNames.TrainingTemplateItemID, Parameters.TrainingTemplateItemID);
             public WhereParameter Course_ID => Cached(ColumnNames.Course_ID, Parameters.Course_ID);

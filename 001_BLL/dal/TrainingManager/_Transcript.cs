@@ -54,17 +54,10 @@ namespace TelreRo.TrainingManager.DAL
         public virtual DateTime DateUpdated { get => GetDateTime(ColumnNames.DateUpdated); set => SetDateTime(ColumnNames.DateUpdated, value); }
         public virtual int TransactionID { get => Getint(ColumnNames.TransactionID); set => Setint(ColumnNames.TransactionID, value); }
         public virtual string s_TranscriptID { get => GetintAsString(ColumnNames.TranscriptID); set { if (value == "") SetColumnNull(ColumnNames.TranscriptID); else TranscriptID = SetintAsString(ColumnNames.TranscriptID, value); } }
-        public virtual string s_ClassSession_ID { get => GetintAsString(ColumnNames.ClassSession_ID); set { if (value == "") SetColumnNull(ColumnNames.ClassSession_ID); else ClassSession_ID = SetintAsString(ColumnNames.ClassSession_ID, value); } }
-        public virtual string s_Personnel_ID { get => GetintAsString(ColumnNames.Personnel_ID); set { if (value == "") SetColumnNull(ColumnNames.Personnel_ID); else Personnel_ID = SetintAsString(ColumnNames.Personnel_ID, value); } }
         public virtual string s_Course_ID { get => GetintAsString(ColumnNames.Course_ID); set { if (value == "") SetColumnNull(ColumnNames.Course_ID); else Course_ID = SetintAsString(ColumnNames.Course_ID, value); } }
         public virtual string s_Status_ID { get => GetintAsString(ColumnNames.Status_ID); set { if (value == "") SetColumnNull(ColumnNames.Status_ID); else Status_ID = SetintAsString(ColumnNames.Status_ID, value); } }
-        public virtual string s_StudentCost { get => GetdecimalAsString(ColumnNames.StudentCost); set { if (value == "") SetColumnNull(ColumnNames.StudentCost); else StudentCost = SetdecimalAsString(ColumnNames.StudentCost, value); } }
-        public virtual string s_Score { get => GetdecimalAsString(ColumnNames.Score); set { if (value == "") SetColumnNull(ColumnNames.Score); else Score = SetdecimalAsString(ColumnNames.Score, value); } }
-        public virtual string s_CompletionDate { get => GetDateTimeAsString(ColumnNames.CompletionDate); set { if (value == "") SetColumnNull(ColumnNames.CompletionDate); else CompletionDate = SetDateTimeAsString(ColumnNames.CompletionDate, value); } }
-        public virtual string s_Notes { get => GetstringAsString(ColumnNames.Notes); set { if (value == "") SetColumnNull(ColumnNames.Notes); else Notes = value; } }
         public virtual string s_DateCreated { get => GetDateTimeAsString(ColumnNames.DateCreated); set { if (value == "") SetColumnNull(ColumnNames.DateCreated); else DateCreated = SetDateTimeAsString(ColumnNames.DateCreated, value); } }
         public virtual string s_DateUpdated { get => GetDateTimeAsString(ColumnNames.DateUpdated); set { if (value == "") SetColumnNull(ColumnNames.DateUpdated); else DateUpdated = SetDateTimeAsString(ColumnNames.DateUpdated, value); } }
-        public virtual string s_TransactionID { get => GetintAsString(ColumnNames.TransactionID); set { if (value == "") SetColumnNull(ColumnNames.TransactionID); else TransactionID = SetintAsString(ColumnNames.TransactionID, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
@@ -74,17 +67,8 @@ namespace TelreRo.TrainingManager.DAL
                 private readonly WhereClause _clause;
                 public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
                 public WhereParameter TranscriptID => _clause.Add(ColumnNames.TranscriptID, Parameters.TranscriptID);
-                public WhereParameter ClassSession_ID => _clause.Add(ColumnNames.ClassSession_ID, Parameters.ClassSession_ID);
                 public WhereParameter Personnel_ID => _clause.Add(ColumnNames.Personnel_ID, Parameters.Personnel_ID);
                 public WhereParameter Course_ID => _clause.Add(ColumnNames.Course_ID, Parameters.Course_ID);
-                public WhereParameter Status_ID => _clause.Add(ColumnNames.Status_ID, Parameters.Status_ID);
-                public WhereParameter StudentCost => _clause.Add(ColumnNames.StudentCost, Parameters.StudentCost);
-                public WhereParameter Score => _clause.Add(ColumnNames.Score, Parameters.Score);
-                public WhereParameter CompletionDate => _clause.Add(ColumnNames.CompletionDate, Parameters.CompletionDate);
-                public WhereParameter Notes => _clause.Add(ColumnNames.Notes, Parameters.Notes);
-                public WhereParameter DateCreated => _clause.Add(ColumnNames.DateCreated, Parameters.DateCreated);
-                public WhereParameter DateUpdated => _clause.Add(ColumnNames.DateUpdated, Parameters.DateUpdated);
-                public WhereParameter TransactionID => _clause.Add(ColumnNames.TransactionID, Parameters.TransactionID);
             }
             public WhereParameter TranscriptID => Cached(ColumnNames.TranscriptID, Parameters.TranscriptID);
             public WhereParameter ClassSession_ID => Cached(ColumnNames.ClassSession_ID, Parameters.ClassSession_ID);

@@ -29,23 +29,10 @@ namespace TelreRo.TrainingManager.DAL
         public virtual int Field_ID { get => Getint(ColumnNames.Field_ID); set => Setint(ColumnNames.Field_ID, value); }
         public virtual int Record_ID { get => Getint(ColumnNames.Record_ID); set => Setint(ColumnNames.Record_ID, value); }
         public virtual string FieldValue { get => Getstring(ColumnNames.FieldValue); set => Setstring(ColumnNames.FieldValue, value); }
-        public virtual string s_UDFFieldValueID { get => GetintAsString(ColumnNames.UDFFieldValueID); set { if (value == "") SetColumnNull(ColumnNames.UDFFieldValueID); else UDFFieldValueID = SetintAsString(ColumnNames.UDFFieldValueID, value); } }
-        public virtual string s_Field_ID { get => GetintAsString(ColumnNames.Field_ID); set { if (value == "") SetColumnNull(ColumnNames.Field_ID); else Field_ID = SetintAsString(ColumnNames.Field_ID, value); } }
         public virtual string s_Record_ID { get => GetintAsString(ColumnNames.Record_ID); set { if (value == "") SetColumnNull(ColumnNames.Record_ID); else Record_ID = SetintAsString(ColumnNames.Record_ID, value); } }
-        public virtual string s_FieldValue { get => GetstringAsString(ColumnNames.FieldValue); set { if (value == "") SetColumnNull(ColumnNames.FieldValue); else FieldValue = value; } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter UDFFieldValueID => _clause.Add(ColumnNames.UDFFieldValueID, Parameters.UDFFieldValueID);
-                public WhereParameter Field_ID => _clause.Add(ColumnNames.Field_ID, Parameters.Field_ID);
-                public WhereParameter Record_ID => _clause.Add(ColumnNames.Record_ID, Parameters.Record_ID);
-                public WhereParameter FieldValue => _clause.Add(ColumnNames.FieldValue, Parameters.FieldValue);
-            }
             public WhereParameter UDFFieldValueID => Cached(ColumnNames.UDFFieldValueID, Parameters.UDFFieldValueID);
             public WhereParameter Field_ID => Cached(ColumnNames.Field_ID, Parameters.Field_ID);
             public WhereParameter Record_ID => Cached(ColumnNames.Record_ID, Parameters.Record_ID);

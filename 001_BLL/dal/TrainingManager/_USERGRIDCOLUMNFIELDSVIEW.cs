@@ -46,35 +46,9 @@ namespace TelreRo.TrainingManager.DAL
         public virtual string FIELDLABEL { get => Getstring(ColumnNames.FIELDLABEL); set => Setstring(ColumnNames.FIELDLABEL, value); }
         public virtual string FIELDTYPE { get => Getstring(ColumnNames.FIELDTYPE); set => Setstring(ColumnNames.FIELDTYPE, value); }
         public virtual string RECORDTYPE { get => Getstring(ColumnNames.RECORDTYPE); set => Setstring(ColumnNames.RECORDTYPE, value); }
-        public virtual string s_USERGRIDCOLUMNID { get => GetintAsString(ColumnNames.USERGRIDCOLUMNID); set { if (value == "") SetColumnNull(ColumnNames.USERGRIDCOLUMNID); else USERGRIDCOLUMNID = SetintAsString(ColumnNames.USERGRIDCOLUMNID, value); } }
-        public virtual string s_USERGRID_ID { get => GetintAsString(ColumnNames.USERGRID_ID); set { if (value == "") SetColumnNull(ColumnNames.USERGRID_ID); else USERGRID_ID = SetintAsString(ColumnNames.USERGRID_ID, value); } }
-        public virtual string s_FIELD_ID { get => GetintAsString(ColumnNames.FIELD_ID); set { if (value == "") SetColumnNull(ColumnNames.FIELD_ID); else FIELD_ID = SetintAsString(ColumnNames.FIELD_ID, value); } }
-        public virtual string s_COLUMNNAME { get => GetstringAsString(ColumnNames.COLUMNNAME); set { if (value == "") SetColumnNull(ColumnNames.COLUMNNAME); else COLUMNNAME = value; } }
-        public virtual string s_COLUMNORDER { get => GetshortAsString(ColumnNames.COLUMNORDER); set { if (value == "") SetColumnNull(ColumnNames.COLUMNORDER); else COLUMNORDER = SetshortAsString(ColumnNames.COLUMNORDER, value); } }
-        public virtual string s_COLUMNWIDTH { get => GetintAsString(ColumnNames.COLUMNWIDTH); set { if (value == "") SetColumnNull(ColumnNames.COLUMNWIDTH); else COLUMNWIDTH = SetintAsString(ColumnNames.COLUMNWIDTH, value); } }
-        public virtual string s_FIELDNAME { get => GetstringAsString(ColumnNames.FIELDNAME); set { if (value == "") SetColumnNull(ColumnNames.FIELDNAME); else FIELDNAME = value; } }
-        public virtual string s_FIELDLABEL { get => GetstringAsString(ColumnNames.FIELDLABEL); set { if (value == "") SetColumnNull(ColumnNames.FIELDLABEL); else FIELDLABEL = value; } }
-        public virtual string s_FIELDTYPE { get => GetstringAsString(ColumnNames.FIELDTYPE); set { if (value == "") SetColumnNull(ColumnNames.FIELDTYPE); else FIELDTYPE = value; } }
-        public virtual string s_RECORDTYPE { get => GetstringAsString(ColumnNames.RECORDTYPE); set { if (value == "") SetColumnNull(ColumnNames.RECORDTYPE); else RECORDTYPE = value; } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter USERGRIDCOLUMNID => _clause.Add(ColumnNames.USERGRIDCOLUMNID, Parameters.USERGRIDCOLUMNID);
-                public WhereParameter USERGRID_ID => _clause.Add(ColumnNames.USERGRID_ID, Parameters.USERGRID_ID);
-                public WhereParameter FIELD_ID => _clause.Add(ColumnNames.FIELD_ID, Parameters.FIELD_ID);
-                public WhereParameter COLUMNNAME => _clause.Add(ColumnNames.COLUMNNAME, Parameters.COLUMNNAME);
-                public WhereParameter COLUMNORDER => _clause.Add(ColumnNames.COLUMNORDER, Parameters.COLUMNORDER);
-                public WhereParameter COLUMNWIDTH => _clause.Add(ColumnNames.COLUMNWIDTH, Parameters.COLUMNWIDTH);
-                public WhereParameter FIELDNAME => _clause.Add(ColumnNames.FIELDNAME, Parameters.FIELDNAME);
-                public WhereParameter FIELDLABEL => _clause.Add(ColumnNames.FIELDLABEL, Parameters.FIELDLABEL);
-                public WhereParameter FIELDTYPE => _clause.Add(ColumnNames.FIELDTYPE, Parameters.FIELDTYPE);
-                public WhereParameter RECORDTYPE => _clause.Add(ColumnNames.RECORDTYPE, Parameters.RECORDTYPE);
-            }
             public WhereParameter USERGRIDCOLUMNID => Cached(ColumnNames.USERGRIDCOLUMNID, Parameters.USERGRIDCOLUMNID);
             public WhereParameter USERGRID_ID => Cached(ColumnNames.USERGRID_ID, Parameters.USERGRID_ID);
             public WhereParameter FIELD_ID => Cached(ColumnNames.FIELD_ID, Parameters.FIELD_ID);

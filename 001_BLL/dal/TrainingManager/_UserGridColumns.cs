@@ -35,27 +35,9 @@ namespace TelreRo.TrainingManager.DAL
         public virtual string ColumnName { get => Getstring(ColumnNames.ColumnName); set => Setstring(ColumnNames.ColumnName, value); }
         public virtual short ColumnOrder { get => Getshort(ColumnNames.ColumnOrder); set => Setshort(ColumnNames.ColumnOrder, value); }
         public virtual int ColumnWidth { get => Getint(ColumnNames.ColumnWidth); set => Setint(ColumnNames.ColumnWidth, value); }
-        public virtual string s_UserGridColumnID { get => GetintAsString(ColumnNames.UserGridColumnID); set { if (value == "") SetColumnNull(ColumnNames.UserGridColumnID); else UserGridColumnID = SetintAsString(ColumnNames.UserGridColumnID, value); } }
-        public virtual string s_UserGrid_ID { get => GetintAsString(ColumnNames.UserGrid_ID); set { if (value == "") SetColumnNull(ColumnNames.UserGrid_ID); else UserGrid_ID = SetintAsString(ColumnNames.UserGrid_ID, value); } }
-        public virtual string s_Field_ID { get => GetintAsString(ColumnNames.Field_ID); set { if (value == "") SetColumnNull(ColumnNames.Field_ID); else Field_ID = SetintAsString(ColumnNames.Field_ID, value); } }
-        public virtual string s_ColumnName { get => GetstringAsString(ColumnNames.ColumnName); set { if (value == "") SetColumnNull(ColumnNames.ColumnName); else ColumnName = value; } }
-        public virtual string s_ColumnOrder { get => GetshortAsString(ColumnNames.ColumnOrder); set { if (value == "") SetColumnNull(ColumnNames.ColumnOrder); else ColumnOrder = SetshortAsString(ColumnNames.ColumnOrder, value); } }
-        public virtual string s_ColumnWidth { get => GetintAsString(ColumnNames.ColumnWidth); set { if (value == "") SetColumnNull(ColumnNames.ColumnWidth); else ColumnWidth = SetintAsString(ColumnNames.ColumnWidth, value); } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter UserGridColumnID => _clause.Add(ColumnNames.UserGridColumnID, Parameters.UserGridColumnID);
-                public WhereParameter UserGrid_ID => _clause.Add(ColumnNames.UserGrid_ID, Parameters.UserGrid_ID);
-                public WhereParameter Field_ID => _clause.Add(ColumnNames.Field_ID, Parameters.Field_ID);
-                public WhereParameter ColumnName => _clause.Add(ColumnNames.ColumnName, Parameters.ColumnName);
-                public WhereParameter ColumnOrder => _clause.Add(ColumnNames.ColumnOrder, Parameters.ColumnOrder);
-                public WhereParameter ColumnWidth => _clause.Add(ColumnNames.ColumnWidth, Parameters.ColumnWidth);
-            }
             public WhereParameter UserGridColumnID => Cached(ColumnNames.UserGridColumnID, Parameters.UserGridColumnID);
             public WhereParameter UserGrid_ID => Cached(ColumnNames.UserGrid_ID, Parameters.UserGrid_ID);
             public WhereParameter Field_ID => Cached(ColumnNames.Field_ID, Parameters.Field_ID);

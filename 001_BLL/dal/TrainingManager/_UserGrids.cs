@@ -29,23 +29,9 @@ namespace TelreRo.TrainingManager.DAL
         public virtual int SystemGrid_ID { get => Getint(ColumnNames.SystemGrid_ID); set => Setint(ColumnNames.SystemGrid_ID, value); }
         public virtual string ItemType { get => Getstring(ColumnNames.ItemType); set => Setstring(ColumnNames.ItemType, value); }
         public virtual string RecordType { get => Getstring(ColumnNames.RecordType); set => Setstring(ColumnNames.RecordType, value); }
-        public virtual string s_UserGridID { get => GetintAsString(ColumnNames.UserGridID); set { if (value == "") SetColumnNull(ColumnNames.UserGridID); else UserGridID = SetintAsString(ColumnNames.UserGridID, value); } }
-        public virtual string s_SystemGrid_ID { get => GetintAsString(ColumnNames.SystemGrid_ID); set { if (value == "") SetColumnNull(ColumnNames.SystemGrid_ID); else SystemGrid_ID = SetintAsString(ColumnNames.SystemGrid_ID, value); } }
-        public virtual string s_ItemType { get => GetstringAsString(ColumnNames.ItemType); set { if (value == "") SetColumnNull(ColumnNames.ItemType); else ItemType = value; } }
-        public virtual string s_RecordType { get => GetstringAsString(ColumnNames.RecordType); set { if (value == "") SetColumnNull(ColumnNames.RecordType); else RecordType = value; } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter UserGridID => _clause.Add(ColumnNames.UserGridID, Parameters.UserGridID);
-                public WhereParameter SystemGrid_ID => _clause.Add(ColumnNames.SystemGrid_ID, Parameters.SystemGrid_ID);
-                public WhereParameter ItemType => _clause.Add(ColumnNames.ItemType, Parameters.ItemType);
-                public WhereParameter RecordType => _clause.Add(ColumnNames.RecordType, Parameters.RecordType);
-            }
             public WhereParameter UserGridID => Cached(ColumnNames.UserGridID, Parameters.UserGridID);
             public WhereParameter SystemGrid_ID => Cached(ColumnNames.SystemGrid_ID, Parameters.SystemGrid_ID);
             public WhereParameter ItemType => Cached(ColumnNames.ItemType, Parameters.ItemType);

@@ -23,19 +23,9 @@ namespace TelreRo.TrainingManager.DAL
         }
         public virtual int VendorID { get => Getint(ColumnNames.VendorID); set => Setint(ColumnNames.VendorID, value); }
         public virtual string VendorName { get => Getstring(ColumnNames.VendorName); set => Setstring(ColumnNames.VendorName, value); }
-        public virtual string s_VendorID { get => GetintAsString(ColumnNames.VendorID); set { if (value == "") SetColumnNull(ColumnNames.VendorID); else VendorID = SetintAsString(ColumnNames.VendorID, value); } }
-        public virtual string s_VendorName { get => GetstringAsString(ColumnNames.VendorName); set { if (value == "") SetColumnNull(ColumnNames.VendorName); else VendorName = value; } }
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
-            public class TearOffWhereParameter
-            {
-                private readonly WhereClause _clause;
-                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
-                public WhereParameter VendorID => _clause.Add(ColumnNames.VendorID, Parameters.VendorID);
-                public WhereParameter VendorName => _clause.Add(ColumnNames.VendorName, Parameters.VendorName);
-            }
             public WhereParameter VendorID => Cached(ColumnNames.VendorID, Parameters.VendorID);
             public WhereParameter VendorName => Cached(ColumnNames.VendorName, Parameters.VendorName);
         }

@@ -177,7 +177,7 @@ namespace TrainingManager.Tests.ReportsTab
                 foreach (int id in names)
                 {
                     list.SelectedValue = id;
-                    Assert.True(viewer.PrintingSystem.Pages.Count > 0, list.ListBox.Text);
+                    Assert.True(viewer.PrintingSystem?.Pages.Count > 0, list.ListBox.Text + id);
                 }
                 var paper = All(tab).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripComboBox>()).Single();
                 paper.SelectedItem = "Paper: A4";
