@@ -110,7 +110,7 @@ namespace MyGeneration.dOOdads
         public virtual void GetChanges(DataRowState rowStates) => DataTable = _table?.GetChanges(rowStates);
         public virtual void FlushData() { _query = null; DataTable = null; CanSave = true; }
 
-        public DataColumn AddColumn(string name, Type dataType) => _table.Columns.Add(name, dataType);
+        public DataColumn AddColumn(string name, Type dataType) => (_table ?? (DataTable = new DataTable(MappingName))).Columns.Add(name, dataType);
         public DataRowState RowState() => DataRow?.RowState ?? DataRowState.Detached;
         public bool IsColumnNull(string columnName) => DataRow.IsNull(columnName);
         public virtual void SetColumnNull(string columnName) => DataRow[columnName] = DBNull.Value;

@@ -72,6 +72,10 @@ namespace TelreRo.TrainingManager.BLL
 
         public void BeginImporting()
         {
+            // one list refresh after the import instead of one per saved record (as the BLL's batch updates do)
+            bool people = BusinessEntity is Personnel, courses = BusinessEntity is Courses;
+            Personnel.BatchUpdateInProgress = people;
+            Courses.BatchUpdateInProgress = courses;
             try
             {
                 ClearImportErrorLog();
@@ -79,8 +83,10 @@ namespace TelreRo.TrainingManager.BLL
                 addMissingLookUpValues();
                 AddMissingPickListValues(CsvFile);
                 CsvFile.MoveToStart();
+                int record = 0;
                 while (CsvFile.ReadNextRecord())
                 {
+                    record++;
                     try
                     {
                         importRecord();
@@ -89,13 +95,16 @@ namespace TelreRo.TrainingManager.BLL
                     catch (Exception ex)
                     {
                         BusinessEntity.RejectChanges();
-                        ExceptionLogger.Log(ex.Message, ImportErrorLog);
+                        ExceptionLogger.Log("Record " + record + " skipped (" + ex.GetType().Name + "): " + ex.Message, ImportErrorLog);
                         RecordSkipped?.Invoke(this, EventArgs.Empty);
                     }
                 }
             }
             finally
             {
+                Personnel.BatchUpdateInProgress = Courses.BatchUpdateInProgress = false;
+                if (people) Personnel.RaisePersonnelListChangedEvent();
+                if (courses) Courses.RaiseCourseSavedEvent();
                 ImportCompleted?.Invoke(this, EventArgs.Empty);
             }
         }

@@ -17,6 +17,7 @@ namespace TelreRo.TrainingManager.Forms
         private readonly ComboBox comboCourse = new() { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "CourseTitleAndNumberWithStatus", ValueMember = "CourseID" };
         private readonly CheckBox checkSubGroups = new() { Text = "Include sub-groups", ThreeState = true };
         private readonly NumericUpDown numericGrace = new() { Maximum = 10000 }, numericRetrain = new() { Maximum = 1000 };
+        private readonly ComboBox comboRule = List("One time only", "Retrain every", "Retrain with each new version"), comboUnit = List("Days", "Weeks", "Months", "Years");
         private readonly DateTimePicker pickerInitialDue = new() { Format = DateTimePickerFormat.Short };
         private TrainingTemplateItems dataSource;
         private bool loading;
@@ -26,7 +27,7 @@ namespace TelreRo.TrainingManager.Forms
         public AssignmentForm()
         {
             Text = "Assignment";
-            ClientSize = new Size(560, 290);
+            ClientSize = new Size(560, 320);
             StartPosition = FormStartPosition.CenterParent;
             this.AddRow("Assignment type:", comboType, 12, 200);
             this.AddRow("Assigned to:", comboTarget, 42, 400);
@@ -34,17 +35,27 @@ namespace TelreRo.TrainingManager.Forms
             this.AddRow("Course:", comboCourse, 98, 400);
             this.AddRow("Days from hire date:", numericGrace, 128, 80);
             this.AddRow("Initial due date:", pickerInitialDue, 158, 120);
-            this.AddRow("Retrain every (value):", numericRetrain, 188, 80);
-            var ok = new Button { Text = "Save && Close", Location = new Point(360, 240), Size = new Size(100, 28) };
-            var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(466, 240), Size = new Size(80, 28) };
-            Controls.AddRange(new Control[] { ok, cancel });
+            this.AddRow("Retraining:", comboRule, 188, 200);
+            this.AddRow("Every:", numericRetrain, 218, 80);
+            comboUnit.Location = new Point(230, 218);
+            var ok = new Button { Text = "Save && Close", Location = new Point(360, 270), Size = new Size(100, 28) };
+            var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(466, 270), Size = new Size(80, 28) };
+            Controls.AddRange(new Control[] { comboUnit, ok, cancel });
             CancelButton = cancel;
             ok.Click += (s, e) => Save();
             comboType.SelectionChangeCommitted += (s, e) => { AssignmentTypeChanged?.Invoke(this, e); IsDirty = true; };
             comboCourse.SelectionChangeCommitted += (s, e) => { SelectedCourseChanged?.Invoke(this, e); ShowRetraining(); IsDirty = true; };
+            comboRule.SelectedIndexChanged += (s, e) => numericRetrain.Enabled = comboUnit.Enabled = comboRule.SelectedIndex == 1;
             foreach (Control c in Controls) c.TextChanged += (s, e) => { if (!loading) IsDirty = true; };
             checkSubGroups.CheckStateChanged += (s, e) => { if (!loading) IsDirty = true; };
             Shown += (s, e) => LoadValues();
+        }
+
+        private static ComboBox List(params object[] items)
+        {
+            var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 120 };
+            combo.Items.AddRange(items);
+            return combo;
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -99,7 +110,12 @@ namespace TelreRo.TrainingManager.Forms
             IsDirty = Mode == FormMode.New;
         }
 
-        private void ShowRetraining() => numericRetrain.Value = dataSource.IsColumnNull("RecertificationValue") ? 0 : dataSource.RecertificationValue;
+        private void ShowRetraining()
+        {
+            comboRule.SelectedIndex = dataSource.IsColumnNull("RecertificationRequirement_ID") ? 0 : Math.Min(2, dataSource.RecertificationRequirement_ID);
+            numericRetrain.Value = dataSource.RecertificationValue;
+            comboUnit.SelectedItem = dataSource.RecertificationUnit;
+        }
 
         private void Save()
         {
@@ -112,7 +128,9 @@ namespace TelreRo.TrainingManager.Forms
             dataSource.NullableRecordID = comboTarget.SelectedValue;
             dataSource.GracePeriodFromHireDate = (int)numericGrace.Value;
             dataSource.InitialDueDate = pickerInitialDue.Value.Date;
+            dataSource.RecertificationRequirement_ID = comboRule.SelectedIndex;
             dataSource.RecertificationValue = (int)numericRetrain.Value;
+            dataSource.RecertificationUnit = (string)comboUnit.SelectedItem;
             AssignmentSaved?.Invoke(this, EventArgs.Empty);
             DialogResult = DialogResult.OK;
         }

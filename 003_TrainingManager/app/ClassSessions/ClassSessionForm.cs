@@ -22,6 +22,7 @@ namespace TelreRo.TrainingManager.UserControls.ClassSessions
         {
             var bar = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
             bar.Items.Add("Add/Remove Students...", Resources.personal16, (s, e) => AddStudent?.Invoke(TopLevelControl, e));
+            bar.Items.Add("Remove Selected", Resources.Delete16, (s, e) => RemoveStudent?.Invoke(TopLevelControl, e));
             Controls.Add(Grid);
             Controls.Add(bar);
             Grid.AddRemoveStudentsClicked += (s, e) => AddStudent?.Invoke(TopLevelControl, e);
@@ -31,26 +32,15 @@ namespace TelreRo.TrainingManager.UserControls.ClassSessions
 
         private DataRow[] Rows => (Grid.DataSource as DataView)?.Table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).ToArray() ?? new DataRow[0];
 
-        private static string Status(DataRow row) => row.Table.Columns.Contains("STATUSDISPLAY") ? row["STATUSDISPLAY"].ToString() : string.Empty;
+        // Attending = enrolled, completed or failed (as the database's UPDATETOTALSTUDENTCOST counts them).
+        private DataRow[] Attending => Rows.Where(r => r["STATUSVALUE"] is int s && (s == 0 || s == 2 || s == 3)).ToArray();
 
-        public int AttendingStudentsCount => Rows.Count(r => Status(r) != "Cancelled" && Status(r) != "No Show");
+        public int AttendingStudentsCount => Attending.Length;
 
-        public bool ContainsCompletedTraining => Rows.Any(r => Status(r) == "Completed");
+        public bool ContainsCompletedTraining => Rows.Any(r => r["STATUSVALUE"] is int s && s == 2);
 
-        /// <summary>The sum of the enrolled students' costs (Transcript.StudentCost).</summary>
-        public decimal StudentCost
-        {
-            get
-            {
-                int id = ((TelreRo.TrainingManager.Forms.ClassSessionForm)TopLevelControl).ClassSessionID;
-                var transcript = new Transcript();
-                transcript.Where.ClassSession_ID.Value = id;
-                transcript.Where.ClassSession_ID.Operator = WhereParameter.Operand.Equal;
-                transcript.Query.Load();
-                return transcript.RowCount == 0 ? 0 : transcript.DefaultView.Table.Rows.Cast<DataRow>()
-                    .Where(r => r["StudentCost"] != DBNull.Value).Sum(r => Convert.ToDecimal(r["StudentCost"]));
-            }
-        }
+        /// <summary>The sum of the attending students' costs.</summary>
+        public decimal StudentCost => Attending.Where(r => r["STUDENTCOST"] != DBNull.Value).Sum(r => Convert.ToDecimal(r["STUDENTCOST"]));
     }
 }
 

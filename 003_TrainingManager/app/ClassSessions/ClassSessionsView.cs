@@ -12,9 +12,9 @@ namespace TelreRo.TrainingManager.UserControls
     {
         public static bool Refreshed = false;
         private readonly GridBase grid = new() { Dock = DockStyle.Fill, IncludeCopyToNewContextMenu = true };
-        private readonly ToolStrip toolStrip = new() { GripStyle = ToolStripGripStyle.Hidden };
-        private readonly ToolStripComboBox comboDateFilter = new() { DropDownStyle = ComboBoxStyle.DropDownList };
-        private readonly ToolStripTextSearchBox searchBox = new() { DefaultText = " Search Class Sessions" };
+        private readonly ToolStrip toolStrip = new() { GripStyle = ToolStripGripStyle.Hidden, Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F) };
+        private readonly ToolStripComboBox comboDateFilter = new() { DropDownStyle = ComboBoxStyle.DropDownList, Size = new System.Drawing.Size(120, 21) };
+        private readonly ToolStripTextSearchBox searchBox = new() { DefaultText = " Search Class Sessions", Size = new System.Drawing.Size(110, 21) };
         private readonly Label labelNoResults = new() { Dock = DockStyle.Top, Text = "No matching class sessions found.", Visible = false };
         private readonly ToolStripButton buttonEdit, buttonDelete;
 
@@ -35,19 +35,19 @@ namespace TelreRo.TrainingManager.UserControls
                 NewFilterSelected?.Invoke("PreDefinedFilter", e);
             };
             searchBox.TextChanged += (s, e) => NewFilterSelected?.Invoke("QuickSearch", e);
-            var roster = new ToolStripDropDownButton("Class Roster", Resources.preview16);
+            var roster = new ToolStripDropDownButton("Roster", Resources.preview16);
             foreach (var option in new[] { "Class Roster", "Blank Roster...", "Extra Rows..." })
                 roster.DropDownItems.Add(option, null, (s, e) => ClassRosterButtonClicked?.Invoke(s, e));
             toolStrip.Items.AddRange(new ToolStripItem[]
             {
-                Button("&New Session", Resources.NewDocument16, (s, e) => NewClassSessionClicked?.Invoke(s, e)),
+                Button("&New", Resources.NewDocument16, (s, e) => NewClassSessionClicked?.Invoke(s, e)),
                 buttonEdit = Button("&Edit", Resources.EditTable16, (s, e) => ClassSessionClicked?.Invoke(s, e)),
-                Button("Copy to New", null, (s, e) => CopyToNewClicked?.Invoke(s, e)),
+                Button("Copy", null, (s, e) => CopyToNewClicked?.Invoke(s, e)),
                 buttonDelete = Button("&Delete", Resources.Delete16, (s, e) => DeleteClassSessionClicked?.Invoke(s, e)),
-                Button("Enroll Students", Resources.personal16, (s, e) => EnrollStudentsClicked?.Invoke(s, e)),
+                Button("Enroll", Resources.personal16, (s, e) => EnrollStudentsClicked?.Invoke(s, e)),
                 roster,
                 Button("Certificates", null, (s, e) => PrintCertificatesButtonClicked?.Invoke(s, e)),
-                Button("E-mail Reminder", Resources.mail_send16, (s, e) => EmailReminderClicked?.Invoke(s, e)),
+                Button("Reminder", Resources.mail_send16, (s, e) => EmailReminderClicked?.Invoke(s, e)),
                 Button("Export", Resources.Export22a, (s, e) => ExportSessionsClicked?.Invoke(s, e)),
                 new ToolStripSeparator(), comboDateFilter, searchBox,
                 Button("Refresh", Resources.reload_page, (s, e) => RefreshClicked?.Invoke(s, e)),

@@ -21,7 +21,7 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
 
         public PersonnelGroupsTreeView()
         {
-            treeView.Nodes.Add(new TreeNode("All Groups") { Name = "0", Tag = "-1" });
+            treeView.Nodes.Add(new TreeNode("All Groups") { Name = "-1", Tag = -1 });
             treeView.NewItemMenuText = "New Group";
             treeView.EditItemMenuText = "Edit Group";
             treeView.DeleteItemMenuText = "Delete Group";
@@ -33,7 +33,10 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
             treeView.DataGridViewRowDropped += (s, e) => MovePeople(new[] { (DataGridViewRow)s });
             treeView.DataGridViewSelectedRowCollectionDropped += (s, e) => MovePeople((DataGridViewSelectedRowCollection)s);
             treeView.TreeViewNodeDropped += (s, e) => MoveGroup(Convert.ToInt32(e.SourceNode.Tag), Convert.ToInt32(e.DestinationNode.Tag));
+            var toolStrip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
+            toolStrip.Items.Add("New Group", TrainingManagerWindows.Properties.Resources.NewFolderHS, (s, e) => NewPersonnelGroupClicked?.Invoke(s, e));
             Controls.Add(treeView);
+            Controls.Add(toolStrip);
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -77,6 +80,7 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
                         person.Save();
                     }
                 }
+                Presenters.PersonnelListPresenter.LoadPersonnelList(SelectedGroupID);
             }
             catch (TrainingRecordAccessDeniedException)
             {

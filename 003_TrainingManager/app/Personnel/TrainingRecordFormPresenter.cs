@@ -38,14 +38,19 @@ namespace TelreRo.TrainingManager.Presenters
                 return;
             try
             {
+                // a record keeps its class session while course and version stay; otherwise it gets a session of its own
                 var session = new ClassSessions();
-                if (mode == FormMode.New || !session.LoadByPrimaryKey(transcript.ClassSession_ID))
+                if (mode == FormMode.New || !session.LoadByPrimaryKey(transcript.ClassSession_ID) || session.Course_ID != form.CourseID || session.CourseVersion != form.CourseVersion)
+                {
+                    session = new ClassSessions();
                     session.AddNew();
-                session.Course_ID = form.CourseID;
-                session.CourseVersion = form.CourseVersion;
-                session.StartDateTime = session.EndDateTime = form.CompletionDate;
+                    session.Course_ID = form.CourseID;
+                    session.CourseVersion = form.CourseVersion;
+                    session.StartDateTime = session.EndDateTime = form.CompletionDate;
+                }
                 if (decimal.TryParse(form.Hours, out decimal hours)) session.Hours = hours;
                 session.Save();
+                transcript.Course_ID = form.CourseID;
                 transcript.ClassSession_ID = session.ClassSessionID;
                 transcript.Save();
             }

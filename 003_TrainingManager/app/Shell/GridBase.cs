@@ -49,7 +49,11 @@ namespace TelreRo.TrainingManager.UserControls
         public KZDataGridView GridView => gridView;
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public object DataSource { get => gridView.DataSource; set => gridView.DataSource = value; }
+        public object DataSource
+        {
+            get => gridView.DataSource;
+            set { gridView.DataSource = value; if (value is IBindingList list) list.ListChanged += (s, e) => RaiseRowCountChanged(); }
+        }
 
         public int GridID { get; set; } = -1;
         public string GridItemType { get; set; } = "Item";
@@ -126,7 +130,19 @@ namespace TelreRo.TrainingManager.UserControls
                 ItemClicked?.Invoke(row, EventArgs.Empty);
         }
 
-        private void RaiseRowCountChanged() => RowCountChanged?.Invoke(gridView.RowCount, EventArgs.Empty);
+        private bool countPending;
+
+        /// <summary>Tells the count once a burst of row changes is over (Mono removes and re-adds rows while it binds).</summary>
+        private void RaiseRowCountChanged()
+        {
+            if (!gridView.IsHandleCreated)
+                RowCountChanged?.Invoke(gridView.RowCount, EventArgs.Empty);
+            else if (!countPending)
+            {
+                countPending = true;
+                gridView.BeginInvoke((Action)(() => { countPending = false; RowCountChanged?.Invoke(gridView.RowCount, EventArgs.Empty); }));
+            }
+        }
 
         private void GridView_KeyDown(object sender, KeyEventArgs e)
         {

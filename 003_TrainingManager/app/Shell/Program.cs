@@ -65,9 +65,12 @@ namespace TelreRo.TrainingManager
         public static void ConnectDatabase()
         {
             var s = AppSettings.Default;
-            string password = string.IsNullOrEmpty(s.DBPasswordHash) ? "masterkey" : Encryption64.Decrypt(s.DBPasswordHash, "TrainingManager");
-            TelreRoDatabase.SetConnection(s.DBType, s.LocalDatabase, s.RemoteDatabase, s.DBName, s.DBPort, password);
+            TelreRoDatabase.SetConnection(s.DBType, s.LocalDatabase, s.RemoteDatabase, s.DBName, s.DBPort, DatabasePassword);
         }
+
+        /// <summary>The saved database password; none saved yet means the server's default.</summary>
+        public static string DatabasePassword =>
+            string.IsNullOrEmpty(AppSettings.Default.DBPasswordHash) ? "masterkey" : Encryption64.Decrypt(AppSettings.Default.DBPasswordHash, "TrainingManager");
 
         public static bool IsLicensed()
         {

@@ -44,7 +44,7 @@ namespace TelreRo.TrainingManager.Presenters
             SelectionFieldsManager.JobRolesChanged += new System.EventHandler(SelectionFieldsManager_JobRolesChanged);
             PersonnelGroups.PersonnelGroupSaved += new System.EventHandler(PersonnelGroups_PersonnelGroupSaved);
             Personnel.PersonnelListChanged += new System.EventHandler(Personnel_PersonnelListChanged);
-            sortExpression = Common.AppSettings.Default.SortExpressionClassSessions;
+            sortExpression = Common.AppSettings.Default.SortExpressionAssignments;
             configureAssignTrainingView(11, "RequiredCoursesAllDi");
             lastTimeRefreshButtonClicked = DateTime.Now;
         }
@@ -525,7 +525,7 @@ namespace TelreRo.TrainingManager.Presenters
             if (requiredCourses != null)
             {
                 sortExpression = requiredCourses.Sort;
-                Common.AppSettings.Default.SortExpressionClassSessions = sortExpression;
+                Common.AppSettings.Default.SortExpressionAssignments = sortExpression;
             }
         }
 

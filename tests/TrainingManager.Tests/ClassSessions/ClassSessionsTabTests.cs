@@ -1,29 +1,160 @@
 using System;
+using System.ComponentModel;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraPrinting.Preview;
+using TelreRo.Common;
+using TelreRo.Common.Forms;
 using TelreRo.TrainingManager;
-using TelreRo.TrainingManager.Presenters;
+using TelreRo.TrainingManager.BLL;
+using TelreRo.TrainingManager.Forms;
 using TelreRo.TrainingManager.UserControls;
 using Xunit;
 using static TrainingManager.Tests.Bll.BllFixture;
 using static TrainingManager.Tests.PersonnelTab.PersonnelFixture;
+using static TrainingManager.Tests.SessionsTab.SessionsFixture;
 
 namespace TrainingManager.Tests.SessionsTab
 {
     [Collection("Bll")]
-    public class ClassSessionsTabTests : IClassFixture<PersonnelTab.PersonnelFixture>
+    public class ClassSessionsTabTests : IClassFixture<SessionsFixture>
     {
         static ClassSessionsView View => Program.MainView.ClassSessionsView;
-        static DataRowView[] Rows => ((BindingSource)View.Grid.DataSource).Cast<DataRowView>().ToArray();
+        static object List => Program.ClassSessionListPresenter;
+        static bool Listed(int id) => Rows(View.Grid).Any(r => (int)r["CLASSSESSIONID"] == id);
+        static object Db(string sql) => Scalar(sql);
 
         [Fact]
-        public void ListLoadsWhenTabShown()
+        public void ListFiltersSearchesCountsAndKeepsItsSort()
         {
-            var s = NewSession(NewCourse(), DateTime.Today.AddDays(3));
-            Program.MainView.SelectedTab = Program.MainView.ClassSessionsView.Parent as TabPage;
-            Application.RaiseIdle(EventArgs.Empty);
-            Assert.Contains(Rows, r => (int)r["CLASSSESSIONID"] == s.ClassSessionID);
+            int c = Course(), next = Session(c, 3), old = Session(c, -90);
+            Show("tabPageClassSessions");
+            var filter = Field<ToolStripComboBox>(View, "comboDateFilter");
+            filter.SelectedItem = "Upcoming Sessions";
+            Assert.True(Listed(next) && !Listed(old));
+            filter.SelectedItem = "All Sessions";
+            Assert.True(Listed(next) && Listed(old));
+            Assert.Equal(View.Grid.GridView.RowCount + " Items", Field<ToolStripStatusLabel>(Program.MainView, "toolStripStatusLabelItemCount").Text);
+            View.SearchBox.Text = Db($"select \"CourseTitle\" from \"Courses\" where \"CourseID\" = {c}").ToString();
+            Assert.Equal(2, Rows(View.Grid).Length);
+            View.SearchBox.Text = "";
+            string assignments = AppSettings.Default.SortExpressionAssignments;
+            View.Grid.GridView.Sort(View.Grid.GridView.Columns.Cast<DataGridViewColumn>().First(k => k.DataPropertyName == "CourseTitle"), ListSortDirection.Descending);
+            Assert.Equal("CourseTitle DESC", AppSettings.Default.SortExpressionClassSessions);
+            Assert.Equal(assignments, AppSettings.Default.SortExpressionAssignments);
+        }
+
+        static ClassSessionForm Form => Application.OpenForms.OfType<ClassSessionForm>().Last();
+
+        static void Save(ClassSessionForm f)
+        {
+            f.IsDirty = true;
+            Field<ToolStripButton>(f, "buttonSave").PerformClick();
+        }
+
+        [Fact]
+        public void SessionNewEditCopyDelete()
+        {
+            int c = Course(12);
+            Program.ClassSessionFormPresenter.openClassSessionForm(FormMode.New, -1);
+            Field<ComboBox>(Form, "comboCourse").SelectedValue = c;
+            Raise(Program.ClassSessionFormPresenter, "classSessionForm_SelectedCourseChanged", Form);
+            Save(Form);
+            int id = (int)Db($"select max(\"ClassSessionID\") from \"ClassSessions\" where \"Course_ID\" = {c} and \"CourseVersion\" = 1 and \"DefaultStudentCost\" = 12 and \"FixedCost\" = 50");
+            Program.ClassSessionFormPresenter.openClassSessionForm(FormMode.Edit, id);
+            Field<NumericUpDown>(Form, "numericCapacity").Value = 33;
+            Save(Form);
+            Assert.Equal(33, Db($"select \"Capacity\" from \"ClassSessions\" where \"ClassSessionID\" = {id}"));
+            Show("tabPageClassSessions");
+            Field<ToolStripComboBox>(View, "comboDateFilter").SelectedItem = "All Sessions";
+            Enroll(id, Person());
+            Select(View.Grid, "CLASSSESSIONID", id);
+            Answer(DialogResult.Yes);
+            Raise(Program.ClassSessionFormPresenter, "classSessionsView_CopyToNewClicked");
+            Form.Close();
+            Assert.Equal(2, Db($"select count(*) from \"Transcript\" t join \"ClassSessions\" s on s.\"ClassSessionID\" = t.\"ClassSession_ID\" where s.\"Course_ID\" = {c}"));
+            Select(View.Grid, "CLASSSESSIONID", id);
+            Answer<ConfirmRecordDelete>(f => f.DialogResult = DialogResult.Yes);
+            Raise(List, "classSessionsView_DeleteClassSessionClicked");
+            Assert.Equal(1, Db($"select count(*) from \"ClassSessions\" where \"Course_ID\" = {c}"));
+            Assert.False(Listed(id));
+        }
+
+        [Fact]
+        public void EnrolmentAddSetStatusRemoveAndTotals()
+        {
+            int c = Course(), id = Session(c, 2), p1 = Person(), p2 = Person();
+            Program.ClassSessionFormPresenter.openClassSessionForm(FormMode.Edit, id);
+            var form = Form;
+            Answer<SelectStudents>(f =>
+            {
+                foreach (int p in new[] { p1, p2 }) { var r = f.StudentsToEnrollDataTable.NewRow(); r["PERSONNELID"] = p; f.StudentsToEnrollDataTable.Rows.Add(r); }
+                f.DialogResult = DialogResult.OK;
+            });
+            Raise(Program.ClassSessionFormPresenter, "EnrolledStudentsGrid_AddStudent", form);
+            var grid = form.EnrolledStudentsGrid.Grid;
+            Assert.Equal(2, grid.GridView.RowCount);
+            grid.GridView.ClearSelection();
+            grid.GridView.Rows[0].Selected = true;
+            Answer<CompletionDateForm>(f => { f.Score = "90"; f.DialogResult = DialogResult.OK; });
+            grid.PromptForCompletionDate(2);
+            Assert.Equal(1, Db($"select count(*) from \"Transcript\" where \"ClassSession_ID\" = {id} and \"Status_ID\" = 2 and \"Score\" = 90 and \"CompletionDate\" is not null"));
+            grid.GridView.ClearSelection();
+            grid.GridView.Rows.Cast<DataGridViewRow>().First(r => (int)((DataRowView)r.DataBoundItem)["STATUSVALUE"] == 0).Selected = true;
+            Answer(DialogResult.Yes);
+            Raise(Program.ClassSessionFormPresenter, "EnrolledStudentsGrid_RemoveStudent", form);
+            Assert.Equal(1, grid.GridView.RowCount);
+            Assert.Equal(1, form.EnrolledStudentsGrid.AttendingStudentsCount);
+            Save(form);
+            Assert.Equal("1 7.00 1", Db($"select \"EnrolledStudents\" || ' ' || \"TotalStudentCost\" || ' ' || \"Locked\" from \"ClassSessions\" where \"ClassSessionID\" = {id}"));
+        }
+
+        [Fact]
+        public void RosterBlankExtraRowsAndCertificates()
+        {
+            int id = Session(Course(), 1);
+            int p = Person();
+            Enroll(id, p, 2);
+            string name = Db($"select \"LastName\" from \"Personnel\" where \"PersonnelID\" = {p}").ToString();
+            Show("tabPageClassSessions");
+            Field<ToolStripComboBox>(View, "comboDateFilter").SelectedItem = "All Sessions";
+            Select(View.Grid, "CLASSSESSIONID", id);
+            foreach (string option in new[] { "Class Roster", "Extra Rows...", "Blank Roster...", "Certificates" })
+            {
+                Answer(DialogResult.OK);
+                Raise(List, option == "Certificates" ? "classSessionsView_PrintCertificatesButtonClicked" : "classSessionsView_ClassRosterButtonClicked", option);
+                var preview = Application.OpenForms.OfType<PrintPreviewFormEx>().Last();
+                Assert.Contains(preview.Viewer.PrintingSystem.Pages.SelectMany(b => b), b => b.Text?.Contains(name) == true);
+                preview.Close();
+            }
+        }
+
+        [Fact]
+        public void ReminderOpensMailtoLinkToStudents()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Unique("tm")), path = System.Environment.GetEnvironmentVariable("PATH");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + dir + "/log\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + dir + "/xdg-open").WaitForExit();
+            int id = Session(Course(), 4);
+            Enroll(id, Person(Unique("s") + "@x.org"));
+            Show("tabPageClassSessions");
+            Select(View.Grid, "CLASSSESSIONID", id);
+            System.Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            try { Raise(List, "classSessionsView_EmailReminderClicked"); }
+            finally { System.Environment.SetEnvironmentVariable("PATH", path); }
+            Assert.StartsWith("mailto:s", File.ReadAllText(dir + "/log"));
+        }
+
+        [Fact]
+        public void ExportOffersClassSessions()
+        {
+            string type = null;
+            Answer<ExportDataForm>(f => { type = f.SelectedRecordType; f.Close(); });
+            Raise(List, "classSessionsView_ExportSessionsClicked");
+            Assert.Equal("Class Sessions", type);
         }
     }
 }

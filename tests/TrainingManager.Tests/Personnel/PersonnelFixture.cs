@@ -15,9 +15,25 @@ namespace TrainingManager.Tests.PersonnelTab
         public PersonnelFixture()
         {
             new Bll.BllFixture();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+            timer.Start();
             if (Program.MainView == null) Program.MainView = new Main(new Form());
             if (Program.PersonnelListPresenter == null) Assert(UserAccount.Login("admin", "admin"));
+            if (!Program.MainView.Visible) { Program.MainView.Show(); Application.DoEvents(); }
+            timer.Dispose();
+            Program.MainView.SelectedTab = Program.MainView.Controls.Find("tabPagePersonnel", true).OfType<TabPage>().First();
+            Application.DoEvents();
+            // the Reports tab's refresh on saved people (its own job, tested there) is left out of these tests
+            var reports = Field<object>(Program.MainView, "reportUserControl1");
+            foreach (var f in new[] { typeof(Personnel), typeof(PersonnelGroups), typeof(Transcript) }.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.NonPublic)).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
+                f.SetValue(null, ((Delegate)f.GetValue(null))?.GetInvocationList().Where(d => d.Target != reports).Aggregate((Delegate)null, Delegate.Combine));
         }
+
+        public static int Group(int parent = -1) =>
+            (int)Bll.BllFixture.Scalar($"insert into \"PersonnelGroups\" (\"PersonnelGroupName\", \"ParentPersonnelGroup_ID\") values ('{Bll.BllFixture.Unique("G")}', {parent}) returning \"PersonnelGroupID\"");
+
+        public static int[] Ids => ((BindingSource)Tab.Grid.DataSource).Cast<System.Data.DataRowView>().Select(r => (int)r["PERSONNELID"]).ToArray();
 
         static void Assert(bool ok) { if (!ok) throw new InvalidOperationException("login failed"); }
 
@@ -31,7 +47,7 @@ namespace TrainingManager.Tests.PersonnelTab
              .Invoke(o, new[] { sender, e ?? EventArgs.Empty });
 
         /// <summary>Answers the next modal dialog of type T (a message box is a Form too) while the code waits on it.</summary>
-        public static void Answer<T>(Action<T> act) where T : Form
+        public static Timer Answer<T>(Action<T> act) where T : Form
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -42,8 +58,9 @@ namespace TrainingManager.Tests.PersonnelTab
                 act(f);
             };
             timer.Start();
+            return timer;
         }
 
-        public static void Answer(DialogResult result) => Answer<Form>(f => f.DialogResult = result);
+        public static Timer Answer(DialogResult result) => Answer<Form>(f => f.DialogResult = result);
     }
 }

@@ -12,12 +12,18 @@ namespace TrainingManager.Tests.PersonnelTab
     [Collection("Bll")]
     public class PersonnelTabTests : IClassFixture<PersonnelFixture>
     {
+        static void Reload() => Raise(Program.PersonnelListPresenter, "personnelView_RefreshClicked");
+
         [Fact]
         public void TabListsPeopleOfGroupAndSubgroups()
         {
+            int g = Group(), h = Group(g);
             var p = NewPerson();
-            Tab.PersonnelTreeView.SelectedGroupID = -1;
-            Assert.Contains(((BindingSource)Tab.Grid.DataSource).Cast<DataRowView>(), r => (int)r["PERSONNELID"] == p.PersonnelID);
+            Scalar($"update \"Personnel\" set \"PersonnelGroup_ID\" = {h} where \"PersonnelID\" = {p.PersonnelID}");
+            Reload();
+            Tab.PersonnelTreeView.SelectedGroupID = g;
+            Assert.Equal(new[] { p.PersonnelID }, Ids);
+            Assert.Equal(Tab.PersonnelTreeView.SelectedGroupText, Tab.RightHeader.Text);
         }
     }
 }

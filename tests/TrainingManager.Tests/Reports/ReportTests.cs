@@ -22,6 +22,7 @@ namespace TrainingManager.Tests.ReportsTab
         public readonly Personnel P, Q;
         public readonly Courses C, Req;
         public readonly int Group, Role, Past;
+        const string Now = "current_timestamp, current_timestamp";
 
         public ReportsFixture()
         {
@@ -32,7 +33,7 @@ namespace TrainingManager.Tests.ReportsTab
             Scalar($"update \"Personnel\" set JOBROLEIDSUMMARY = '1{Role}, {Role}0' where \"PersonnelID\" = {Q.PersonnelID}");
             C = NewCourse();
             Req = NewCourse();
-            Group = (int)Scalar($"insert into \"PersonnelGroups\" (\"PersonnelGroupName\") values ('{Unique("G")}') returning \"PersonnelGroupID\"");
+            Group = (int)Scalar($"insert into \"PersonnelGroups\" (\"PersonnelGroupName\", \"DateCreated\", \"DateUpdated\") values ('{Unique("G")}', {Now}) returning \"PersonnelGroupID\"");
             int id = P.PersonnelID;
             Scalar($"update \"Personnel\" set \"PersonnelGroup_ID\" = {Group}, JOBROLEIDSUMMARY = '{Role}', JOBROLESUMMARY = 'Role' where \"PersonnelID\" = {id}");
             Scalar($"insert into \"PersonnelJobFunctions\" (\"Personnel_ID\", \"JobFunction_ID\") values ({id}, {Role})");
@@ -40,11 +41,11 @@ namespace TrainingManager.Tests.ReportsTab
             Past = NewSession(C, DateTime.Today.AddDays(-5).AddHours(9)).ClassSessionID;
             int next = NewSession(C, DateTime.Today.AddDays(5).AddHours(9)).ClassSessionID;
             Scalar($"update \"ClassSessions\" set \"Trainer_ID\" = {id}, \"FixedCost\" = 100, \"Hours\" = 2 where \"ClassSessionID\" in ({Past}, {next})");
-            Scalar($"insert into \"Transcript\" (\"ClassSession_ID\", \"Personnel_ID\", \"Course_ID\", \"Status_ID\", \"StudentCost\", \"CompletionDate\", \"Notes\") " +
-                   $"values ({Past}, {id}, {C.CourseID}, 2, 10, current_date - 5, 'Note X')");
+            Scalar($"insert into \"Transcript\" (\"ClassSession_ID\", \"Personnel_ID\", \"Course_ID\", \"Status_ID\", \"StudentCost\", \"CompletionDate\", \"Notes\", \"DateCreated\", \"DateUpdated\") " +
+                   $"values ({Past}, {id}, {C.CourseID}, 2, 10, current_date - 5, 'Note X', {Now})");
             foreach (var (type, record) in new[] { (4, id), (5, Group), (3, Role) })
-                Scalar($"insert into \"TrainingTemplateItems\" (\"Course_ID\", \"TemplateType_ID\", \"Record_ID\", \"InitialType\", \"RecertificationRequirement_ID\") " +
-                       $"values ({Req.CourseID}, {type}, {record}, 'Immediately', 0)");
+                Scalar($"insert into \"TrainingTemplateItems\" (\"Course_ID\", \"TemplateType_ID\", \"Record_ID\", \"InitialType\", \"RecertificationRequirement_ID\", \"DateCreated\", \"DateUpdated\") " +
+                       $"values ({Req.CourseID}, {type}, {record}, 'Immediately', 0, {Now})");
         }
     }
 
@@ -129,6 +130,10 @@ namespace TrainingManager.Tests.ReportsTab
             string byRole = Print(j, new PersonnelListReport());
             Contains(byRole, f.P.LastName);
             Assert.DoesNotContain(f.Q.LastName, byRole);
+            var all = Data("PersonnelListReport", -2);
+            var paged = new PersonnelListReport { PageBreak = true };
+            Print(all, paged);
+            Assert.Equal(all.DefaultView.ToTable(true, "PERSONNELGROUPID").Rows.Count, paged.PrintingSystem.Pages.Count);
         }
 
         [Fact]
@@ -141,8 +146,16 @@ namespace TrainingManager.Tests.ReportsTab
         }
 
         [Fact]
-        public void AuditTrailShowsRecentChanges() =>
-            Contains(Print(Data("AuditTrailReport", -1, -30), new AuditTrailReport()), "Add New", f.C.CourseTitle);
+        public void AuditTrailShowsRecentChangesUnderTheReportOptionsHeader()
+        {
+            var options = new TelreRo.Common.BLL.Reports(TestDatabase.TrainingManager);
+            options.Where.REPORTNAME.Value = "Audit Trail";
+            options.Query.Load();
+            options.HEADER = "Acme Header";
+            options.FOOTER = "Acme Footer";
+            options.Save();
+            Contains(Print(Data("AuditTrailReport", -1, -30), new AuditTrailReport()), "Acme Header", "Add New", f.C.CourseTitle, "Acme Footer");
+        }
 
         [Fact]
         public void RosterAndCertificatesNameTheTrainee()
@@ -162,12 +175,21 @@ namespace TrainingManager.Tests.ReportsTab
 
         static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
 
+        // Takes the tab's handlers off the BLL's static save events, so later saves in other tests don't reach it.
+        static void Detach(object tab)
+        {
+            foreach (Type t in new[] { typeof(Courses), typeof(Personnel), typeof(PersonnelGroups), typeof(CourseCategory), typeof(TelreRo.TrainingManager.Forms.SelectionFieldsManager) })
+                foreach (var field in t.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Where(x => x.FieldType == typeof(EventHandler)))
+                    field.SetValue(null, ((Delegate)field.GetValue(null))?.GetInvocationList().Where(d => d.Target != tab).Aggregate((Delegate)null, Delegate.Combine));
+        }
+
         [Fact]
         public void ReportsTabPreviewsEveryListedReportOnTheChosenPaper()
         {
+            var tab = new ReportUserControl { Dock = DockStyle.Fill };
             using (var form = new Form())
+            try
             {
-                var tab = new ReportUserControl { Dock = DockStyle.Fill };
                 form.Controls.Add(tab);
                 form.Show();
                 var list = All(tab).OfType<KryptonListBox>().Single();
@@ -177,14 +199,19 @@ namespace TrainingManager.Tests.ReportsTab
                 foreach (int id in names)
                 {
                     list.SelectedValue = id;
-                    Assert.True(viewer.PrintingSystem?.Pages.Count > 0, list.ListBox.Text + id);
+                    Assert.True(viewer.PrintingSystem?.Pages.Count > 0, list.ListBox.Text);
                 }
                 var paper = All(tab).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripComboBox>()).Single();
                 paper.SelectedItem = "Paper: A4";
                 Assert.Equal(1169, viewer.PrintingSystem.PageSize.Width);
                 paper.SelectedItem = "Paper: Letter";
                 Assert.Equal(1100, viewer.PrintingSystem.PageSize.Width);
+                All(tab).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Text == "Open In New Window").PerformClick();
+                var preview = Application.OpenForms.OfType<PrintPreviewFormEx>().Single();
+                Assert.True(preview.Viewer.PrintingSystem.Pages.Count > 0);
+                preview.Close();
             }
+            finally { Detach(tab); }
         }
     }
 }

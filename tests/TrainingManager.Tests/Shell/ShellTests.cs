@@ -1,4 +1,8 @@
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using TelreRo.Common;
+using TelreRo.Common.DAL;
 using System.Windows.Forms;
 using TelreRo.TrainingManager;
 using TelreRo.TrainingManager.BLL;
@@ -50,6 +54,46 @@ namespace TrainingManager.Tests.Shell
             {
                 UserAccount.ChangePassword("admin", "admin", "new");
             }
+        }
+
+        [Fact]
+        public void ConnectionSettingsAreSavedAndConnectTheNextStart()
+        {
+            var s = AppSettings.Default;
+            string local = s.LocalDatabase, hash = s.DBPasswordHash;
+            try
+            {
+                s.LocalDatabase = TestDatabase.TrainingManagerPath;
+                s.DBPasswordHash = Encryption64.Encrypt("masterkey", "TrainingManager");
+                s.Save();
+                s.Reload();
+                TelreRoDatabase.ConnectionString = null;
+                Program.ConnectDatabase();
+                Assert.Equal(TestDatabase.TrainingManagerPath, TelreRoDatabase.DatabasePath);
+                Assert.Equal("localhost", s.RemoteDatabase);
+                Assert.True(Courses.TotalRecordCount > 0);
+                Assert.False(Program.TrialExceeded("Courses"));
+            }
+            finally
+            {
+                s.LocalDatabase = local;
+                s.DBPasswordHash = hash;
+                s.Save();
+                new Bll.BllFixture();
+            }
+        }
+
+        [Fact]
+        public void WebEditionExportWritesItsCsvFiles()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "tm-web-" + System.Guid.NewGuid().ToString("N"));
+            var export = new ExportDataSource(TelreRoDatabase.ConnectionString, new FileInfo(Path.Combine(dir, "Logs", "exportlog.txt")));
+            var saveData = typeof(Main).GetMethod("saveData", BindingFlags.NonPublic | BindingFlags.Instance);
+            export.SelectedRecordType = "CoursesForWebEdition";
+            export.GetData();
+            Directory.CreateDirectory(dir);
+            saveData.Invoke(Program.MainView ??= new Main(new Form()), new object[] { export.DataSource, Path.Combine(dir, "CoursesForWebEdition.csv") });
+            Assert.StartsWith("COURSEID,", File.ReadAllLines(Path.Combine(dir, "CoursesForWebEdition.csv"))[0].TrimStart('\uFEFF'));
         }
 
         [Fact]

@@ -12,6 +12,8 @@ namespace TrainingManager.Tests.ToolsTab
     [Collection("Bll")]
     public class ImportWizardTests : IClassFixture<PersonnelTab.PersonnelFixture>
     {
+        public ImportWizardTests() => Program.MainView.Show();
+
         /// <summary>Runs the wizard as a user does: file, mapping of column i to labels[i], Import; returns the step-3 control.</summary>
         static ImportProcess Import(string recordType, string csv, params string[] labels)
         {
@@ -19,7 +21,11 @@ namespace TrainingManager.Tests.ToolsTab
             File.WriteAllText(file, csv);
             using var form = new ImportForm(recordType);
             form.Show();
-            Field<ImportDataSource>(form, "importDataSource1").FileName = file;
+            var source = Field<ImportDataSource>(form, "importDataSource1");
+            bool semicolons = csv.Contains(";");   // a ;-file is also read with the {none} text qualifier
+            source.FieldDelimiter = semicolons ? ';' : ',';
+            source.TextQualifier = semicolons ? '\0' : '"';
+            source.FileName = file;
             Raise(form, "buttonNext_Click");
             Application.DoEvents();
             var map = Field<ListView>(form.importFieldMapping1, "listViewFieldMap");
@@ -40,7 +46,27 @@ namespace TrainingManager.Tests.ToolsTab
             Assert.Equal("Imported records: 1", Label(p, "labelImportedRecords"));
             Assert.Equal("Skipped records: 1", Label(p, "labelSkippedRecords"));
             Assert.Equal("Smith", Scalar($"select \"LastName\" from \"Personnel\" where \"PersonnelBarcode\" = '{n1}'"));
-            Assert.Contains("name", File.ReadAllText(BusinessEntityImporterBase.ImportErrorLog.FullName));
+            Assert.Contains("Record 2 skipped (MissingFirstAndLastNameException)", File.ReadAllText(BusinessEntityImporterBase.ImportErrorLog.FullName));
+        }
+
+        [Fact]
+        public void CourseImportAddsCoursesWithTheirCategory()
+        {
+            string n = Unique("C"), cat = Unique("Cat ");
+            var p = Import("CoursesView", $"Title;Number;Category\n\"Welding\" basics;{n};{cat}\n", "Course Title", "Course Number", "Course Category");
+            Assert.Equal("Imported records: 1", Label(p, "labelImportedRecords"));
+            Assert.Equal("\"Welding\" basics", Scalar($"select \"CourseTitle\" from \"Courses\" where \"CourseNumber\" = '{n}'"));
+            Assert.Equal(cat, Scalar($"select g.\"CourseCategoryName\" from \"Courses\" c join \"CourseCategory\" g on g.\"CourseCategoryID\" = c.\"CourseCategory_ID\" where c.\"CourseNumber\" = '{n}'"));
+        }
+
+        [Fact]
+        public void TrainingRecordImportFindsPersonAndCourse()
+        {
+            var person = NewPerson();
+            var course = NewCourse();
+            var p = Import("TranscriptView", $"who,what,when,score\n{person.PersonnelBarcode},{course.CourseNumber},2024-03-04,88\n", "Personnel Number", "Course Number", "Begin Date", "Score");
+            Assert.Equal("Imported records: 1", Label(p, "labelImportedRecords"));
+            Assert.Equal(88m, System.Convert.ToDecimal(Scalar($"select \"Score\" from \"Transcript\" where \"Personnel_ID\" = {person.PersonnelID}")));
         }
     }
 }

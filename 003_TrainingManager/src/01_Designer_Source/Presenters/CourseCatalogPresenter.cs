@@ -120,11 +120,16 @@ namespace TelreRo.TrainingManager.Presenters
       {
         Cursor.Current = Cursors.WaitCursor;
         CourseCategory courseCategory = new CourseCategory();
-
-        courseCategory.LoadByPrimaryKey(CategoryID);
-        if (courseCategory.RowCount > 0)
+        ArrayList categoryIDs = CourseCategory.GetChildCategories(CategoryID);
+        categoryIDs.Add(CategoryID);
+        courseCategory.LoadAll();
+        foreach (int id in categoryIDs)
         {
-          courseCategory.MarkAsDeleted();
+          courseCategory.Filter = "CourseCategoryID = " + id;
+          if (courseCategory.RowCount > 0) courseCategory.MarkAsDeleted();
+        }
+        if (courseCategory.DataRow != null)
+        {
           try
           {
             courseCategory.Save();
@@ -136,7 +141,7 @@ namespace TelreRo.TrainingManager.Presenters
           }
         }
 
-        courseCatalogView.CourseTreeView.RemoveByNodeName(courseCatalogView.SelectedCategoryID.ToString());
+        courseCatalogView.CourseTreeView.RemoveByNodeName(CategoryID.ToString());
       }
       finally
       {
@@ -255,6 +260,7 @@ namespace TelreRo.TrainingManager.Presenters
     public static void SelectTreeViewNodeByName(int categoryID)
     {
       string nodeName = categoryID.ToString();
+      courseCatalogView.CourseTreeView.SelectByNodeName(nodeName);
     }
 
     private void courseCatalogView_ExportCoursesClicked(object sender, EventArgs e)
@@ -514,7 +520,7 @@ namespace TelreRo.TrainingManager.Presenters
             if (doubleConfirmDeleteCourses(CoursesToDelete.Count, CountOfTranscriptEntriesToBeDeleted))
             {
               Courses.DeleteCourses(CoursesToDelete);
-              removeSelectedRows();
+              removeRows(CoursesToDelete);
               return true;
             }
             return false;
@@ -524,7 +530,7 @@ namespace TelreRo.TrainingManager.Presenters
             if (confirmInactivateCourses(CoursesToDelete))
             {
               Courses.SetCoursesInactive(CoursesToDelete);
-              removeSelectedRows();
+              removeRows(CoursesToDelete);
             }
             return false;
           default:
@@ -538,11 +544,11 @@ namespace TelreRo.TrainingManager.Presenters
       }
     }
 
-    private void removeSelectedRows()
+    private void removeRows(Hashtable courseIDs)
     {
-      foreach (DataGridViewRow row in courseCatalogView.Grid.GridView.SelectedRows)
+      foreach (DataRowView row in new ArrayList(bindingSource.List))
       {
-        bindingSource.Remove(row.DataBoundItem);
+        if (courseIDs.ContainsKey(Convert.ToInt32(row["CourseID"]))) bindingSource.Remove(row);
       }
     }
 

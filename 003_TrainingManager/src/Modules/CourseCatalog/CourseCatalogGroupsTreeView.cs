@@ -63,7 +63,7 @@ namespace TelreRo.TrainingManager.UserControls.Courses
             System.ComponentModel.DesignerSerializationVisibility.Hidden)]
         public string SelectedGroupText
         {
-            get { return treeView1.SelectedNode.Text; }
+            get { return treeView1.SelectedNode?.Text; }
             set { treeView1.SelectedNode.Text = value; }
         }
 
@@ -241,13 +241,10 @@ namespace TelreRo.TrainingManager.UserControls.Courses
         
         public void SelectByNodeTag(string nodeTag)
         {
-            foreach (TreeNode tn in treeView1.Nodes[0].Nodes)
+            TreeNode[] found = nodeTag == "-1" ? new[] { treeView1.Nodes[0] } : treeView1.Nodes.Find(nodeTag, true);
+            if (found.Length > 0)
             {
-                if (tn.Tag.ToString() == nodeTag)
-                {
-                    treeView1.SelectedNode = tn;
-                    return;
-                }
+                treeView1.SelectedNode = found[0];
             }
         }
 

@@ -96,7 +96,29 @@ namespace TelreRo.TrainingManager.Presenters
 
         void EnrolledStudentsGrid_RemoveStudent(object sender, EventArgs e)
         {
-            throw new Exception("The method or operation is not implemented.");
+            ClassSessionForm classSessionForm = (ClassSessionForm)sender;
+            DataGridViewSelectedRowCollection rows = classSessionForm.EnrolledStudentsGrid.Grid.GridView.SelectedRows;
+            if (rows.Count == 0 || MessageBoxYesNoQuestion.Show("Remove the " + rows.Count + " selected student(s) from this class session?", "Remove students") != DialogResult.Yes) return;
+
+            DataTable students = ClassSessions.EnrolledStudentsTable(classSessionForm.ClassSessionID);
+            foreach (DataGridViewRow row in rows)
+                foreach (DataRow student in students.Select("TranscriptID = " + ((DataRowView)row.DataBoundItem)["TranscriptID"]))
+                    student.Delete();
+            try
+            {
+                ClassSessions.EnrollStudents(students, classSessionForm.ClassSessionID, classSessionForm.DefaultStudentCost);
+                EnrolledStudentsView enrolledStudents = new EnrolledStudentsView();
+                enrolledStudents.Where.CLASSSESSIONID.Value = classSessionForm.ClassSessionID;
+                enrolledStudents.Where.CLASSSESSIONID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
+                enrolledStudents.Query.Load();
+                enrolledStudents.UpdateCompletionDateBasedOnStatus();
+                setSortOrder(enrolledStudents);
+                classSessionForm.EnrolledStudentsDataSource = enrolledStudents;
+            }
+            catch (TrainingRecordAccessDeniedException)
+            {
+                Authorization.DisplayAccessDeniedMessage();
+            }
         }
 
         void EnrolledStudentsGrid_AddStudent(object sender, EventArgs e)

@@ -111,6 +111,7 @@ public class Main : KryptonForm
         kryptonLabelUser.Visible = true;
         kryptonLabelUser.Left = kryptonLinkLabelLogOff.Left - kryptonLabelUser.Width;
         kryptonLinkLabelLogOff.Visible = true;
+        tabControlMain_Selected(tabControlMain, new TabControlEventArgs(SelectedTab, tabControlMain.SelectedIndex, TabControlAction.Selected));
     }
 
     private void restoreToolStripMenuItem_Click(Object sender, EventArgs e)
@@ -340,7 +341,7 @@ public class Main : KryptonForm
             AppSettings.Default.DBName,
             AppSettings.Default.DBPort,
             AppSettings.Default.DBType,
-            Encryption64.Decrypt(AppSettings.Default.DBPasswordHash, "TrainingManager")
+            Program.DatabasePassword
             ))
         {
             connectionForm.HelpRequested += connectionForm_HelpRequested;

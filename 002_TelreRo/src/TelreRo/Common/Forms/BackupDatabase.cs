@@ -24,6 +24,7 @@ namespace TelreRo.Common.Forms
             panelMiddle.Controls.Add(browse);
             buttonOk.Text = "Backup";
             buttonOk.Click += buttonOk_Click;
+            AddHelpButton();
         }
 
         public string DefaultDirectory { get; set; }

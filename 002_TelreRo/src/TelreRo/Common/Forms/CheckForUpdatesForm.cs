@@ -27,6 +27,7 @@ namespace TelreRo.Common.Forms
             panelMiddle.Controls.AddRange(new Control[] { info, website, backup });
             buttonCancel.Visible = false;
             buttonOk.Text = "Close";
+            AddHelpButton();
         }
     }
 }

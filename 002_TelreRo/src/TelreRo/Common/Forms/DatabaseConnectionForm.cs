@@ -33,6 +33,7 @@ namespace TelreRo.Common.Forms
                 if (dialog.ShowDialog(this) == DialogResult.OK) textBoxLocal.Text = dialog.FileName;
             };
             panelMiddle.Controls.Add(browse);
+            AddHelpButton();
             comboBoxType.SelectedItem = dbType;
             textBoxLocal.Text = localDatabase;
             textBoxServer.Text = remoteDatabase;

@@ -19,5 +19,13 @@ namespace TelreRo.Common.Forms
             CancelButton = buttonCancel;
             StartPosition = FormStartPosition.CenterParent;
         }
+
+        // A "?" button that raises HelpRequested, for the dialogs whose callers give a help topic.
+        protected void AddHelpButton()
+        {
+            var help = new KryptonButton { Name = "buttonHelp", Text = "?", Location = new Point(170, 16), Size = new Size(30, 25) };
+            help.Click += (s, e) => OnHelpRequested(new HelpEventArgs(MousePosition));
+            panelBottom.Controls.Add(help);
+        }
     }
 }

@@ -534,6 +534,9 @@ namespace TelreRo.TrainingManager.UserControls.Reports
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                     loadingCourseCombo = true;
                     courses = new Courses();
+                    courses.AddColumn("CourseID", System.Type.GetType("System.Int32"));
+                    courses.AddColumn("CourseNumber", System.Type.GetType("System.String"));
+                    courses.AddColumn("CourseTitle", System.Type.GetType("System.String"));
                     courses.Query.Load();
                     courses.AddCourseTitleAndNumberColumn("CourseTitleAndNumberWithStatus");
                     courses.AddSortColumn();

@@ -30,6 +30,13 @@ namespace TelreRo.TrainingManager.Presenters
 
 			assignTrainingView.NewAssignmentClicked += new EventHandler(AssignTrainingView_NewAssignmentClicked);
 			assignTrainingView.AssignmentClicked += new EventHandler(AssignTrainingView_AssignmentClicked);
+			assignTrainingView.Grid.IncludeCopyToNewContextMenu = true;
+			assignTrainingView.Grid.CopyToNewItemClicked += (s, e) =>
+			{
+				TrainingTemplateItems item = new TrainingTemplateItems();
+				if (item.LoadByPrimaryKey(Convert.ToInt32(((DataRowView)AssignmentsListPresenter.CurrencyManager.Current)["TRAININGTEMPLATEITEMID"])))
+					copyAssignmentToNewForm(item);
+			};
 		}
 
 		private static void bindControlValues(AssignmentForm assignmentsForm, int templateID)
@@ -212,7 +219,7 @@ namespace TelreRo.TrainingManager.Presenters
 			if (Assignment.TemplateType_ID == 3)
 				assignmentType = "Job Role";
 
-			if (Assignment.TemplateType_ID == 5)
+			if (Assignment.TemplateType_ID >= 5)
 				assignmentType = "Group";
 
 			if (Assignment.TemplateType_ID == 4)
@@ -255,6 +262,7 @@ namespace TelreRo.TrainingManager.Presenters
 				item.TemplateType_ID = Assignment.TemplateType_ID;
 
 				form.DataSource = item;
+				form.AssignmentType = assignmentType;
 
 				form.ShowDialog();
 
@@ -343,12 +351,12 @@ namespace TelreRo.TrainingManager.Presenters
 
                 setDefaultFormValues(mode, form);
 
-                if (showDialog)
-                    form.ShowDialog();
-
                 /* Get subject personnel ID */
                 if (mode == FormMode.New && assignmentType == "Individual" && personForm != null)
                     form.DataSource.NullableRecordID = personForm.PersonnelID;
+
+                if (showDialog)
+                    form.ShowDialog();
 
                 return form;
             }
@@ -414,9 +422,6 @@ namespace TelreRo.TrainingManager.Presenters
 				form.AssignmentTypeChanged += new EventHandler(assignmentsForm_AssignmentTypeChanged);
 				
 				setDefaultFormValues(mode, form);
-				
-				if (showDialog)
-					form.ShowDialog();
 
 				if (mode == FormMode.New && assignmentType == "Course" && courseForm != null)
 				{
@@ -426,6 +431,9 @@ namespace TelreRo.TrainingManager.Presenters
 					form.AssignmentType = "Group";
 					form.CourseSelectionEnabled = false;
 				}
+				
+				if (showDialog)
+					form.ShowDialog();
 
 				return form;
 			}

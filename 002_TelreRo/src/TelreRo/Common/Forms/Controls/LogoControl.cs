@@ -42,7 +42,7 @@ namespace TelreRo.Common.Forms.Controls
         {
             using var connection = new FbConnection(TelreRoDatabase.ConnectionString);
             connection.Open();
-            using var reader = new FbCommand("SELECT FILENAME, FILEDATA FROM FILEATTACHMENTS WHERE RECORDTYPE = 'Logo'", connection).ExecuteReader();
+            using var reader = new FbCommand("SELECT \"FileName\", \"FileData\" FROM \"FileAttachments\" WHERE \"RecordType\" = 'Logo'", connection).ExecuteReader();
             if (!reader.Read() || reader.IsDBNull(1)) return;
             LogoName = reader.GetString(0);
             logoData = (byte[])reader[1];
@@ -54,10 +54,10 @@ namespace TelreRo.Common.Forms.Controls
             using var connection = new FbConnection(TelreRoDatabase.ConnectionString);
             connection.Open();
             using var transaction = connection.BeginTransaction();
-            new FbCommand("DELETE FROM FILEATTACHMENTS WHERE RECORDTYPE = 'Logo'", connection, transaction).ExecuteNonQuery();
+            new FbCommand("DELETE FROM \"FileAttachments\" WHERE \"RecordType\" = 'Logo'", connection, transaction).ExecuteNonQuery();
             if (logoData != null)
             {
-                var insert = new FbCommand("INSERT INTO FILEATTACHMENTS (FILENAME, FILEDATA, ISPICTURE, RECORD_ID, RECORDTYPE) VALUES (@name, @data, 1, 0, 'Logo')", connection, transaction);
+                var insert = new FbCommand("INSERT INTO \"FileAttachments\" (\"FileName\", \"FileData\", \"IsPicture\", \"Record_ID\", \"RecordType\") VALUES (@name, @data, 1, 0, 'Logo')", connection, transaction);
                 insert.Parameters.AddWithValue("@name", LogoName);
                 insert.Parameters.AddWithValue("@data", logoData);
                 insert.ExecuteNonQuery();
