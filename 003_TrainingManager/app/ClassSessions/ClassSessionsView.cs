@@ -50,8 +50,7 @@ namespace TelreRo.TrainingManager.UserControls
                 Button("Reminder", Resources.mail_send16, (s, e) => EmailReminderClicked?.Invoke(s, e)),
                 Button("Export", Resources.Export22a, (s, e) => ExportSessionsClicked?.Invoke(s, e)),
                 new ToolStripSeparator(), comboDateFilter, searchBox,
-                Button("Refresh", Resources.reload_page, (s, e) => RefreshClicked?.Invoke(s, e)),
-                Button("Help", Resources.help16, (s, e) => Program.OpenHelp("Class_Sessions_List_View.htm"))
+                Button("Refresh", Resources.reload_page, (s, e) => RefreshClicked?.Invoke(s, e))
             });
             kryptonPanel1.Controls.Add(grid);
             kryptonPanel1.Controls.Add(labelNoResults);

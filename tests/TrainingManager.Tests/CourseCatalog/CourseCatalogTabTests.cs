@@ -135,7 +135,7 @@ namespace TrainingManager.Tests.CatalogTab
             ((DataView)List.List).ListChanged += (o, e) => log.Add("DV" + e.ListChangedType);
             View.Grid.GridView.RowsRemoved += (o, e) => log.Add("RR");
             View.Grid.GridView.DataBindingComplete += (o, e) => log.Add("DBC");
-            log.Add(List.List.GetType().Name + (List.List == Field<Courses>(Presenter, "courses")?.DefaultView));
+            log.Add(List.List.GetType().Name);
             View.SearchBox.Text = c.CourseTitle;
             Raise(Presenter, "courseCatalogView_NewFilterSelected");
             Assert.Equal(new[] { c.CourseID }, Ids);
