@@ -51,7 +51,7 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public string SelectedGroupText { get => treeView.SelectedNode.Text; set => treeView.SelectedNode.Text = value; }
+        public string SelectedGroupText { get => treeView.SelectedNode?.Text ?? string.Empty; set => treeView.SelectedNode.Text = value; }
 
         public void FillRecursiveTreeView(DataTable dt, TreeNode node, int id, string parentKey, string childKey, string childName) =>
             treeView.FillRecursiveTreeView(dt, node, id, parentKey, childKey, childName, true);
@@ -64,7 +64,12 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
 
         public void SelectByNodeName(string keyName) => treeView.SelectedNode = treeView.Nodes.Find(keyName, true)[0];
 
-        public void RemoveByNodeName(string keyName) => treeView.Nodes.Find(keyName, true)[0].Remove();
+        public void RemoveByNodeName(string keyName)
+        {
+            TreeNode node = treeView.Nodes.Find(keyName, true)[0];
+            if (node == treeView.SelectedNode) treeView.SelectedNode = node.Parent;
+            node.Remove();
+        }
 
         private void MovePeople(System.Collections.IEnumerable rows)
         {

@@ -29,7 +29,8 @@ namespace TrainingManager.Tests.SessionsTab
         /// <summary>Selects the tab and lets the views run their idle work (the first load, merges).</summary>
         public static void Show(string tab)
         {
-            Program.MainView.SelectedTab = Program.MainView.Controls.Find(tab, true).OfType<TabPage>().First();
+            foreach (string name in new[] { "tabPageReports", tab })
+                Program.MainView.SelectedTab = Program.MainView.Controls.Find(name, true).OfType<TabPage>().First();
             Application.RaiseIdle(EventArgs.Empty);
         }
 

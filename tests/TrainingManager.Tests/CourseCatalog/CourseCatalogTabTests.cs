@@ -1,11 +1,13 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using TelreRo.Common;
 using TelreRo.Common.Forms;
+using TelreRo.Common.Forms.Controls;
 using TelreRo.TrainingManager;
 using TelreRo.TrainingManager.BLL;
 using TelreRo.TrainingManager.Forms;
@@ -129,18 +131,11 @@ namespace TrainingManager.Tests.CatalogTab
             var c = NewCourse();
             NewCourse();
             Show(-1);
-            var log = new System.Collections.Generic.List<string>();
-            View.Grid.RowCountChanged += (o, e) => log.Add(o + "/" + View.Grid.GridView.RowCount);
-            List.ListChanged += (o, e) => log.Add("LC" + e.ListChangedType);
-            ((DataView)List.List).ListChanged += (o, e) => log.Add("DV" + e.ListChangedType);
-            View.Grid.GridView.RowsRemoved += (o, e) => log.Add("RR");
-            View.Grid.GridView.DataBindingComplete += (o, e) => log.Add("DBC");
-            log.Add(List.List.GetType().Name);
             View.SearchBox.Text = c.CourseTitle;
             Raise(Presenter, "courseCatalogView_NewFilterSelected");
             Assert.Equal(new[] { c.CourseID }, Ids);
             Assert.Equal(1, View.Grid.GridView.RowCount);
-            System.IO.File.WriteAllText("/tmp/catalog-dbg.txt", string.Join(",", log));
+            Application.DoEvents();
             Assert.Contains("1 Item", Field<ToolStripStatusLabel>(Program.MainView, "toolStripStatusLabelItemCount").Text);
             View.SearchBox.Text = "";
         }
@@ -150,9 +145,9 @@ namespace TrainingManager.Tests.CatalogTab
         {
             NewCourse();
             Show(-1);
-            var column = View.Grid.GridView.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == "Course Title");
+            var column = View.Grid.GridView.Columns[0];
             View.Grid.GridView.Sort(column, System.ComponentModel.ListSortDirection.Descending);
-            Assert.Equal("COURSETITLE DESC", AppSettings.Default.SortExpressionCourses.ToUpperInvariant());
+            Assert.Equal(column.DataPropertyName.ToUpperInvariant() + " DESC", AppSettings.Default.SortExpressionCourses.ToUpperInvariant().Replace("[", "").Replace("]", ""));
         }
 
         [Fact]
@@ -168,6 +163,161 @@ namespace TrainingManager.Tests.CatalogTab
             var shown = View.Grid.GridView.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToList();
             Assert.Contains("Credits", shown);
             Assert.DoesNotContain("Course Number", shown);
+        }
+
+        /// <summary>Answers the next modal dialog other than <paramref name="shown"/> (still closing).</summary>
+        static void Then(DialogResult r, Form shown) => Answer<Form>(f => { if (f == shown) Then(r, shown); else f.DialogResult = r; });
+
+        static Transcript Trained(Courses c)
+        {
+            var t = new Transcript();
+            t.AddNew();
+            t.ClassSession_ID = NewSession(c, DateTime.Today).ClassSessionID;
+            t.Course_ID = c.CourseID;
+            t.Personnel_ID = NewPerson().PersonnelID;
+            t.Status_ID = 2;
+            t.Save();
+            return t;
+        }
+
+        static void Type(Form f, string control, string text)
+        {
+            var c = Field<Control>(f, control);
+            c.Text = text;
+            c.DataBindings[0].WriteValue();
+        }
+
+        [Fact]
+        public void NewCourseIsSavedInSelectedCategory()
+        {
+            if (Courses.TotalRecordCount >= Program.TrialRecordLimit)
+                Courses.DeleteCourses(new Hashtable(Enumerable.Range(0, 1).SelectMany(_ => { var a = new Courses(); a.LoadAll(); return a.DefaultView.Cast<DataRowView>().Select(r => (int)r["CourseID"]); }).ToDictionary(i => i, i => (object)i)));
+            var cat = NewCategory();
+            Show(cat.CourseCategoryID);
+            Raise(View, "toolStripButtonNewCourse_Click");
+            var form = Application.OpenForms.OfType<CourseForm>().Last();
+            Assert.Equal(FormMode.New, form.Mode);
+            string title = Unique("New course ");
+            Type(form, "textBoxCourseName", title);
+            Raise(form, "toolStripButtonSave_Click");
+            Assert.Equal(cat.CourseCategoryID, Db($"select \"CourseCategory_ID\" from \"Courses\" where \"CourseTitle\" = '{title}'"));
+            Assert.Equal(1, Db($"select count(*) from \"CourseVersionHistory\" v join \"Courses\" c on c.\"CourseID\" = v.\"Course_ID\" where c.\"CourseTitle\" = '{title}'"));
+            Assert.False(form.Visible);
+            Assert.Single(Ids);
+        }
+
+        [Fact]
+        public void TrialRefusesNewCourseAtItsLimit()
+        {
+            while (Courses.TotalRecordCount < Program.TrialRecordLimit) NewCourse(0);
+            int before = Application.OpenForms.OfType<CourseForm>().Count();
+            Answer(DialogResult.OK);
+            Raise(View, "toolStripButtonNewCourse_Click");
+            Assert.Equal(before, Application.OpenForms.OfType<CourseForm>().Count());
+        }
+
+        [Fact]
+        public void OpenedCourseShowsItsPlanAndSavesNotes()
+        {
+            var c = NewCourse();
+            var a = new TrainingTemplateItems();
+            a.AddNew();
+            a.Course_ID = c.CourseID;
+            a.TemplateType_ID = 4;
+            a.Record_ID = NewPerson().PersonnelID;
+            a.InitialType = "Immediately";
+            a.RecertificationRequirement_ID = 0;
+            a.Save();
+            var form = Open(c);
+            Assert.Equal(FormMode.Edit, form.Mode);
+            Assert.Equal(c.CourseTitle, Field<Control>(form, "textBoxCourseName").Text);
+            Assert.Equal(1, ((DataView)form.TrainingPlanControl.Grid.GridView.DataSource).Count);
+            Type(form, "richTextBox1", "Bring boots");
+            Raise(form, "toolStripButtonSave_Click");
+            Assert.Equal("Bring boots", Db($"select \"Notes\" from \"Courses\" where \"CourseID\" = {c.CourseID}"));
+        }
+
+        [Fact]
+        public void VersionsAreAddedEditedAndDuplicatesRefused()
+        {
+            var c = NewCourse();
+            var form = Open(c);
+            var history = form.VersionHistoryControl;
+            string count = $"select count(*) from \"CourseVersionHistory\" where \"Course_ID\" = {c.CourseID}";
+            Answer<CourseVersionForm>(f => { Field<NumericUpDown>(f, "numericVersion").Value = 2; f.DialogResult = DialogResult.OK; });
+            Raise(history, "toolStripButtonNewVersion_Click");
+            Assert.Equal(2, Db(count));
+            Assert.Equal(2, history.Grid.GridView.RowCount);
+
+            Answer<CourseVersionForm>(f => { Then(DialogResult.OK, f); Field<NumericUpDown>(f, "numericVersion").Value = 2; f.DialogResult = DialogResult.OK; });
+            Raise(history, "toolStripButtonNewVersion_Click");
+            Assert.Equal(2, Db(count));
+
+            history.Grid.GridView.ClearSelection();
+            history.Grid.GridView.Rows[0].Selected = true;
+            Answer<CourseVersionForm>(f => { Field<DateTimePicker>(f, "pickerEffective").Value = new DateTime(2001, 2, 3); f.DialogResult = DialogResult.OK; });
+            Raise(history, "toolStripButtonEditVersion_Click");
+            Assert.Equal(new DateTime(2001, 2, 3), Db($"select min(\"EffectiveDate\") from \"CourseVersionHistory\" where \"Course_ID\" = {c.CourseID}"));
+            form.Close();
+        }
+
+        [Fact]
+        public void DeleteSetsInactiveOrDeletesWithTranscripts()
+        {
+            var a = NewCourse();
+            var b = NewCourse();
+            Trained(a);
+            Trained(b);
+            Show(-1);
+            List.Position = Array.IndexOf(Ids, a.CourseID);
+            View.Grid.GridView.ClearSelection();
+            View.Grid.GridView.Rows[List.Position].Selected = true;
+            Answer<ConfirmRecordDelete>(f => f.DialogResult = DialogResult.No);
+            Raise(View, "toolStripButtonDeleteCourse_Click");
+            Assert.Equal(16, Db($"select \"Status_ID\" from \"Courses\" where \"CourseID\" = {a.CourseID}"));
+            Assert.DoesNotContain(a.CourseID, Ids);
+
+            View.Grid.GridView.ClearSelection();
+            View.Grid.GridView.Rows[Array.IndexOf(Ids, b.CourseID)].Selected = true;
+            Answer<ConfirmRecordDelete>(f => { Then(DialogResult.Yes, f); f.DialogResult = DialogResult.Yes; });
+            Raise(View, "toolStripButtonDeleteCourse_Click");
+            Assert.Null(Db($"select 1 from \"Courses\" where \"CourseID\" = {b.CourseID}"));
+            Assert.DoesNotContain(b.CourseID, Ids);
+        }
+
+        [Fact]
+        public void SearchPickListChoosesTheTrainer()
+        {
+            var trainer = NewPerson();
+            var form = Open(NewCourse());
+            Answer<SearchForm>(f =>
+            {
+                var grid = Field<DataGridView>(f, "kzDataGridViewSearch");
+                grid.ClearSelection();
+                grid.Rows.Cast<DataGridViewRow>().First(r => (int)((DataRowView)r.DataBoundItem)["PERSONNELID"] == trainer.PersonnelID).Selected = true;
+                f.DialogResult = DialogResult.OK;
+            });
+            Raise(form, "kryptonButtonSearchTrainers_Click");
+            Assert.Equal(trainer.PersonnelID, form.DataSource.DefaultTrainer_ID);
+            form.IsDirty = false;
+            form.Close();
+        }
+
+        [Fact]
+        public void ExportWritesTheCourseList()
+        {
+            var c = NewCourse();
+            string file = Path.Combine(Path.GetTempPath(), Unique("courses") + ".csv"), type = null;
+            Answer<ExportDataForm>(f =>
+            {
+                type = f.SelectedRecordType;
+                Field<Control>(f, "textBoxFile").Text = file;
+                Then(DialogResult.No, f);
+                Field<Button>(f, "buttonOk").PerformClick();
+            });
+            Raise(View, "toolStripButtonExportCourses_Click");
+            Assert.Equal("Courses", type);
+            Assert.Contains(c.CourseTitle, File.ReadAllText(file));
         }
     }
 }

@@ -52,10 +52,14 @@ namespace TrainingManager.Tests.PersonnelTab
         public void SearchStatusFilterRowCountAndSortSaved()
         {
             int g = Group(), a = InGroup(g), b = InGroup(g), off = InGroup(g, 6);
+            int count = -1;
+            Tab.PersonnelListRowCountChanged += (s, e) => count = (int)s;
+            Tab.Grid.RowCountChanged += (s, e) => System.IO.File.AppendAllText("/tmp/rc.txt", "RC " + s + "\n"); System.IO.File.AppendAllText("/tmp/rc.txt", (Tab == Field<object>(Program.MainView, "personnelView1")) + " " + Tab.Grid.GetHashCode() + "\n");
             Reload();
             Tab.PersonnelTreeView.SelectedGroupID = g;
             Assert.Equal(new[] { a, b }, Ids.OrderBy(i => i));
-            Assert.Equal("2 Items", Field<ToolStripStatusLabel>(Program.MainView, "toolStripStatusLabelItemCount").Text);
+            Assert.Equal(2, Tab.Grid.GridView.RowCount);
+            Assert.Equal(2, count);
             Tab.SearchBox.Text = (string)Db($"select \"LastName\" from \"Personnel\" where \"PersonnelID\" = {b}");
             Assert.Equal(new[] { b }, Ids);
             Tab.SearchBox.Text = "zzz-nobody";

@@ -36,6 +36,16 @@ namespace TrainingManager.Tests.Shell
             Assert.Equal(new[] { "tabPageCourseCatalog", "tabPageClassSessions", "tabPagePersonnel", "tabPageAssignTraining", "tabPageReports" },
                 main.SelectedTab.Parent.Controls.Cast<TabPage>().Select(t => t.Name));
             Assert.False(Program.IsLicensed());
+
+            var settings = AppSettings.Default;
+            settings.RememberPassword = settings.LoginAutomatically = true;
+            settings.PasswordHash = UserAccount.GetPasswordHash("admin");
+            UserAccount.Logoff();
+            Assert.True(main.LoginControl.Visible);
+            main.LoginControl.InitializeLoginScreen();
+            Assert.False(main.LoginControl.Visible);
+            settings.RememberPassword = settings.LoginAutomatically = false;
+            settings.PasswordHash = string.Empty;
         }
 
         [Fact]

@@ -62,11 +62,12 @@ namespace TrainingManager.Tests.ToolsTab
         [Fact]
         public void TrainingRecordImportFindsPersonAndCourse()
         {
-            var person = NewPerson();
-            var course = NewCourse();
-            var p = Import("TranscriptView", $"who,what,when,score\n{person.PersonnelBarcode},{course.CourseNumber},2024-03-04,88\n", "Personnel Number", "Course Number", "Begin Date", "Score");
+            string pn = Unique("P"), cn = Unique("C");
+            Import("PersonnelView", $"n,f,l\n{pn},Al,Bo\n", "Personnel Number", "First Name", "Last Name");
+            Import("CoursesView", $"n,t\n{cn},Safety\n", "Course Number", "Course Title");
+            var p = Import("TranscriptView", $"who,what,when,score\n{pn},{cn},2024-03-04,88\n", "Personnel Number", "Course Number", "Begin Date", "Score");
             Assert.Equal("Imported records: 1", Label(p, "labelImportedRecords"));
-            Assert.Equal(88m, System.Convert.ToDecimal(Scalar($"select \"Score\" from \"Transcript\" where \"Personnel_ID\" = {person.PersonnelID}")));
+            Assert.Equal(88m, System.Convert.ToDecimal(Scalar($"select t.\"Score\" from \"Transcript\" t join \"Personnel\" p on p.\"PersonnelID\" = t.\"Personnel_ID\" where p.\"PersonnelBarcode\" = '{pn}'")));
         }
     }
 }
