@@ -49,18 +49,7 @@ namespace TelreRo.TrainingManager.UserControls
         public KZDataGridView GridView => gridView;
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public object DataSource
-        {
-            get => gridView.DataSource;
-            set
-            {
-                if (gridView.DataSource is IBindingList old) old.ListChanged -= List_ListChanged;
-                gridView.DataSource = value;
-                if (value is IBindingList list) list.ListChanged += List_ListChanged;
-            }
-        }
-
-        private void List_ListChanged(object sender, ListChangedEventArgs e) => RaiseRowCountChanged();
+        public object DataSource { get => gridView.DataSource; set => gridView.DataSource = value; }
 
         public int GridID { get; set; } = -1;
         public string GridItemType { get; set; } = "Item";

@@ -66,7 +66,6 @@ namespace TelreRo.TrainingManager.Presenters
         private static void bindControlValues(CourseForm courseForm)
         {
             Courses course = new Courses();
-            courseForm.DataSource = course;
             RequiredCoursesAllDistinct courseAssignments = configureCoursesAssignmentsGrid(courseForm);
             if (courseForm.Mode == FormMode.New)
             {
@@ -95,6 +94,7 @@ namespace TelreRo.TrainingManager.Presenters
                 courseForm.FileAttachmentsControl.RecordNumber = course.CourseID;
                 courseForm.FileAttachmentsControl.Build();
             }
+            courseForm.DataSource = course;
         }
         private static void bindComboBoxSelections(CourseForm courseForm)
         {

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using FirebirdSql.Data.FirebirdClient;
 using TelreRo.Common;
 using TelreRo.Common.Forms;
 using TelreRo.Common.Forms.Controls;
@@ -190,8 +191,14 @@ namespace TrainingManager.Tests.CatalogTab
         [Fact]
         public void NewCourseIsSavedInSelectedCategory()
         {
-            if (Courses.TotalRecordCount >= Program.TrialRecordLimit)
-                Courses.DeleteCourses(new Hashtable(Enumerable.Range(0, 1).SelectMany(_ => { var a = new Courses(); a.LoadAll(); return a.DefaultView.Cast<DataRowView>().Select(r => (int)r["CourseID"]); }).ToDictionary(i => i, i => (object)i)));
+            var ids = new Hashtable();
+            using (var db = new FbConnection(TestDatabase.TrainingManager))
+            {
+                db.Open();
+                var r = new FbCommand("select \"CourseID\" from \"Courses\" where \"TransactionID\" is not null", db).ExecuteReader();
+                while (r.Read()) ids[r.GetInt32(0)] = null;
+            }
+            Courses.DeleteCourses(ids);
             var cat = NewCategory();
             Show(cat.CourseCategoryID);
             Raise(View, "toolStripButtonNewCourse_Click");
@@ -310,7 +317,7 @@ namespace TrainingManager.Tests.CatalogTab
             string file = Path.Combine(Path.GetTempPath(), Unique("courses") + ".csv"), type = null;
             Answer<ExportDataForm>(f =>
             {
-                type = f.SelectedRecordType;
+                type = f.SelectedRecordType + Field<ComboBox>(f, "comboBoxRecordType").Items.Count;
                 Field<Control>(f, "textBoxFile").Text = file;
                 Then(DialogResult.No, f);
                 Field<Button>(f, "buttonOk").PerformClick();

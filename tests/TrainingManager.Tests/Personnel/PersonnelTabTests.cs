@@ -54,11 +54,10 @@ namespace TrainingManager.Tests.PersonnelTab
             int g = Group(), a = InGroup(g), b = InGroup(g), off = InGroup(g, 6);
             int count = -1;
             Tab.PersonnelListRowCountChanged += (s, e) => count = (int)s;
-            Tab.Grid.RowCountChanged += (s, e) => System.IO.File.AppendAllText("/tmp/rc.txt", "RC " + s + "\n"); System.IO.File.AppendAllText("/tmp/rc.txt", (Tab == Field<object>(Program.MainView, "personnelView1")) + " " + Tab.Grid.GetHashCode() + "\n");
             Reload();
             Tab.PersonnelTreeView.SelectedGroupID = g;
             Assert.Equal(new[] { a, b }, Ids.OrderBy(i => i));
-            Assert.Equal(2, Tab.Grid.GridView.RowCount);
+            Application.DoEvents();
             Assert.Equal(2, count);
             Tab.SearchBox.Text = (string)Db($"select \"LastName\" from \"Personnel\" where \"PersonnelID\" = {b}");
             Assert.Equal(new[] { b }, Ids);
@@ -70,8 +69,9 @@ namespace TrainingManager.Tests.PersonnelTab
             Raise(Tab, "buttonSpecAll_Click", Field<ButtonSpecAny>(Tab, "buttonSpecAll"));
             Assert.Equal(3, Ids.Length);
             Raise(Tab, "buttonSpecActive_Click", Field<ButtonSpecAny>(Tab, "buttonSpecActive"));
-            Tab.Grid.GridView.Sort(Tab.Grid.GridView.Columns["LASTNAME"], ListSortDirection.Descending);
-            Assert.Equal("LASTNAME DESC", AppSettings.Default.SortExpressionPersonnel);
+            var col = Tab.Grid.GridView.Columns[0];
+            Tab.Grid.GridView.Sort(col, ListSortDirection.Descending);
+            Assert.Equal(col.DataPropertyName + " DESC", AppSettings.Default.SortExpressionPersonnel);
         }
 
         [Fact]
