@@ -267,10 +267,10 @@ namespace TelreRo.TrainingManager.UserControls
                 Templates.Query.Load();
                 if (Templates.RowCount > 0)
                 {
-                    this.FileName = Templates.ImportFilePath;
                     this.HasHeaders = Convert.ToBoolean(Templates.HasHeaderRow);
                     this.FieldDelimiter = Templates.FieldDelimiter.ToCharArray()[0];
                     this.TextQualifier = Templates.TextQualifier.ToCharArray()[0];
+                    this.FileName = Templates.ImportFilePath;
                 }
             }
             catch (IndexOutOfRangeException)

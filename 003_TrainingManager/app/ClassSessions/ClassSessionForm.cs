@@ -96,6 +96,7 @@ namespace TelreRo.TrainingManager.Forms
             FileAttachmentsControl.TabPageControl = tabs.TabPages[1];
             Controls.AddRange(new Control[] { tabs, top, bar });
             comboCourse.SelectionChangeCommitted += (s, e) => RaiseSelectedCourseChanged(e);
+            Load += (s, e) => BindAll();
             Shown += (s, e) => { RaiseSelectedCourseChanged(null); IsShown = true; IsDirty = false; };
             foreach (Control c in top.Controls) c.TextChanged += (s, e) => { if (IsShown) IsDirty = true; };
             FormClosing += ClassSessionForm_FormClosing;
@@ -112,17 +113,23 @@ namespace TelreRo.TrainingManager.Forms
             set
             {
                 dataSource = value;
-                Bind(comboCourse, "SelectedValue", "NullableCourseID");
-                Bind(comboVersion, "SelectedValue", "NullableCourseVersion");
-                Bind(comboLocation, "SelectedValue", "NullableLocationID");
-                Bind(comboTrainer, "SelectedValue", "NullableTrainerID");
-                Bind(pickerStart, "Value", "StartDateTime");
-                Bind(pickerEnd, "Value", "EndDateTime");
-                Bind(numericCapacity, "Value", "Capacity");
-                Bind(numericStudentCost, "Value", "DefaultStudentCost");
-                Bind(numericFixedCost, "Value", "FixedCost");
-                Bind(textBoxNotes, "Text", "Notes");
+                if (IsHandleCreated) BindAll();
             }
+        }
+
+        // The controls bind once the presenter has given the session its row (new or loaded).
+        private void BindAll()
+        {
+            Bind(comboCourse, "SelectedValue", "NullableCourseID");
+            Bind(comboVersion, "SelectedValue", "NullableCourseVersion");
+            Bind(comboLocation, "SelectedValue", "NullableLocationID");
+            Bind(comboTrainer, "SelectedValue", "NullableTrainerID");
+            Bind(pickerStart, "Value", "StartDateTime");
+            Bind(pickerEnd, "Value", "EndDateTime");
+            Bind(numericCapacity, "Value", "Capacity");
+            Bind(numericStudentCost, "Value", "DefaultStudentCost");
+            Bind(numericFixedCost, "Value", "FixedCost");
+            Bind(textBoxNotes, "Text", "Notes");
         }
 
         private void Bind(Control control, string property, string member)

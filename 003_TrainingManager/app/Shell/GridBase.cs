@@ -49,7 +49,18 @@ namespace TelreRo.TrainingManager.UserControls
         public KZDataGridView GridView => gridView;
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public object DataSource { get => gridView.DataSource; set => gridView.DataSource = value; }
+        public object DataSource
+        {
+            get => gridView.DataSource;
+            set
+            {
+                // the Fields names are mixed case, the views' columns upper case: Mono sorts only by the exact name
+                var properties = ListBindingHelper.GetListItemProperties(value);
+                foreach (DataGridViewColumn column in gridView.Columns)
+                    column.DataPropertyName = properties.Find(column.DataPropertyName, true)?.Name ?? column.DataPropertyName;
+                gridView.DataSource = value;
+            }
+        }
 
         public int GridID { get; set; } = -1;
         public string GridItemType { get; set; } = "Item";

@@ -70,7 +70,7 @@ namespace TelreRo.TrainingManager
 
         /// <summary>The saved database password; none saved yet means the server's default.</summary>
         public static string DatabasePassword =>
-            string.IsNullOrEmpty(AppSettings.Default.DBPasswordHash) ? "masterkey" : Encryption64.Decrypt(AppSettings.Default.DBPasswordHash, "TrainingManager");
+            string.IsNullOrWhiteSpace(AppSettings.Default.DBPasswordHash) ? "masterkey" : Encryption64.Decrypt(AppSettings.Default.DBPasswordHash, "TrainingManager");
 
         public static bool IsLicensed()
         {

@@ -25,6 +25,7 @@ namespace TrainingManager.Tests.SessionsTab
         static object List => Program.ClassSessionListPresenter;
         static bool Listed(int id) => Rows(View.Grid).Any(r => (int)r["CLASSSESSIONID"] == id);
         static object Db(string sql) => Scalar(sql);
+        static long N(string sql) => Convert.ToInt64(Scalar("select count(*) from " + sql));
 
         [Fact]
         public void ListFiltersSearchesCountsAndKeepsItsSort()
@@ -41,8 +42,8 @@ namespace TrainingManager.Tests.SessionsTab
             Assert.Equal(2, Rows(View.Grid).Length);
             View.SearchBox.Text = "";
             string assignments = AppSettings.Default.SortExpressionAssignments;
-            View.Grid.GridView.Sort(View.Grid.GridView.Columns.Cast<DataGridViewColumn>().First(k => k.DataPropertyName == "CourseTitle"), ListSortDirection.Descending);
-            Assert.Equal("CourseTitle DESC", AppSettings.Default.SortExpressionClassSessions);
+            View.Grid.GridView.Sort(View.Grid.GridView.Columns.Cast<DataGridViewColumn>().First(k => k.DataPropertyName.ToUpper() == "COURSETITLE"), ListSortDirection.Descending);
+            Assert.Equal("[COURSETITLE] DESC", AppSettings.Default.SortExpressionClassSessions);
             Assert.Equal(assignments, AppSettings.Default.SortExpressionAssignments);
         }
 
@@ -59,11 +60,13 @@ namespace TrainingManager.Tests.SessionsTab
         {
             int c = Course(12);
             Program.ClassSessionFormPresenter.openClassSessionForm(FormMode.New, -1);
+            Application.DoEvents();
             Field<ComboBox>(Form, "comboCourse").SelectedValue = c;
             Raise(Program.ClassSessionFormPresenter, "classSessionForm_SelectedCourseChanged", Form);
             Save(Form);
             int id = (int)Db($"select max(\"ClassSessionID\") from \"ClassSessions\" where \"Course_ID\" = {c} and \"CourseVersion\" = 1 and \"DefaultStudentCost\" = 12 and \"FixedCost\" = 50");
             Program.ClassSessionFormPresenter.openClassSessionForm(FormMode.Edit, id);
+            Application.DoEvents();
             Field<NumericUpDown>(Form, "numericCapacity").Value = 33;
             Save(Form);
             Assert.Equal(33, Db($"select \"Capacity\" from \"ClassSessions\" where \"ClassSessionID\" = {id}"));
@@ -74,11 +77,11 @@ namespace TrainingManager.Tests.SessionsTab
             Answer(DialogResult.Yes);
             Raise(Program.ClassSessionFormPresenter, "classSessionsView_CopyToNewClicked");
             Form.Close();
-            Assert.Equal(2, Db($"select count(*) from \"Transcript\" t join \"ClassSessions\" s on s.\"ClassSessionID\" = t.\"ClassSession_ID\" where s.\"Course_ID\" = {c}"));
+            Assert.Equal(2, N($"\"Transcript\" t join \"ClassSessions\" s on s.\"ClassSessionID\" = t.\"ClassSession_ID\" where s.\"Course_ID\" = {c}"));
             Select(View.Grid, "CLASSSESSIONID", id);
             Answer<ConfirmRecordDelete>(f => f.DialogResult = DialogResult.Yes);
             Raise(List, "classSessionsView_DeleteClassSessionClicked");
-            Assert.Equal(1, Db($"select count(*) from \"ClassSessions\" where \"Course_ID\" = {c}"));
+            Assert.Equal(1, N($"\"ClassSessions\" where \"Course_ID\" = {c}"));
             Assert.False(Listed(id));
         }
 
@@ -92,15 +95,18 @@ namespace TrainingManager.Tests.SessionsTab
             {
                 foreach (int p in new[] { p1, p2 }) { var r = f.StudentsToEnrollDataTable.NewRow(); r["PERSONNELID"] = p; f.StudentsToEnrollDataTable.Rows.Add(r); }
                 f.DialogResult = DialogResult.OK;
+                File.WriteAllText("/tmp/dbg", f.StudentsToEnrollDataTable.Select("", "", DataViewRowState.Added).Length + " " + f.StudentsToEnrollDataTable.Rows.Count);
             });
+            File.WriteAllText("/tmp/dbg0", form.ClassSessionID + " " + id + " " + Application.OpenForms.Count);
             Raise(Program.ClassSessionFormPresenter, "EnrolledStudentsGrid_AddStudent", form);
             var grid = form.EnrolledStudentsGrid.Grid;
+            Assert.Equal(2, N($"\"Transcript\" where \"ClassSession_ID\" = {id}"));
             Assert.Equal(2, grid.GridView.RowCount);
             grid.GridView.ClearSelection();
             grid.GridView.Rows[0].Selected = true;
             Answer<CompletionDateForm>(f => { f.Score = "90"; f.DialogResult = DialogResult.OK; });
             grid.PromptForCompletionDate(2);
-            Assert.Equal(1, Db($"select count(*) from \"Transcript\" where \"ClassSession_ID\" = {id} and \"Status_ID\" = 2 and \"Score\" = 90 and \"CompletionDate\" is not null"));
+            Assert.Equal(1, N($"\"Transcript\" where \"ClassSession_ID\" = {id} and \"Status_ID\" = 2 and \"Score\" = 90 and \"CompletionDate\" is not null"));
             grid.GridView.ClearSelection();
             grid.GridView.Rows.Cast<DataGridViewRow>().First(r => (int)((DataRowView)r.DataBoundItem)["STATUSVALUE"] == 0).Selected = true;
             Answer(DialogResult.Yes);

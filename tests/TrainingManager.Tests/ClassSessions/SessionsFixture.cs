@@ -31,6 +31,7 @@ namespace TrainingManager.Tests.SessionsTab
         {
             foreach (string name in new[] { "tabPageReports", tab })
                 Program.MainView.SelectedTab = Program.MainView.Controls.Find(name, true).OfType<TabPage>().First();
+            ClassSessionsView.Refreshed = AssignTrainingView.Refreshed = false; // as Main does when a tab is selected
             Application.RaiseIdle(EventArgs.Empty);
         }
 

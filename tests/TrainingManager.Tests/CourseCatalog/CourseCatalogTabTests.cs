@@ -90,7 +90,7 @@ namespace TrainingManager.Tests.CatalogTab
             var top = NewCategory();
             Show(top.CourseCategoryID);
             string name = Unique("New ");
-            Answer<CourseCategoryForm>(f => { f.CourseCategoryText = name; f.DialogResult = DialogResult.OK; });
+            Answer<CourseCategoryForm>(f => { f.CourseCategoryText = name; File.AppendAllText("/tmp/catalog-dbg.txt", "answered " + f.ParentCourseCategoryID + "\n"); f.DialogResult = DialogResult.OK; });
             Raise(View.CourseTreeView, "toolStripButtonNewCourseCategory_Click");
             Assert.Equal(top.CourseCategoryID, Db($"select \"ParentCourseCategory_ID\" from \"CourseCategory\" where \"CourseCategoryName\" = '{name}'"));
             Assert.Equal(name, View.SelectedCategoryText);
@@ -253,12 +253,12 @@ namespace TrainingManager.Tests.CatalogTab
             string count = $"select count(*) from \"CourseVersionHistory\" where \"Course_ID\" = {c.CourseID}";
             Answer<CourseVersionForm>(f => { Field<NumericUpDown>(f, "numericVersion").Value = 2; f.DialogResult = DialogResult.OK; });
             Raise(history, "toolStripButtonNewVersion_Click");
-            Assert.Equal(2, Db(count));
+            Assert.Equal(2, Convert.ToInt32(Db(count)));
             Assert.Equal(2, history.Grid.GridView.RowCount);
 
             Answer<CourseVersionForm>(f => { Then(DialogResult.OK, f); Field<NumericUpDown>(f, "numericVersion").Value = 2; f.DialogResult = DialogResult.OK; });
             Raise(history, "toolStripButtonNewVersion_Click");
-            Assert.Equal(2, Db(count));
+            Assert.Equal(2, Convert.ToInt32(Db(count)));
 
             history.Grid.GridView.ClearSelection();
             history.Grid.GridView.Rows[0].Selected = true;
@@ -317,7 +317,7 @@ namespace TrainingManager.Tests.CatalogTab
             string file = Path.Combine(Path.GetTempPath(), Unique("courses") + ".csv"), type = null;
             Answer<ExportDataForm>(f =>
             {
-                type = f.SelectedRecordType + Field<ComboBox>(f, "comboBoxRecordType").Items.Count;
+                type = f.SelectedRecordType + Field<ComboBox>(f, "comboBoxRecordType").Items[0] + "|" + Field<ComboBox>(f, "comboBoxRecordType").SelectedIndex;
                 Field<Control>(f, "textBoxFile").Text = file;
                 Then(DialogResult.No, f);
                 Field<Button>(f, "buttonOk").PerformClick();

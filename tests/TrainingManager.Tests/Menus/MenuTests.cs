@@ -26,7 +26,7 @@ namespace TrainingManager.Tests.Menus
         static T Field<T>(object o, string name) =>
             (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
-        /// <summary>Runs act; each modal dialog it opens goes to answer, message boxes get their first button (OK/Yes).</summary>
+        /// <summary>Runs act; each modal dialog it opens goes to answer, message boxes get their first button (OK/Yes), others are closed.</summary>
         static void Run(Action act, Action<Form> answer)
         {
             var seen = new HashSet<Form>();
@@ -38,9 +38,13 @@ namespace TrainingManager.Tests.Menus
                     foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && seen.Add(f)).ToList())
                         f.BeginInvoke((Action)(() =>
                         {
-                            if (f.GetType().Name != "MessageBoxForm") { answer(f); return; }
-                            Messages.Add(Field<string>(f, "msgbox_text"));
-                            Field<Button[]>(f, "buttons")[0].PerformClick();
+                            if (f.GetType().Name == "MessageBoxForm")
+                            {
+                                Messages.Add(Field<string>(f, "msgbox_text"));
+                                Field<Button[]>(f, "buttons")[0].PerformClick();
+                            }
+                            else if (answer == null || f is EvaluationForm) f.Close();
+                            else answer(f);
                         }));
                 }
                 catch (InvalidOperationException) { }
@@ -49,16 +53,18 @@ namespace TrainingManager.Tests.Menus
             act();
         }
 
+        static Main MainView => Program.MainView is { IsDisposed: false } m ? m : Program.MainView = new Main(new Form());
+
         /// <summary>Clicks menu › item of the main window as a user would.</summary>
         static Main Click(string menu, string item, Action<Form> answer)
         {
             Main main = null;
             Run(() =>
             {
-                main = Program.MainView is { IsDisposed: false } m ? m : Program.MainView = new Main(new Form());
+                main = MainView;
                 main.Show();
                 var top = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == menu);
-                top.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == item).PerformClick();
+                top.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == item).PerformClick();
             }, answer);
             return main;
         }
@@ -123,6 +129,9 @@ namespace TrainingManager.Tests.Menus
             var s = AppSettings.Default;
             var old = (s.DBType, s.RemoteDatabase, s.DBName, s.DBPort, s.DBPasswordHash);
             string shown = null;
+            s.FirstRun = false;
+            FormClosingEventHandler stay = (o, e) => e.Cancel = true; // the program exits after the change: not the tests
+            MainView.FormClosing += stay;
             try
             {
                 Click("Tools", "Database Connection", f =>
@@ -144,10 +153,27 @@ namespace TrainingManager.Tests.Menus
             }
             finally
             {
+                Program.MainView.FormClosing -= stay;
                 (s.DBType, s.RemoteDatabase, s.DBName, s.DBPort, s.DBPasswordHash) = old;
                 s.Save();
                 TelreRoDatabase.ConnectionString = TestDatabase.TrainingManager;
             }
+        }
+
+        [Fact]
+        public void PasswordChangeNeedsTheConfirmationAndHelpSaysItsFileIsMissing()
+        {
+            Click("File", "Change Password", f =>
+            {
+                foreach (var box in new[] { "textBoxLogin", "textBoxCurrent", "textBoxNew" }) Field<KryptonTextBox>(f, box).Text = "admin";
+                Field<KryptonTextBox>(f, "textBoxConfirm").Text = "other";
+                Field<KryptonButton>(f, "buttonOk").PerformClick();
+                Field<KryptonTextBox>(f, "textBoxConfirm").Text = "admin";
+                Field<KryptonButton>(f, "buttonOk").PerformClick();
+            });
+            Assert.Equal(new[] { "The passwords do not match.", "The password has been changed." }, Messages.Skip(Messages.Count - 2));
+            Click("Help", "Contents", null);
+            Assert.Equal("The help file TrainingManagerUserGuide.chm is not installed.", Messages.Last());
         }
 
         [Fact]

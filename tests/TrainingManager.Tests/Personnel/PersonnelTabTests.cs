@@ -71,7 +71,7 @@ namespace TrainingManager.Tests.PersonnelTab
             Raise(Tab, "buttonSpecActive_Click", Field<ButtonSpecAny>(Tab, "buttonSpecActive"));
             var col = Tab.Grid.GridView.Columns[0];
             Tab.Grid.GridView.Sort(col, ListSortDirection.Descending);
-            Assert.Equal(col.DataPropertyName + " DESC", AppSettings.Default.SortExpressionPersonnel);
+            Assert.Equal($"[{col.DataPropertyName}] DESC", AppSettings.Default.SortExpressionPersonnel);
         }
 
         [Fact]

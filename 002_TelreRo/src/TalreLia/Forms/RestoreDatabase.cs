@@ -493,7 +493,7 @@ namespace TelreRo.Common.Forms
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = " ";
 			this.Controls.SetChildIndex(this.kryptonPanel, 0);
-			this.Controls.SetChildIndex(this.panelMiddle, 0);
+			this.Controls.SetChildIndex(this.panelMiddle.Parent, 0);
 			((System.ComponentModel.ISupportInitialize)(this.panelMiddle)).EndInit();
 			this.panelMiddle.ResumeLayout(false);
 			this.panelMiddle.PerformLayout();

@@ -202,8 +202,7 @@ public class Main : KryptonForm
 
         if (!File.Exists(AppSettings.Default.LocalDatabase))
         {
-            AppSettings.Default.LocalDatabase = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData),
-                                                "TrainingManager", "TrainingManager.tdb");
+            AppSettings.Default.LocalDatabase = (string)AppSettings.Default.Properties[nameof(AppSettings.LocalDatabase)].DefaultValue;
             AppSettings.Default.Save();
         }
 

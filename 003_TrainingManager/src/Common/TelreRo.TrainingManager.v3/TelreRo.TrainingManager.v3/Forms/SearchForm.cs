@@ -55,12 +55,12 @@ namespace TelreRo.TrainingManager.Forms
 
 		public void HideColumn(string ColumnName)
 		{
-			kzDataGridViewSearch.Columns[ColumnName].Visible = false;
+			kzDataGridViewSearch.Columns[ColumnName.ToUpperInvariant()].Visible = false;
 		}
 
 		public void SetColumnHeader(string ColumnName, string HeaderText)
 		{
-			kzDataGridViewSearch.Columns[ColumnName].HeaderText = HeaderText;
+			kzDataGridViewSearch.Columns[ColumnName.ToUpperInvariant()].HeaderText = HeaderText;
 		}
 		#endregion
 	
@@ -93,7 +93,7 @@ namespace TelreRo.TrainingManager.Forms
 
 		public void SortGrid(string SortColumn)
 		{
-			DataGridViewColumn kzDataGridViewColumn = this.kzDataGridViewSearch.Columns[SortColumn];
+			DataGridViewColumn kzDataGridViewColumn = this.kzDataGridViewSearch.Columns[SortColumn.ToUpperInvariant()];
 			kzDataGridViewSearch.Sort(kzDataGridViewColumn, ListSortDirection.Ascending);
 		}
 

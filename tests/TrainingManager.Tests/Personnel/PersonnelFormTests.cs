@@ -1,0 +1,154 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Krypton.Toolkit;
+using TelreRo.Common.Forms;
+using TelreRo.TrainingManager;
+using TelreRo.TrainingManager.BLL;
+using TelreRo.TrainingManager.Forms;
+using Xunit;
+using static TrainingManager.Tests.Bll.BllFixture;
+using static TrainingManager.Tests.PersonnelTab.PersonnelFixture;
+
+namespace TrainingManager.Tests.PersonnelTab
+{
+    [Collection("Bll")]
+    public class PersonnelFormTests : IClassFixture<PersonnelFixture>
+    {
+        static object Db(string sql) { var v = Scalar(sql); return v is DBNull ? null : v; }
+        static PersonnelForm Form => Application.OpenForms.OfType<PersonnelForm>().Last();
+
+        static void Type(Control form, string name, string text)
+        {
+            var box = Field<Control>(form, name);
+            box.Text = text;
+            box.DataBindings["Text"]?.WriteValue();
+        }
+
+        // Shows group g in the tab and opens person p (or a new person) in the person form.
+        static PersonnelForm Open(int g, int p = 0)
+        {
+            Raise(Program.PersonnelListPresenter, "personnelView_RefreshClicked");
+            Tab.PersonnelTreeView.SelectedGroupID = g;
+            if (p == 0) { Raise(Tab, "toolStripButtonNewPersonnel_Click"); return Form; }
+            var row = Tab.Grid.GridView.Rows.Cast<DataGridViewRow>().First(r => (int)((DataRowView)r.DataBoundItem)["PERSONNELID"] == p);
+            Tab.Grid.GridView.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Raise(Tab, "toolStripButtonEditPersonnel_Click");
+            return Form;
+        }
+
+        static void SaveAndClose(PersonnelForm form) => Field<ToolStripButton>(form, "toolStripButtonSaveAndClosePersonnel").PerformClick();
+
+        static int InGroup(int g)
+        {
+            int id = NewPerson().PersonnelID;
+            Scalar($"update \"Personnel\" set \"PersonnelGroup_ID\" = {g} where \"PersonnelID\" = {id}");
+            return id;
+        }
+
+        [Fact]
+        public void NewPersonGetsLoginJobRolePasswordAndIsEdited()
+        {
+            int g = Group();
+            int role = (int)Scalar($"insert into \"PickListValues\" (\"PickList_ID\", \"DisplayText\") values (3, '{Unique("Role")}') returning \"PickListValueID\"");
+            var form = Open(g);
+            Assert.Equal(FormMode.Add, form.Mode);
+            string last = Unique("Smith");
+            Type(form, "textBoxFirstName", "John");
+            Type(form, "textBoxLastName", last);
+            Raise(form, "updateLoginName", null, new KeyEventArgs(Keys.A));
+            string login = "j" + last.Substring(0, 7).ToLower();
+            Assert.Equal(login, Field<Control>(form, "textBoxLoginName").Text);
+            form.JobRolesDataSource.DefaultView.Cast<DataRowView>().First(r => (int)r["PickListValueID"] == role)["IsMember"] = true;
+            SaveAndClose(form);
+            Assert.True(form.IsDisposed);
+            int id = (int)Db($"select \"PersonnelID\" from \"Personnel\" where \"LastName\" = '{last}' and LOGINNAME = '{login}' and \"PersonnelGroup_ID\" = {g}");
+            Assert.Equal(1, Db($"select count(*) from \"PersonnelJobFunctions\" where \"Personnel_ID\" = {id} and \"JobFunction_ID\" = {role}"));
+            Assert.Contains(id, Ids);
+
+            form = Open(g, id);
+            Assert.Equal(FormMode.Edit, form.Mode);
+            Answer<SetPasswordForm>(f =>
+            {
+                Type(f, "textBoxNew", "pw1");
+                Type(f, "textBoxConfirm", "pw1");
+                Field<KryptonButton>(f, "buttonOk").PerformClick();
+            });
+            Raise(form, "kryptonButtonSetPassword_Click");
+            Assert.True(UserAccount.LoginWithHash(login, UserAccount.GetPasswordHash("pw1")));
+            new Bll.BllFixture();
+            Type(form, "textBoxPhoneNumber", "555-0101");
+            SaveAndClose(form);
+            Assert.Equal("555-0101", Db($"select \"PhoneNumber\" from \"Personnel\" where \"PersonnelID\" = {id}"));
+        }
+
+        [Fact]
+        public void TrainingRecordIsAddedEditedAndDeletedFromTranscript()
+        {
+            int g = Group(), p = InGroup(g);
+            var c = NewCourse();
+            var form = Open(g, p);
+            var transcript = form.TranscriptControl;
+            Answer<TrainingRecordForm>(f =>
+            {
+                f.CourseID = c.CourseID;
+                f.CourseVersion = 1;
+                f.Status = 2;
+                f.Score = "90";
+                f.Hours = "2";
+                Field<KryptonButton>(f, "buttonOk").PerformClick();
+            });
+            Raise(transcript, "toolStripButtonNewTranscriptEntry_Click");
+            int t = (int)Db($"select t.\"TranscriptID\" from \"Transcript\" t join \"ClassSessions\" s on s.\"ClassSessionID\" = t.\"ClassSession_ID\" where t.\"Personnel_ID\" = {p} and s.\"Course_ID\" = {c.CourseID} and t.\"Score\" = 90 and s.\"Hours\" = 2");
+            var rows = (DataView)transcript.Grid.DataSource;
+            Assert.Equal(t, (int)rows[0]["TRANSCRIPTID"]);
+
+            Answer<TrainingRecordForm>(f => { f.Score = "75"; Field<KryptonButton>(f, "buttonOk").PerformClick(); });
+            Raise(transcript, "Grid_ItemClicked", rows[0]);
+            Assert.Equal(75m, Db($"select \"Score\" from \"Transcript\" where \"TranscriptID\" = {t}"));
+
+            transcript.Grid.GridView.Rows[0].Selected = true;
+            Answer(DialogResult.Yes);
+            Raise(transcript, "Grid_DeleteItemClicked", transcript.Grid.GridView.SelectedRows);
+            Assert.Null(Db($"select \"TranscriptID\" from \"Transcript\" where \"TranscriptID\" = {t}"));
+            Assert.Equal(0, ((DataView)transcript.Grid.DataSource).Count);
+            form.Close();
+        }
+
+        [Fact]
+        public void ReassignDirectReportsMovesThemToTheNewSupervisor()
+        {
+            int from = InGroup(-1), to = InGroup(-1), report = InGroup(-1);
+            Scalar($"update \"Personnel\" set SUPERVISOR_ID = {from} where \"PersonnelID\" = {report}");
+            Answer<ReassignDirectReportsForm>(f =>
+            {
+                f.SelectedSupervisorFrom = from;
+                Field<KryptonComboBox>(f, "kryptonComboBoxToSupervisor").SelectedValue = to;
+                Answer(DialogResult.Yes);
+                Field<KryptonButton>(f, "buttonOk").PerformClick();
+                Answer(DialogResult.OK);
+            });
+            Raise(Program.MainView, "reassignDirectReportsToolStripMenuItem_Click");
+            Assert.Equal(to, Db($"select SUPERVISOR_ID from \"Personnel\" where \"PersonnelID\" = {report}"));
+        }
+
+        [Fact]
+        public void ExportWritesThePersonnelList()
+        {
+            int p = InGroup(-1);
+            string file = Path.Combine(Path.GetTempPath(), Unique("people") + ".csv"), type = null;
+            Answer<ExportDataForm>(f =>
+            {
+                type = f.SelectedRecordType;
+                Type(f, "textBoxFile", file);
+                Answer(DialogResult.No);
+                Field<KryptonButton>(f, "buttonOk").PerformClick();
+            });
+            Raise(Tab, "toolStripButtonExport_Click");
+            Assert.Equal("Personnel", type);
+            Assert.Contains((string)Db($"select \"LastName\" from \"Personnel\" where \"PersonnelID\" = {p}"), File.ReadAllText(file));
+        }
+    }
+}
