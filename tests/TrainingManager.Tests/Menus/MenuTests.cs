@@ -53,15 +53,21 @@ namespace TrainingManager.Tests.Menus
             act();
         }
 
-        static Main MainView => Program.MainView is { IsDisposed: false } m ? m : Program.MainView = new Main(new Form());
+        static Main MainView
+        {
+            get
+            {
+                if (!(Program.MainView is { IsDisposed: false })) Run(() => Program.MainView = new Main(new Form()), null);
+                return Program.MainView;
+            }
+        }
 
         /// <summary>Clicks menu › item of the main window as a user would.</summary>
         static Main Click(string menu, string item, Action<Form> answer)
         {
-            Main main = null;
+            var main = MainView;
             Run(() =>
             {
-                main = MainView;
                 main.Show();
                 var top = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == menu);
                 top.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == item).PerformClick();

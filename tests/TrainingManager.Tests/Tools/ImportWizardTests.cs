@@ -19,9 +19,6 @@ namespace TrainingManager.Tests.ToolsTab
         {
             var file = Path.Combine(Path.GetTempPath(), Unique("import") + ".csv");
             File.WriteAllText(file, csv);
-            var t = new Timer { Interval = 2000 };
-            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms) File.AppendAllText("/tmp/tools-modal.log", f.GetType() + " " + f.Modal + " " + f.Text + " | " + Dump(f) + "\n"); };
-            t.Start();
             using var form = new ImportForm(recordType);
             form.Show();
             var source = Field<ImportDataSource>(form, "importDataSource1");
@@ -39,7 +36,6 @@ namespace TrainingManager.Tests.ToolsTab
             return form.importProcess1;
         }
 
-        static string Dump(Control c) { var r = c.Text; foreach (Control x in c.Controls) r += " | " + Dump(x); return r; }
         static string Label(ImportProcess p, string name) => Field<Label>(p, name).Text;
 
         [Fact]
