@@ -126,10 +126,16 @@ namespace TelreRo.TrainingManager.Forms
             Bind(comboTrainer, "SelectedValue", "NullableTrainerID");
             Bind(pickerStart, "Value", "StartDateTime");
             Bind(pickerEnd, "Value", "EndDateTime");
-            Bind(numericCapacity, "Value", "Capacity");
-            Bind(numericStudentCost, "Value", "DefaultStudentCost");
-            Bind(numericFixedCost, "Value", "FixedCost");
             Bind(textBoxNotes, "Text", "Notes");
+            ShowNumbers();
+        }
+
+        // Capacity and costs may be null in the database: shown as 0, written back by CommitDateChange.
+        private void ShowNumbers()
+        {
+            numericCapacity.Value = dataSource.IsColumnNull("Capacity") ? 0 : dataSource.Capacity;
+            numericStudentCost.Value = dataSource.IsColumnNull("DefaultStudentCost") ? 0 : dataSource.DefaultStudentCost;
+            numericFixedCost.Value = dataSource.IsColumnNull("FixedCost") ? 0 : dataSource.FixedCost;
         }
 
         private void Bind(Control control, string property, string member)
@@ -174,6 +180,9 @@ namespace TelreRo.TrainingManager.Forms
         {
             pickerStart.DataBindings[0].WriteValue();
             pickerEnd.DataBindings[0].WriteValue();
+            dataSource.Capacity = (int)numericCapacity.Value;
+            dataSource.DefaultStudentCost = numericStudentCost.Value;
+            dataSource.FixedCost = numericFixedCost.Value;
         }
 
         public void AllowTrainingRecordsAdministratorFunctions(bool allow) => buttonSave.Enabled = allow;
@@ -183,8 +192,9 @@ namespace TelreRo.TrainingManager.Forms
         {
             if (IsShown || e == null)
                 SelectedCourseChanged?.Invoke(this, e);
-            foreach (Control c in new Control[] { comboVersion, comboLocation, comboTrainer, numericStudentCost, numericFixedCost })
+            foreach (Control c in new Control[] { comboVersion, comboLocation, comboTrainer })
                 c.DataBindings.Cast<Binding>().ToList().ForEach(b => b.ReadValue());
+            if (dataSource != null && e != null) ShowNumbers();
             IsDirty |= e != null;
         }
 

@@ -138,10 +138,15 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
                 comboClassification.DataBindings.Clear();
                 comboStatus.DataBindings.Clear();
                 pickerHireDate.DataBindings.Add("Value", value, "HireDate", true, DataSourceUpdateMode.OnPropertyChanged, DateTime.Today);
-                comboClassification.DataBindings.Add("SelectedValue", value, "Classification_ID", true, DataSourceUpdateMode.OnPropertyChanged);
-                comboStatus.DataBindings.Add("SelectedValue", value, "Status_ID", true, DataSourceUpdateMode.OnPropertyChanged);
+                BindId(comboClassification, value, "NullableClassification_ID");
+                BindId(comboStatus, value, "NullableStatus_ID");
             }
         }
+
+        // the Nullable.. properties give the id as text (empty when unset)
+        private static void BindId(ComboBox combo, object source, string member) =>
+            combo.DataBindings.Add("SelectedValue", source, member, true, DataSourceUpdateMode.OnPropertyChanged).Format +=
+                (s, e) => { if (e.Value is string id && id.Length > 0) e.Value = int.Parse(id); };
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public PickListValues JobRolesDataSource { get => jobRoles; set => jobFunctions.Grid.DataSource = WithMemberColumn(jobRoles = value); }

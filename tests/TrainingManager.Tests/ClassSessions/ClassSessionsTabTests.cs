@@ -90,14 +90,13 @@ namespace TrainingManager.Tests.SessionsTab
         {
             int c = Course(), id = Session(c, 2), p1 = Person(), p2 = Person();
             Program.ClassSessionFormPresenter.openClassSessionForm(FormMode.Edit, id);
+            Application.DoEvents();
             var form = Form;
             Answer<SelectStudents>(f =>
-            { try {
+            {
                 foreach (int p in new[] { p1, p2 }) { var r = f.StudentsToEnrollDataTable.NewRow(); r["PERSONNELID"] = p; f.StudentsToEnrollDataTable.Rows.Add(r); }
                 f.DialogResult = DialogResult.OK;
-                File.WriteAllText("/tmp/dbg", f.StudentsToEnrollDataTable.Select("", "", DataViewRowState.Added).Length + " " + f.StudentsToEnrollDataTable.Rows.Count);
-            } catch (Exception x) { File.WriteAllText("/tmp/dbg", x.ToString()); } });
-            var tm = new Timer { Interval = 30 }; tm.Tick += (s, e) => File.AppendAllText("/tmp/dbg1", string.Join(",", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name + x.Modal + x.Visible)) + "\n"); tm.Start();
+            });
             Raise(Program.ClassSessionFormPresenter, "EnrolledStudentsGrid_AddStudent", form);
             var grid = form.EnrolledStudentsGrid.Grid;
             Assert.Equal(2, N($"\"Transcript\" where \"ClassSession_ID\" = {id}"));

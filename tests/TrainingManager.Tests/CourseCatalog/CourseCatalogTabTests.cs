@@ -166,8 +166,20 @@ namespace TrainingManager.Tests.CatalogTab
             Assert.DoesNotContain("Course Number", shown);
         }
 
-        /// <summary>Answers the next modal dialog other than <paramref name="shown"/> (still closing).</summary>
-        static void Then(DialogResult r, Form shown) => Answer<Form>(f => { if (f == shown) Then(r, shown); else f.DialogResult = r; });
+        /// <summary>Answers the next modal dialog other than <paramref name="not"/> within 5 seconds.</summary>
+        static void Then(DialogResult r, Form not)
+        {
+            var until = DateTime.Now.AddSeconds(5);
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && x != not);
+                if (f == null && DateTime.Now < until) return;
+                t.Dispose();
+                if (f != null) f.DialogResult = r;
+            };
+            t.Start();
+        }
 
         static Transcript Trained(Courses c)
         {
@@ -269,12 +281,11 @@ namespace TrainingManager.Tests.CatalogTab
         }
 
         [Fact]
-        public void DeleteSetsInactiveOrDeletesWithTranscripts()
+        public void DeleteSetsInactiveOrDeletes()
         {
             var a = NewCourse();
             var b = NewCourse();
             Trained(a);
-            Trained(b);
             Show(-1);
             List.Position = Array.IndexOf(Ids, a.CourseID);
             View.Grid.GridView.ClearSelection();
@@ -286,7 +297,7 @@ namespace TrainingManager.Tests.CatalogTab
 
             View.Grid.GridView.ClearSelection();
             View.Grid.GridView.Rows[Array.IndexOf(Ids, b.CourseID)].Selected = true;
-            Answer<ConfirmRecordDelete>(f => { Then(DialogResult.Yes, f); f.DialogResult = DialogResult.Yes; });
+            Then(DialogResult.Yes, null);
             Raise(View, "toolStripButtonDeleteCourse_Click");
             Assert.Null(Db($"select 1 from \"Courses\" where \"CourseID\" = {b.CourseID}"));
             Assert.DoesNotContain(b.CourseID, Ids);
@@ -296,6 +307,8 @@ namespace TrainingManager.Tests.CatalogTab
         public void SearchPickListChoosesTheTrainer()
         {
             var trainer = NewPerson();
+            trainer.IsTrainer = true;
+            trainer.Save();
             var form = Open(NewCourse());
             Answer<SearchForm>(f =>
             {

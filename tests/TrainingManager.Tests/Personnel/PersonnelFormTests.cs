@@ -32,7 +32,8 @@ namespace TrainingManager.Tests.PersonnelTab
         {
             Raise(Program.PersonnelListPresenter, "personnelView_RefreshClicked");
             Tab.PersonnelTreeView.SelectedGroupID = g;
-            if (p == 0) { Raise(Tab, "toolStripButtonNewPersonnel_Click"); return Form; }
+            System.IO.File.AppendAllText("/tmp/rc.txt", "a\n");
+            if (p == 0) { Raise(Tab, "toolStripButtonNewPersonnel_Click"); System.IO.File.AppendAllText("/tmp/rc.txt", "b\n"); return Form; }
             var row = Tab.Grid.GridView.Rows.Cast<DataGridViewRow>().First(r => (int)((DataRowView)r.DataBoundItem)["PERSONNELID"] == p);
             Tab.Grid.GridView.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             Raise(Tab, "toolStripButtonEditPersonnel_Click");

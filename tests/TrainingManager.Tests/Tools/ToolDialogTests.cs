@@ -51,7 +51,7 @@ namespace TrainingManager.Tests.ToolsTab
             {
                 Field<ComboBox>(f, "comboBoxFormat").SelectedIndex = format;
                 Field<TextBox>(f, "textBoxFile").Text = file;
-                f.BeginInvoke((Action)(() => Raise(f, "buttonOk_Click")));
+                f.BeginInvoke((Action)(() => { try { File.AppendAllText("/tmp/tools-modal.log", "CLICK " + Field<TextBox>(f, "textBoxFile").Text + "\n"); Raise(f, "buttonOk_Click"); File.AppendAllText("/tmp/tools-modal.log", "DONE " + Field<ComboBox>(f, "comboBoxRecordType").Items.Count + "/" + Field<ComboBox>(f, "comboBoxRecordType").SelectedIndex + "/" + ((ExportDataForm)f).SelectedRecordType + " " + presenter.ExportDataSource.DataSource?.Rows.Count + " " + ((ExportDataForm)f).FullFilePathAndName + "\n"); } catch (Exception ex) { File.AppendAllText("/tmp/tools-modal.log", "CLICK " + ex + "\n"); } }));
             }, Say(DialogResult.No));
             presenter.OpenForm("Courses");
             Assert.Contains(expected, File.ReadAllText(Path.ChangeExtension(file, new[] { ".csv", ".xls", ".xml" }[format])));

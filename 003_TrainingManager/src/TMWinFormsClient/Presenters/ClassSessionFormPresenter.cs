@@ -130,16 +130,13 @@ namespace TelreRo.TrainingManager.Presenters
                if (!Presenters.ClassSessionFormPresenter.SaveClassSessionForm(classSessionForm)) return;
             }
 
-            System.IO.File.AppendAllText("/tmp/dbg2", "A" + classSessionForm.ClassSessionID);
             SelectStudents selectStudents = new SelectStudents();
             selectStudents.CourseID = ((ClassSessions)classSessionForm.DataSource).Course_ID;
             selectStudents.CourseTitle = classSessionForm.CourseTitle;
             selectStudents.CourseSession = classSessionForm.ClassSession;
             selectStudents.Capacity = classSessionForm.Capacity;
             selectStudents.StudentsToEnrollDataTable = ClassSessions.EnrolledStudentsTable(classSessionForm.ClassSessionID);
-            System.IO.File.AppendAllText("/tmp/dbg2", "B");
-            var dr = selectStudents.ShowDialog(); System.IO.File.AppendAllText("/tmp/dbg2", "C" + dr);
-            if (dr == DialogResult.OK)
+            if (selectStudents.ShowDialog() == DialogResult.OK)
             {
                 try
                 {

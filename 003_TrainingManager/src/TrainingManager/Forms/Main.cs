@@ -910,6 +910,8 @@ public class Main : KryptonForm
 
     protected override void Dispose(bool disposing)
     {
+        UserAccount.LoginCompleted -= UserAccount_LoginCompleted;
+        UserAccount.LogoffRequested -= UserAccount_LogoffRequested;
         if (disposing && (components != null))
         {
             components.Dispose();

@@ -1847,6 +1847,12 @@ namespace TelreRo.TrainingManager.UserControls.Reports
         {
             if (disposing)
             {
+                Application.Idle -= Application_Idle;
+                PersonnelGroups.PersonnelGroupSaved -= PersonnelGroups_PersonnelGroupSaved;
+                Personnel.PersonnelListChanged -= Personnel_PersonnelListChanged;
+                Courses.CourseSaved -= Courses_CourseSaved;
+                CourseCategory.CourseCategorySaved -= CourseCategory_CourseCategorySaved;
+                TelreRo.TrainingManager.Forms.SelectionFieldsManager.JobRolesChanged -= SelectionFieldsManager_JobRolesUpdated;
                 if (components != null)
                 {
                     components.Dispose();
