@@ -58,11 +58,12 @@ namespace TrainingManager.Tests.SessionsTab
         [Fact]
         public void SessionNewEditCopyDelete()
         {
+            Cleanup();
             int c = Course(12);
             Program.ClassSessionFormPresenter.openClassSessionForm(FormMode.New, -1);
             Application.DoEvents();
             Field<ComboBox>(Form, "comboCourse").SelectedValue = c;
-            Raise(Program.ClassSessionFormPresenter, "classSessionForm_SelectedCourseChanged", Form);
+            typeof(ClassSessionForm).GetMethod("RaiseSelectedCourseChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Form, new object[] { EventArgs.Empty });
             Save(Form);
             int id = (int)Db($"select max(\"ClassSessionID\") from \"ClassSessions\" where \"Course_ID\" = {c} and \"CourseVersion\" = 1 and \"DefaultStudentCost\" = 12 and \"FixedCost\" = 50");
             Program.ClassSessionFormPresenter.openClassSessionForm(FormMode.Edit, id);
@@ -92,6 +93,7 @@ namespace TrainingManager.Tests.SessionsTab
             Program.ClassSessionFormPresenter.openClassSessionForm(FormMode.Edit, id);
             Application.DoEvents();
             var form = Form;
+            Field<NumericUpDown>(form, "numericStudentCost").Value = 7;
             Answer<SelectStudents>(f =>
             {
                 foreach (int p in new[] { p1, p2 }) { var r = f.StudentsToEnrollDataTable.NewRow(); r["PERSONNELID"] = p; f.StudentsToEnrollDataTable.Rows.Add(r); }

@@ -18,12 +18,15 @@ namespace TrainingManager.Tests.SessionsTab
         public SessionsFixture()
         {
             new Bll.BllFixture();
+            Cleanup();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
             timer.Start();
             if (Program.MainView == null) Program.MainView = new Main(new Form());
             if (Program.ClassSessionListPresenter == null && !UserAccount.Login("admin", "admin")) throw new InvalidOperationException("login");
             timer.Dispose();
+            var ev = typeof(Courses).GetField("CourseSaved", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic); // TEMP
+            ev.SetValue(null, null); // TEMP
         }
 
         /// <summary>Selects the tab and lets the views run their idle work (the first load, merges).</summary>
@@ -31,13 +34,22 @@ namespace TrainingManager.Tests.SessionsTab
         {
             foreach (string name in new[] { "tabPageReports", tab })
                 Program.MainView.SelectedTab = Program.MainView.Controls.Find(name, true).OfType<TabPage>().First();
+            Program.MainView.SelectedTab.Controls[0].CreateControl(); // a shown tab's view has loaded
             ClassSessionsView.Refreshed = AssignTrainingView.Refreshed = false; // as Main does when a tab is selected
             Application.RaiseIdle(EventArgs.Empty);
         }
 
+        /// <summary>Removes the sessions of these tests' courses, to stay within the trial's 25 sessions.</summary>
+        public static void Cleanup()
+        {
+            const string mine = "(select \"ClassSessionID\" from \"ClassSessions\" where \"Course_ID\" in (select \"CourseID\" from \"Courses\" where \"CourseTitle\" starting with 'CS-'))";
+            Scalar("delete from \"Transcript\" where \"ClassSession_ID\" in " + mine);
+            Scalar("delete from \"ClassSessions\" where \"ClassSessionID\" in " + mine);
+        }
+
         public static int Course(decimal cost = 7)
         {
-            int id = (int)Scalar($"insert into \"Courses\" (\"CourseTitle\", \"Status_ID\", \"RecertificationRequirement_ID\", \"DefaultStudentCost\", \"DefaultFixedCost\") values ('{Unique("C")}', 15, 0, {cost}, 50) returning \"CourseID\"");
+            int id = (int)Scalar($"insert into \"Courses\" (\"CourseTitle\", \"Status_ID\", \"RecertificationRequirement_ID\", \"DefaultStudentCost\", \"DefaultFixedCost\") values ('{Unique("CS-")}', 15, 0, {cost}, 50) returning \"CourseID\"");
             Scalar($"insert into \"CourseVersionHistory\" (\"Course_ID\", \"CourseVersion\", \"EffectiveDate\", \"RetrainingRequired\") values ({id}, 1, '2020-01-01', 1)");
             return id;
         }

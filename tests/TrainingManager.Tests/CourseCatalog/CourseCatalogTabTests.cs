@@ -167,7 +167,7 @@ namespace TrainingManager.Tests.CatalogTab
         }
 
         /// <summary>Answers the next modal dialog other than <paramref name="not"/> within 5 seconds.</summary>
-        static void Then(DialogResult r, Form not)
+        static Timer Then(DialogResult r, Form not)
         {
             var until = DateTime.Now.AddSeconds(5);
             var t = new Timer { Interval = 50 };
@@ -179,6 +179,13 @@ namespace TrainingManager.Tests.CatalogTab
                 if (f != null) f.DialogResult = r;
             };
             t.Start();
+            return t;
+        }
+
+        /// <summary>Closes a course form, saying No if it asks to save.</summary>
+        static void Close(Form f)
+        {
+            using (Then(DialogResult.No, f)) f.Close();
         }
 
         static Transcript Trained(Courses c)
@@ -218,7 +225,7 @@ namespace TrainingManager.Tests.CatalogTab
             Assert.Equal(FormMode.New, form.Mode);
             string title = Unique("New course ");
             Type(form, "textBoxCourseName", title);
-            Raise(form, "toolStripButtonSave_Click");
+            using (Then(DialogResult.No, form)) Raise(form, "toolStripButtonSave_Click");
             Assert.Equal(cat.CourseCategoryID, Db($"select \"CourseCategory_ID\" from \"Courses\" where \"CourseTitle\" = '{title}'"));
             Assert.Equal(1, Db($"select count(*) from \"CourseVersionHistory\" v join \"Courses\" c on c.\"CourseID\" = v.\"Course_ID\" where c.\"CourseTitle\" = '{title}'"));
             Assert.False(form.Visible);
@@ -252,7 +259,7 @@ namespace TrainingManager.Tests.CatalogTab
             Assert.Equal(c.CourseTitle, Field<Control>(form, "textBoxCourseName").Text);
             Assert.Equal(1, ((DataView)form.TrainingPlanControl.Grid.GridView.DataSource).Count);
             Type(form, "richTextBox1", "Bring boots");
-            Raise(form, "toolStripButtonSave_Click");
+            using (Then(DialogResult.No, form)) Raise(form, "toolStripButtonSave_Click");
             Assert.Equal("Bring boots", Db($"select \"Notes\" from \"Courses\" where \"CourseID\" = {c.CourseID}"));
         }
 
@@ -277,7 +284,7 @@ namespace TrainingManager.Tests.CatalogTab
             Answer<CourseVersionForm>(f => { Field<DateTimePicker>(f, "pickerEffective").Value = new DateTime(2001, 2, 3); f.DialogResult = DialogResult.OK; });
             Raise(history, "toolStripButtonEditVersion_Click");
             Assert.Equal(new DateTime(2001, 2, 3), Db($"select min(\"EffectiveDate\") from \"CourseVersionHistory\" where \"Course_ID\" = {c.CourseID}"));
-            form.Close();
+            Close(form);
         }
 
         [Fact]
@@ -319,8 +326,7 @@ namespace TrainingManager.Tests.CatalogTab
             });
             Raise(form, "kryptonButtonSearchTrainers_Click");
             Assert.Equal(trainer.PersonnelID, form.DataSource.DefaultTrainer_ID);
-            form.IsDirty = false;
-            form.Close();
+            Close(form);
         }
 
         [Fact]

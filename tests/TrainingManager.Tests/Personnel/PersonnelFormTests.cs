@@ -32,8 +32,7 @@ namespace TrainingManager.Tests.PersonnelTab
         {
             Raise(Program.PersonnelListPresenter, "personnelView_RefreshClicked");
             Tab.PersonnelTreeView.SelectedGroupID = g;
-            System.IO.File.AppendAllText("/tmp/rc.txt", "a\n");
-            if (p == 0) { Raise(Tab, "toolStripButtonNewPersonnel_Click"); System.IO.File.AppendAllText("/tmp/rc.txt", "b\n"); return Form; }
+            if (p == 0) { Raise(Tab, "toolStripButtonNewPersonnel_Click"); return Form; }
             var row = Tab.Grid.GridView.Rows.Cast<DataGridViewRow>().First(r => (int)((DataRowView)r.DataBoundItem)["PERSONNELID"] == p);
             Tab.Grid.GridView.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             Raise(Tab, "toolStripButtonEditPersonnel_Click");
@@ -52,6 +51,15 @@ namespace TrainingManager.Tests.PersonnelTab
         [Fact]
         public void NewPersonGetsLoginJobRolePasswordAndIsEdited()
         {
+            // the trial holds 25 people: the other tests' people go first
+            var others = new System.Collections.Hashtable();
+            using (var db = new FirebirdSql.Data.FirebirdClient.FbConnection(TestDatabase.TrainingManager))
+            {
+                db.Open();
+                var r = new FirebirdSql.Data.FirebirdClient.FbCommand("select \"PersonnelID\" from \"Personnel\" where LOGINNAME is distinct from 'admin'", db).ExecuteReader();
+                while (r.Read()) others[r.GetInt32(0)] = r.GetInt32(0);
+            }
+            Personnel.DeletePersonnel(others);
             int g = Group();
             int role = (int)Scalar($"insert into \"PickListValues\" (\"PickList_ID\", \"DisplayText\") values (3, '{Unique("Role")}') returning \"PickListValueID\"");
             var form = Open(g);

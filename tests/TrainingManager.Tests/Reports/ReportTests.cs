@@ -186,6 +186,10 @@ namespace TrainingManager.Tests.ReportsTab
         [Fact]
         public void ReportsTabPreviewsEveryListedReportOnTheChosenPaper()
         {
+            // the course/personnel lists are static caches of the program's one Reports tab: this tab starts without them
+            var caches = new[] { "courses", "personnel" }.Select(n => typeof(ReportUserControl).GetField(n, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)).ToArray();
+            var kept = caches.Select(c => c.GetValue(null)).ToArray();
+            foreach (var c in caches) c.SetValue(null, null);
             var tab = new ReportUserControl { Dock = DockStyle.Fill };
             using (var form = new Form())
             try
@@ -211,7 +215,7 @@ namespace TrainingManager.Tests.ReportsTab
                 Assert.True(preview.Viewer.PrintingSystem.Pages.Count > 0);
                 preview.Close();
             }
-            finally { Detach(tab); }
+            finally { Detach(tab); for (int i = 0; i < caches.Length; i++) caches[i].SetValue(null, kept[i]); }
         }
     }
 }

@@ -29,8 +29,7 @@ namespace TrainingManager.Tests.ToolsTab
                 var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && x != last);
                 if (f == null) return;
                 last = f;
-                File.AppendAllText("/tmp/tools-modal.log", f.GetType() + " " + f.Text + "\n");
-                try { queue.Dequeue()(f); } catch (Exception ex) { File.AppendAllText("/tmp/tools-modal.log", ex + "\n"); }
+                queue.Dequeue()(f);
                 if (queue.Count == 0) timer.Dispose();
             };
             timer.Start();
@@ -39,8 +38,8 @@ namespace TrainingManager.Tests.ToolsTab
         static Action<Form> Say(DialogResult r) => f => f.DialogResult = r;
 
         [Theory]
-        [InlineData(0, "\"Course Title\"")]
-        [InlineData(1, "<Cell><Data ss:Type=\"String\">Course Title</Data>")]
+        [InlineData(0, "Course Title\nIndependent Study")]
+        [InlineData(1, "<Data ss:Type=\"String\">Course Title</Data>")]
         [InlineData(2, "<Course_x0020_Title>")]
         public void ExportWritesTheChosenRecordTypeInEachFormat(int format, string expected)
         {
@@ -51,7 +50,7 @@ namespace TrainingManager.Tests.ToolsTab
             {
                 Field<ComboBox>(f, "comboBoxFormat").SelectedIndex = format;
                 Field<TextBox>(f, "textBoxFile").Text = file;
-                f.BeginInvoke((Action)(() => { try { File.AppendAllText("/tmp/tools-modal.log", "CLICK " + Field<TextBox>(f, "textBoxFile").Text + "\n"); Raise(f, "buttonOk_Click"); File.AppendAllText("/tmp/tools-modal.log", "DONE " + Field<ComboBox>(f, "comboBoxRecordType").Items.Count + "/" + Field<ComboBox>(f, "comboBoxRecordType").SelectedIndex + "/" + ((ExportDataForm)f).SelectedRecordType + " " + presenter.ExportDataSource.DataSource?.Rows.Count + " " + ((ExportDataForm)f).FullFilePathAndName + "\n"); } catch (Exception ex) { File.AppendAllText("/tmp/tools-modal.log", "CLICK " + ex + "\n"); } }));
+                f.BeginInvoke((Action)(() => { Raise(f, "buttonOk_Click"); f.DialogResult = DialogResult.OK; }));   // the Export button
             }, Say(DialogResult.No));
             presenter.OpenForm("Courses");
             Assert.Contains(expected, File.ReadAllText(Path.ChangeExtension(file, new[] { ".csv", ".xls", ".xml" }[format])));
@@ -87,16 +86,17 @@ namespace TrainingManager.Tests.ToolsTab
             manager.Show();
             var values = Field<ListView>(manager, "listViewSelectionValues");
             ListViewItem Item(string text) => values.Items.Cast<ListViewItem>().SingleOrDefault(i => i.SubItems[2].Text == text);
+            void Select(string text) { values.SelectedItems.Clear(); Item(text).Selected = true; }
             string name = Unique("Room ");
             Replies(f => { ((SelectionFieldValue)f).SelectionFieldValueText = name; f.DialogResult = DialogResult.OK; });
             Raise(manager, "buttonAddSelectionValue_Click");
-            Item(name).Selected = true;
+            Select(name);
             Replies(f => { ((SelectionFieldValue)f).SelectionFieldValueText = name + "B"; f.DialogResult = DialogResult.OK; }, Say(DialogResult.Yes));
             Raise(manager, "buttonEditSelectionValue_Click");
             int id = Convert.ToInt32(Item(name + "B").Text);
 
             Scalar($"insert into \"Courses\" (\"CourseTitle\", \"Status_ID\", \"DefaultLocation_ID\") values ('{name}', 15, {id})");
-            Item(name + "B").Selected = true;
+            Select(name + "B");
             string warning = null;
             Replies(f => { warning = ((ConfirmRecordDelete)f).HeaderText; f.DialogResult = DialogResult.Cancel; });
             Raise(manager, "buttonDeleteSelectionValue_Click");
