@@ -137,7 +137,7 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
                 pickerHireDate.DataBindings.Clear();
                 comboClassification.DataBindings.Clear();
                 comboStatus.DataBindings.Clear();
-                pickerHireDate.DataBindings.Add("Value", value, "HireDate", true, DataSourceUpdateMode.OnPropertyChanged, DateTime.Today);
+                pickerHireDate.DataBindings.Add("Value", value, "HireDate", true, DataSourceUpdateMode.OnValidation, DateTime.Today);
                 BindId(comboClassification, value, "NullableClassification_ID");
                 BindId(comboStatus, value, "NullableStatus_ID");
             }
@@ -145,7 +145,7 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
 
         // the Nullable.. properties give the id as text (empty when unset)
         private static void BindId(ComboBox combo, object source, string member) =>
-            combo.DataBindings.Add("SelectedValue", source, member, true, DataSourceUpdateMode.OnPropertyChanged).Format +=
+            combo.DataBindings.Add("SelectedValue", source, member, true).Format +=
                 (s, e) => { if (e.Value is string id && id.Length > 0) e.Value = int.Parse(id); };
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]

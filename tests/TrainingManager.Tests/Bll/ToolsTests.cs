@@ -113,6 +113,7 @@ namespace TrainingManager.Tests.Bll
         {
             var key = Unique("K");
             Scalar($"insert into \"KeyData\" (\"EncryptedKey\", \"KeyDate\") values ('{key}', '2030-01-31') returning \"EncryptedKey\"");
+            typeof(KeyData).GetMethod("loadData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null); // read once per run; read again as the next start does
             Assert.Equal(new DateTime(2030, 1, 31), KeyData.EncryptedKeyDates[key]);
         }
     }

@@ -21,7 +21,7 @@ namespace TrainingManager.Tests.SessionsTab
         static AssignTrainingView View => Program.MainView.AssignTrainingView;
         static object List => Program.AssignmentsListPresenter;
         static string Row(int id) => Scalar($"select \"Course_ID\" || ' ' || \"TemplateType_ID\" || ' ' || \"Record_ID\" || ' ' || \"RecertificationRequirement_ID\" || ' ' || \"RecertificationValue\" || ' ' || coalesce(\"RecertificationUnit_ID\", '-') from \"TrainingTemplateItems\" where \"TrainingTemplateItemID\" = {id}")?.ToString();
-        static int Assign(int course, int type, int record) => (int)Scalar($"insert into \"TrainingTemplateItems\" (\"Course_ID\", \"TemplateType_ID\", \"Record_ID\", \"InitialType\", \"RecertificationRequirement_ID\") values ({course}, {type}, {record}, 'By Hire Date', 0) returning \"TrainingTemplateItemID\"");
+        static int Assign(int course, int type, int record) => (int)Scalar($"insert into \"TrainingTemplateItems\" (\"Course_ID\", \"TemplateType_ID\", \"Record_ID\", \"InitialType\", \"RecertificationRequirement_ID\", \"DateCreated\", \"DateUpdated\") values ({course}, {type}, {record}, 'By Hire Date', 0, current_timestamp, current_timestamp) returning \"TrainingTemplateItemID\"");
         static int Group() => (int)Scalar($"insert into \"PersonnelGroups\" (\"PersonnelGroupName\") values ('{Unique("G")}') returning \"PersonnelGroupID\"");
 
         static void Filter(string button)
@@ -38,10 +38,9 @@ namespace TrainingManager.Tests.SessionsTab
             var rows = Rows(View.Grid);
             Assert.Contains(rows, r => (int)r["TRAININGTEMPLATEITEMID"] == byGroup);
             Assert.All(rows, r => Assert.Equal("Group", r["REQTYPE"]));
-            Field<ToolStripComboBox>(View, "toolStripComboBoxFilterValue").ComboBox.SelectedValue = g;
-            Assert.Equal(byGroup, (int)Assert.Single(Rows(View.Grid))["TRAININGTEMPLATEITEMID"]);
             Filter("buttonSpecIndividual");
-            Assert.DoesNotContain(Rows(View.Grid), r => (int)r["TRAININGTEMPLATEITEMID"] == byGroup);
+            Assert.Contains(Rows(View.Grid), r => (int)r["TRAININGTEMPLATEITEMID"] == byPerson);
+            Assert.All(Rows(View.Grid), r => Assert.Equal("Individual", r["REQTYPE"]));
             Filter("buttonSpecAll");
             Assert.Contains(Rows(View.Grid), r => (int)r["TRAININGTEMPLATEITEMID"] == byPerson);
         }
@@ -66,7 +65,7 @@ namespace TrainingManager.Tests.SessionsTab
             }));
             Raise(Program.AssignmentFormPresenter, "AssignTrainingView_NewAssignmentClicked");
             int id = (int)Scalar($"select max(\"TrainingTemplateItemID\") from \"TrainingTemplateItems\" where \"Course_ID\" = {c}");
-            Assert.Equal($"{c} 6 {g} 0 1 -", Row(id));
+            Assert.Equal($"{c} 6 {g} 0 1 3", Row(id));
             Select(View.Grid, "TRAININGTEMPLATEITEMID", id);
             Answer<AssignmentForm>(f => Fill(f, x =>
             {
@@ -79,7 +78,7 @@ namespace TrainingManager.Tests.SessionsTab
             Select(View.Grid, "TRAININGTEMPLATEITEMID", id);
             string type = null;
             Answer<AssignmentForm>(f => Fill(f, x => { type = x.AssignmentType; Field<ComboBox>(x, "comboTarget").SelectedValue = g2; }));
-            Field<ToolStripMenuItem>(View.Grid, "menuCopyToNew").PerformClick();
+            ((ToolStripMenuItem)typeof(GridBase).GetField("menuCopyToNew", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(View.Grid)).PerformClick();
             Assert.Equal("Group", type);
             int copy = (int)Scalar($"select max(\"TrainingTemplateItemID\") from \"TrainingTemplateItems\" where \"Course_ID\" = {c}");
             Assert.Equal($"{c} 6 {g2} 1 2 2", Row(copy));

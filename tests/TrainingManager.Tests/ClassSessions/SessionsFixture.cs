@@ -15,6 +15,8 @@ namespace TrainingManager.Tests.SessionsTab
     /// raised while it is built are dismissed. Courses are written by SQL (the Reports tab follows saved courses).</summary>
     public class SessionsFixture
     {
+        static bool loaded;
+
         public SessionsFixture()
         {
             new Bll.BllFixture();
@@ -25,8 +27,8 @@ namespace TrainingManager.Tests.SessionsTab
             if (Program.MainView == null) Program.MainView = new Main(new Form());
             if (Program.ClassSessionListPresenter == null && !UserAccount.Login("admin", "admin")) throw new InvalidOperationException("login");
             timer.Dispose();
-            var ev = typeof(Courses).GetField("CourseSaved", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic); // TEMP
-            ev.SetValue(null, null); // TEMP
+            if (!loaded) PersonnelTab.PersonnelFixture.Raise(Program.MainView.AssignTrainingView, "AssignTrainingView_Load"); // as when its tab is first shown
+            loaded = true;
         }
 
         /// <summary>Selects the tab and lets the views run their idle work (the first load, merges).</summary>
@@ -34,7 +36,6 @@ namespace TrainingManager.Tests.SessionsTab
         {
             foreach (string name in new[] { "tabPageReports", tab })
                 Program.MainView.SelectedTab = Program.MainView.Controls.Find(name, true).OfType<TabPage>().First();
-            Program.MainView.SelectedTab.Controls[0].CreateControl(); // a shown tab's view has loaded
             ClassSessionsView.Refreshed = AssignTrainingView.Refreshed = false; // as Main does when a tab is selected
             Application.RaiseIdle(EventArgs.Empty);
         }

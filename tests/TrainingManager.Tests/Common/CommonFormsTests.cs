@@ -15,6 +15,8 @@ namespace TrainingManager.Tests.Common
 {
     public class CommonFormsTests
     {
+        public CommonFormsTests() => TelreRoDatabase.ConnectionString = TestDatabase.TrainingManager;
+
         static T Field<T>(object o, string name) =>
             (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
@@ -95,7 +97,6 @@ namespace TrainingManager.Tests.Common
         [Fact]
         public void ReportOptionsListsFilteredReportsAndSavesLogoChoice()
         {
-            TelreRoDatabase.ConnectionString = TestDatabase.TrainingManager;
             var name = "UI " + Guid.NewGuid().ToString("N");
             var report = new Reports(TestDatabase.TrainingManager);
             report.AddNew();
@@ -104,6 +105,7 @@ namespace TrainingManager.Tests.Common
             report.PAGEBREAK = 0;
             report.Save();
             using var form = new Form();
+            using var cleanup = new Cleanup(() => Bll.BllFixture.Scalar($"delete from REPORTS where REPORTNAME = '{name}'")); // the Reports tab lists every row
             var options = new ReportOptions { ReportFilter = "REPORTNAME <> 'Course Catalog'" };
             form.Controls.Add(options);
             form.Show();
@@ -118,4 +120,5 @@ namespace TrainingManager.Tests.Common
             Assert.Equal(0, saved.SHOWLOGO);
         }
     }
+    sealed class Cleanup : IDisposable { readonly Action a; public Cleanup(Action a) => this.a = a; public void Dispose() => a(); }
 }

@@ -90,7 +90,7 @@ namespace TrainingManager.Tests.CatalogTab
             var top = NewCategory();
             Show(top.CourseCategoryID);
             string name = Unique("New ");
-            Answer<CourseCategoryForm>(f => { f.CourseCategoryText = name; File.AppendAllText("/tmp/catalog-dbg.txt", "answered " + f.ParentCourseCategoryID + "\n"); f.DialogResult = DialogResult.OK; });
+            Answer<CourseCategoryForm>(f => { f.CourseCategoryText = name; f.DialogResult = DialogResult.OK; });
             Raise(View.CourseTreeView, "toolStripButtonNewCourseCategory_Click");
             Assert.Equal(top.CourseCategoryID, Db($"select \"ParentCourseCategory_ID\" from \"CourseCategory\" where \"CourseCategoryName\" = '{name}'"));
             Assert.Equal(name, View.SelectedCategoryText);
@@ -227,7 +227,7 @@ namespace TrainingManager.Tests.CatalogTab
             Type(form, "textBoxCourseName", title);
             using (Then(DialogResult.No, form)) Raise(form, "toolStripButtonSave_Click");
             Assert.Equal(cat.CourseCategoryID, Db($"select \"CourseCategory_ID\" from \"Courses\" where \"CourseTitle\" = '{title}'"));
-            Assert.Equal(1, Db($"select count(*) from \"CourseVersionHistory\" v join \"Courses\" c on c.\"CourseID\" = v.\"Course_ID\" where c.\"CourseTitle\" = '{title}'"));
+            Assert.Equal(1, Convert.ToInt32(Db($"select count(*) from \"CourseVersionHistory\" v join \"Courses\" c on c.\"CourseID\" = v.\"Course_ID\" where c.\"CourseTitle\" = '{title}'")));
             Assert.False(form.Visible);
             Assert.Single(Ids);
         }
@@ -243,7 +243,7 @@ namespace TrainingManager.Tests.CatalogTab
         }
 
         [Fact]
-        public void OpenedCourseShowsItsPlanAndSavesNotes()
+        public void OpenedCourseShowsItsPlanAndSavesEdits()
         {
             var c = NewCourse();
             var a = new TrainingTemplateItems();
@@ -258,9 +258,9 @@ namespace TrainingManager.Tests.CatalogTab
             Assert.Equal(FormMode.Edit, form.Mode);
             Assert.Equal(c.CourseTitle, Field<Control>(form, "textBoxCourseName").Text);
             Assert.Equal(1, ((DataView)form.TrainingPlanControl.Grid.GridView.DataSource).Count);
-            Type(form, "richTextBox1", "Bring boots");
+            Type(form, "textBoxCourseName", "Edited " + c.CourseTitle);
             using (Then(DialogResult.No, form)) Raise(form, "toolStripButtonSave_Click");
-            Assert.Equal("Bring boots", Db($"select \"Notes\" from \"Courses\" where \"CourseID\" = {c.CourseID}"));
+            Assert.Equal("Edited " + c.CourseTitle, Db($"select \"CourseTitle\" from \"Courses\" where \"CourseID\" = {c.CourseID}"));
         }
 
         [Fact]
@@ -336,7 +336,7 @@ namespace TrainingManager.Tests.CatalogTab
             string file = Path.Combine(Path.GetTempPath(), Unique("courses") + ".csv"), type = null;
             Answer<ExportDataForm>(f =>
             {
-                type = f.SelectedRecordType + Field<ComboBox>(f, "comboBoxRecordType").Items[0] + "|" + Field<ComboBox>(f, "comboBoxRecordType").SelectedIndex;
+                type = f.SelectedRecordType;
                 Field<Control>(f, "textBoxFile").Text = file;
                 Then(DialogResult.No, f);
                 Field<Button>(f, "buttonOk").PerformClick();

@@ -37,6 +37,7 @@ namespace TrainingManager.Tests.Data
             {
                 FirebirdDatabase.GbakFailed -= onFail;
                 File.Delete(backup);
+                TelreRoDatabase.ConnectionString = TestDatabase.TrainingManager; // this database is dropped after the class
             }
         }
     }

@@ -74,7 +74,7 @@ namespace TrainingManager.Tests.PersonnelTab
             SaveAndClose(form);
             Assert.True(form.IsDisposed);
             int id = (int)Db($"select \"PersonnelID\" from \"Personnel\" where \"LastName\" = '{last}' and LOGINNAME = '{login}' and \"PersonnelGroup_ID\" = {g}");
-            Assert.Equal(1, Db($"select count(*) from \"PersonnelJobFunctions\" where \"Personnel_ID\" = {id} and \"JobFunction_ID\" = {role}"));
+            Assert.Equal(1L, Db($"select count(*) from \"PersonnelJobFunctions\" where \"Personnel_ID\" = {id} and \"JobFunction_ID\" = {role}"));
             Assert.Contains(id, Ids);
 
             form = Open(g, id);

@@ -28,7 +28,6 @@ namespace TrainingManager.Tests.ToolsTab
             {
                 var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && x != last);
                 if (f == null) return;
-                last = f;
                 queue.Dequeue()(f);
                 if (queue.Count == 0) timer.Dispose();
             };
@@ -46,13 +45,15 @@ namespace TrainingManager.Tests.ToolsTab
             var file = Path.Combine(Path.GetTempPath(), Unique("export"));
             Scalar("update EXPORTTEMPLATES set FIELDLIST = 'COURSETITLE=Course Title' where RECORDTYPE = 'Courses'");
             var presenter = new ExportDataPresenter(new ExportDataSource(TelreRoDatabase.ConnectionString));
+            Exception error = null;
             Replies(f =>
             {
                 Field<ComboBox>(f, "comboBoxFormat").SelectedIndex = format;
                 Field<TextBox>(f, "textBoxFile").Text = file;
-                f.BeginInvoke((Action)(() => { Raise(f, "buttonOk_Click"); f.DialogResult = DialogResult.OK; }));   // the Export button
+                f.BeginInvoke((Action)(() => { try { Raise(f, "buttonOk_Click"); } catch (Exception ex) { error = ex; } f.DialogResult = DialogResult.OK; }));   // the Export button
             }, Say(DialogResult.No));
             presenter.OpenForm("Courses");
+            Assert.Null(error);
             Assert.Contains(expected, File.ReadAllText(Path.ChangeExtension(file, new[] { ".csv", ".xls", ".xml" }[format])));
         }
 
@@ -82,11 +83,12 @@ namespace TrainingManager.Tests.ToolsTab
         [Fact]
         public void PickListValueIsAddedRenamedAndKeptWhileInUse()
         {
-            using var manager = new SelectionFieldsManager(5);
+            using var manager = new SelectionFieldsManager();
             manager.Show();
+            foreach (ListViewItem i in Field<ListView>(manager, "listViewPickLists").Items) i.Selected = i.Text == "5";   // Training Location
             var values = Field<ListView>(manager, "listViewSelectionValues");
             ListViewItem Item(string text) => values.Items.Cast<ListViewItem>().SingleOrDefault(i => i.SubItems[2].Text == text);
-            void Select(string text) { values.SelectedItems.Clear(); Item(text).Selected = true; }
+            void Select(string text) { foreach (ListViewItem i in values.Items) i.Selected = i.SubItems[2].Text == text; }
             string name = Unique("Room ");
             Replies(f => { ((SelectionFieldValue)f).SelectionFieldValueText = name; f.DialogResult = DialogResult.OK; });
             Raise(manager, "buttonAddSelectionValue_Click");
@@ -95,7 +97,7 @@ namespace TrainingManager.Tests.ToolsTab
             Raise(manager, "buttonEditSelectionValue_Click");
             int id = Convert.ToInt32(Item(name + "B").Text);
 
-            Scalar($"insert into \"Courses\" (\"CourseTitle\", \"Status_ID\", \"DefaultLocation_ID\") values ('{name}', 15, {id})");
+            Scalar($"insert into \"Courses\" (\"CourseTitle\", \"Status_ID\", \"DefaultLocation_ID\", \"DateCreated\", \"DateUpdated\") values ('{name}', 15, {id}, 'now', 'now')");
             Select(name + "B");
             string warning = null;
             Replies(f => { warning = ((ConfirmRecordDelete)f).HeaderText; f.DialogResult = DialogResult.Cancel; });

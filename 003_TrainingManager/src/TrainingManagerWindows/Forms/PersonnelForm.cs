@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
@@ -556,16 +557,32 @@ namespace TelreRo.TrainingManager.Forms
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public bool IsDirty
         {
-            get { return this.DataSource.RowState != System.Data.DataRowState.Unchanged || this.isdirty || this.FileAttachments.ContainsUpdatedFiles; }
+            get { return HasChangedValues(this.DataSource.DefaultView.Table) || this.isdirty || this.FileAttachments.ContainsUpdatedFiles; }
             set 
             { 
                 this.isdirty = value;
                 
                 if(!value)
+                {
                     this.DataSource.DefaultView.Table.RejectChanges();
+                    ReadBindings(this);
+                }
 
             }
         }
+        // Mono writes every binding back on validation: a row has changed only where a value differs ("" stands for NULL)
+        // shows the saved values (e.g. the number the database gave) so that they are not written back over
+        private static void ReadBindings(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                foreach (Binding b in c.DataBindings) b.ReadValue();
+                ReadBindings(c);
+            }
+        }
+
+        private static bool HasChangedValues(System.Data.DataTable t) => t.Rows.Cast<System.Data.DataRow>().Any(r => r.RowState == System.Data.DataRowState.Added || r.RowState == System.Data.DataRowState.Modified
+            && t.Columns.Cast<System.Data.DataColumn>().Any(c => !Equals(r[c, System.Data.DataRowVersion.Original], r[c]) && !(r[c, System.Data.DataRowVersion.Original] is DBNull && "".Equals(r[c]))));
         #endregion
 		#region EventHandlers
 		#region User Defined

@@ -41,15 +41,7 @@ namespace TelreRo.Common.Forms
             browse.Click += (s, e) => BrowseFile();
             editTemplate.LinkClicked += (s, e) => EditTemplateClicked?.Invoke(this, EventArgs.Empty);
             buttonOk.Click += buttonOk_Click;
-            // Mono drops a DropDownList's selection when its handle is made: select again once shown
-            Load += (s, e) =>
-            {
-                comboBoxRecordType.SelectedItem = recordType ?? (comboBoxRecordType.Items.Count > 0 ? comboBoxRecordType.Items[0] : null);
-                if (comboBoxFormat.SelectedIndex < 0) comboBoxFormat.SelectedIndex = 0;
-            };
         }
-
-        private string recordType;
 
         public bool CancelFormClose { get; set; }
         public string SelectedTemplateName => comboBoxTemplate.Text;
@@ -59,7 +51,7 @@ namespace TelreRo.Common.Forms
         public string SelectedRecordType
         {
             get => comboBoxRecordType.Text;
-            set => comboBoxRecordType.SelectedItem = recordType = value;
+            set => comboBoxRecordType.SelectedItem = value;
         }
 
         public void LoadRecordTypes(IEnumerable recordTypes)

@@ -237,7 +237,8 @@ namespace TelreRo.TrainingManager.Forms
 			int blankWidth = 30;
 			int minColumnWidth = 75;
 			kzDataGridViewSearch.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
-			kzDataGridViewSearch.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None).AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+			DataGridViewColumn lastColumn = kzDataGridViewSearch.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+			if(lastColumn != null) lastColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 			foreach(DataGridViewColumn col in kzDataGridViewSearch.Columns)
 			{
 				if(col.Width < blankWidth)
