@@ -992,8 +992,8 @@ ALTER SEQUENCE G_PICKLISTVALUES RESTART WITH 100;
 INSERT INTO "CourseCategory" VALUES (-1, 'All Categories', NULL, NULL, NULL, NULL);
 INSERT INTO "PersonnelGroups" VALUES (-1, 'All Groups', NULL, NULL, NULL, NULL);
 INSERT INTO "Courses" ("CourseID", "CourseNumber", "CourseTitle", "CourseCategory_ID", "Status_ID", "AutoBarcode", "RecertificationRequirement_ID",
-  "RecertificationValue", "RecertificationUnit_ID", "DefaultFixedCost", "DefaultStudentCost", "DateCreated", "DateUpdated")
-  VALUES (1, 'CRS0000001', 'Independent Study', -1, 15, 0, 0, 1, 3, 0, 0, LOCALTIMESTAMP, LOCALTIMESTAMP);
+  "RecertificationValue", "RecertificationUnit_ID", "DefaultFixedCost", "DefaultStudentCost", "DateCreated", "DateUpdated", "TransactionID")
+  VALUES (1, 'CRS0000001', 'Independent Study', -1, 15, 0, 0, 1, 3, 0, 0, LOCALTIMESTAMP, LOCALTIMESTAMP, 0);
 INSERT INTO "CourseVersionHistory" ("Course_ID", "CourseVersion", "EffectiveDate", "RetrainingRequired", "DateCreated", "DateUpdated")
   VALUES (1, 1, '2000-01-01', 0, LOCALTIMESTAMP, LOCALTIMESTAMP);
 ALTER SEQUENCE G_COURSES RESTART WITH 1;

@@ -161,6 +161,12 @@ namespace TelreRo.TrainingManager.BLL
 			}
 		}
 
+		public string Notes
+		{
+			get { return this.NOTES; }
+			set { this.NOTES = value; }
+		}
+
 		public bool IsOneTimeRequirement
 		{
 			get

@@ -25,6 +25,7 @@ namespace TelreRo.TrainingManager.Presenters
                 transcript.Personnel_ID = owner.PersonnelID;
                 transcript.Status_ID = (int)Transcript.Status.Completed;
                 transcript.CompletionDate = DateTime.Today;
+                transcript.ClassSession_ID = 0; // the form shows it; the session is made on OK
             }
             using var form = new TrainingRecordForm(owner.PersonnelID) { Mode = mode };
             var courses = new CourseSelectionValues();

@@ -186,16 +186,14 @@ namespace TrainingManager.Tests.ReportsTab
         [Fact]
         public void ReportsTabPreviewsEveryListedReportOnTheChosenPaper()
         {
-            // the course/personnel lists are static caches of the program's one Reports tab: this tab starts without them
-            var caches = new[] { "courses", "personnel" }.Select(n => typeof(ReportUserControl).GetField(n, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)).ToArray();
-            var kept = caches.Select(c => c.GetValue(null)).ToArray();
-            foreach (var c in caches) c.SetValue(null, null);
             var tab = new ReportUserControl { Dock = DockStyle.Fill };
             using (var form = new Form())
             try
             {
                 form.Controls.Add(tab);
                 form.Show();
+                NewCourse(0);
+                NewPerson();
                 var list = All(tab).OfType<KryptonListBox>().Single();
                 var viewer = All(tab).OfType<DocumentViewer>().Single();
                 var names = ((DataView)list.DataSource).Cast<DataRowView>().Select(r => (int)r["REPORTID"]).ToList();
@@ -215,7 +213,7 @@ namespace TrainingManager.Tests.ReportsTab
                 Assert.True(preview.Viewer.PrintingSystem.Pages.Count > 0);
                 preview.Close();
             }
-            finally { Detach(tab); for (int i = 0; i < caches.Length; i++) caches[i].SetValue(null, kept[i]); }
+            finally { Detach(tab); }
         }
     }
 }

@@ -50,7 +50,7 @@ namespace TrainingManager.Tests.ToolsTab
             {
                 Field<ComboBox>(f, "comboBoxFormat").SelectedIndex = format;
                 Field<TextBox>(f, "textBoxFile").Text = file;
-                f.BeginInvoke((Action)(() => { try { Raise(f, "buttonOk_Click"); } catch (Exception ex) { error = ex; } f.DialogResult = DialogResult.OK; }));   // the Export button
+                f.BeginInvoke((Action)(() => { try { Raise(f, "buttonOk_Click"); } catch (Exception ex) { error = ex; f.Close(); } }));   // the Export button
             }, Say(DialogResult.No));
             presenter.OpenForm("Courses");
             Assert.Null(error);

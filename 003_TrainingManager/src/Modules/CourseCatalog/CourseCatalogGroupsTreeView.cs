@@ -135,6 +135,11 @@ namespace TelreRo.TrainingManager.UserControls.Courses
             {
                 Authorization.DisplayAccessDeniedMessage();
             }
+            catch (RecursiveCourseCategoryException)
+            {
+                MessageBoxWarning.Show("A category cannot be moved into one of its own subcategories.", "Invalid parent category");
+                treeView1.DestinationNode = treeView1.DraggingNode;
+            }
         }
         
         private void treeView1_DeleteItemClicked(object sender, EventArgs e)

@@ -35,6 +35,7 @@ namespace TelreRo.Common.Forms
             textBoxFile.Width = 235;
             panelMiddle.Controls.AddRange(new Control[] { browse, editTemplate });
             buttonOk.Text = "Export";
+            buttonOk.DialogResult = DialogResult.None;   // closed by buttonOk_Click unless the export asks to stay
             buttonCancel.Text = "Close";
             comboBoxRecordType.SelectedIndexChanged += (s, e) => LoadTemplateNames();
             comboBoxFormat.SelectedIndexChanged += (s, e) => { if (textBoxFile.Text.Length > 0) textBoxFile.Text = FullFilePathAndName; };
@@ -93,7 +94,7 @@ namespace TelreRo.Common.Forms
             CancelFormClose = false;
             if (textBoxFile.Text.Length == 0 && !BrowseFile()) CancelFormClose = true;
             else ExportClicked?.Invoke(this, EventArgs.Empty);
-            if (CancelFormClose) DialogResult = DialogResult.None;
+            DialogResult = CancelFormClose ? DialogResult.None : DialogResult.OK;
         }
     }
 }

@@ -22,8 +22,8 @@ namespace TelreRo.TrainingManager.UserControls.Reports
     public class ReportUserControl : System.Windows.Forms.UserControl
     {
 
-        private static Personnel personnel = null;
-        private static Courses courses = null;
+        private Personnel personnel = null;
+        private Courses courses = null;
         private PersonnelGroups groups = null;
         private CourseCategory categories = null;
         private PickListValues jobfunctions = null;
