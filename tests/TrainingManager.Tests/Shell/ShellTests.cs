@@ -82,7 +82,8 @@ namespace TrainingManager.Tests.Shell
                 Assert.Equal(TestDatabase.TrainingManagerPath, TelreRoDatabase.DatabasePath);
                 Assert.Equal("localhost", s.RemoteDatabase);
                 Assert.True(Courses.TotalRecordCount > 0);
-                Assert.False(Program.TrialExceeded("Courses"));
+                bool full = Courses.TotalRecordCount >= Program.TrialRecordLimit; // other tests add courses
+                using (PersonnelTab.PersonnelFixture.Answer(DialogResult.OK)) Assert.Equal(full, Program.TrialExceeded("Courses"));
             }
             finally
             {

@@ -576,6 +576,7 @@ namespace TelreRo.TrainingManager.UserControls.Reports
                         MergeRecords(courses.DefaultView.Table, CourseChanges, Courses.ColumnNames.CourseID);
                     }
                 }
+                if (this.comboBoxCourses.SelectedValue == null) this.comboBoxCourses.SelectedValue = AllCourses;
                 if ((int)this.comboBoxCourses.SelectedValue < 0)
                 {
                     switch (this.defaultCourseSelection)
@@ -728,6 +729,7 @@ namespace TelreRo.TrainingManager.UserControls.Reports
                         MergeRecords(personnel.DefaultView.Table, PersonnelChanges, Personnel.ColumnNames.PersonnelID);
                     }
                 }
+                if (this.comboBoxPersonnel.SelectedValue == null) this.comboBoxPersonnel.SelectedValue = -1;
                 if ((int)this.comboBoxPersonnel.SelectedValue == -1 && this.defaultPersonnelSelection == "*Active Personnel*")
                 {
                     this.comboBoxPersonnel.SelectedValue = -2;
