@@ -113,8 +113,16 @@ namespace MyGeneration.dOOdads
         public DataColumn AddColumn(string name, Type dataType) => (_table ?? (DataTable = new DataTable(MappingName))).Columns.Add(name, dataType);
         public DataRowState RowState() => DataRow?.RowState ?? DataRowState.Detached;
         public bool IsColumnNull(string columnName) => DataRow.IsNull(columnName);
-        public virtual void SetColumnNull(string columnName) => DataRow[columnName] = DBNull.Value;
-        public void SetColumn(string columnName, object value) => DataRow[columnName] = value ?? DBNull.Value;
+        public virtual void SetColumnNull(string columnName) => SetColumn(columnName, null);
+        public void SetColumn(string columnName, object value)
+        {
+            object old = DataRow[columnName];
+            bool unchanged = DataRow.RowState == DataRowState.Unchanged;
+            DataRow[columnName] = value ?? DBNull.Value;
+            object now = DataRow[columnName];
+            // a write of the value already held (Mono's form close re-writes every bound value) keeps the row unchanged
+            if (unchanged && (old.Equals(now) || now is byte[] b && (old is byte[] a ? a.SequenceEqual(b) : b.Length == 0 && old is DBNull))) DataRow.RejectChanges();
+        }
         public object GetColumn(string columnName) => DataRow[columnName];
 
         public virtual string Serialize() => ToXml(XmlWriteMode.WriteSchema);

@@ -29,6 +29,7 @@ namespace TrainingManager.Tests.Bll
             Assert.Equal("Edited", Scalar($"select \"CourseTitle\" from \"Courses\" where \"CourseID\" = {c.CourseID}"));
             Courses.DeleteCourses(new Hashtable { { c.CourseID, null } });
             Assert.Null(Scalar($"select \"CourseID\" from \"Courses\" where \"CourseID\" = {c.CourseID}"));
+            Assert.Equal(0, Scalar("select \"TransactionID\" from \"Courses\" where \"CourseID\" = 1"));
         }
 
         [Fact]

@@ -108,6 +108,9 @@ namespace TrainingManager.Tests.CatalogTab
             var target = Tree.Nodes.Find(b.CourseCategoryID.ToString(), true)[0];
             Raise(View.CourseTreeView, "treeView1_TreeViewNodeDropped", Tree, new TreeNodeDroppedEventArgs(Tree.SelectedNode, target));
             Assert.Equal(b.CourseCategoryID, Db($"select \"ParentCourseCategory_ID\" from \"CourseCategory\" where \"CourseCategoryID\" = {a.CourseCategoryID}"));
+            Answer(DialogResult.OK);
+            Raise(View.CourseTreeView, "treeView1_TreeViewNodeDropped", Tree, new TreeNodeDroppedEventArgs(target, Tree.Nodes.Find(a.CourseCategoryID.ToString(), true)[0]));
+            Assert.Equal(-1, Db($"select \"ParentCourseCategory_ID\" from \"CourseCategory\" where \"CourseCategoryID\" = {b.CourseCategoryID}"));
         }
 
         [Fact]
@@ -225,7 +228,9 @@ namespace TrainingManager.Tests.CatalogTab
             Assert.Equal(FormMode.New, form.Mode);
             string title = Unique("New course ");
             Type(form, "textBoxCourseName", title);
-            using (Then(DialogResult.No, form)) Raise(form, "toolStripButtonSave_Click");
+            Type(form, "richTextBox1", "Some notes");
+            using (Then(DialogResult.Cancel, form)) Raise(form, "toolStripButtonSave_Click");
+            Assert.Equal("Some notes", System.Text.Encoding.UTF8.GetString((byte[])Db($"select \"NOTES\" from \"Courses\" where \"CourseTitle\" = '{title}'")));
             Assert.Equal(cat.CourseCategoryID, Db($"select \"CourseCategory_ID\" from \"Courses\" where \"CourseTitle\" = '{title}'"));
             Assert.Equal(1, Convert.ToInt32(Db($"select count(*) from \"CourseVersionHistory\" v join \"Courses\" c on c.\"CourseID\" = v.\"Course_ID\" where c.\"CourseTitle\" = '{title}'")));
             Assert.False(form.Visible);

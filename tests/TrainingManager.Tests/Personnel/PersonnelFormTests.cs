@@ -100,6 +100,9 @@ namespace TrainingManager.Tests.PersonnelTab
             var c = NewCourse();
             var form = Open(g, p);
             var transcript = form.TranscriptControl;
+            var page = Field<TabPage>(form, "tabPageTranscript");
+            ((TabControl)page.Parent).SelectedTab = page;
+            Application.DoEvents();
             Answer<TrainingRecordForm>(f =>
             {
                 f.CourseID = c.CourseID;
@@ -107,6 +110,7 @@ namespace TrainingManager.Tests.PersonnelTab
                 f.Status = 2;
                 f.Score = "90";
                 f.Hours = "2";
+                Application.RaiseIdle(EventArgs.Empty);
                 Field<KryptonButton>(f, "buttonOk").PerformClick();
             });
             Raise(transcript, "toolStripButtonNewTranscriptEntry_Click");
@@ -114,7 +118,7 @@ namespace TrainingManager.Tests.PersonnelTab
             var rows = (DataView)transcript.Grid.DataSource;
             Assert.Equal(t, (int)rows[0]["TRANSCRIPTID"]);
 
-            Answer<TrainingRecordForm>(f => { f.Score = "75"; Field<KryptonButton>(f, "buttonOk").PerformClick(); });
+            Answer<TrainingRecordForm>(f => { f.Score = "75"; Application.RaiseIdle(EventArgs.Empty); Field<KryptonButton>(f, "buttonOk").PerformClick(); });
             Raise(transcript, "Grid_ItemClicked", rows[0]);
             Assert.Equal(75m, Db($"select \"Score\" from \"Transcript\" where \"TranscriptID\" = {t}"));
 
@@ -124,6 +128,7 @@ namespace TrainingManager.Tests.PersonnelTab
             Assert.Null(Db($"select \"TranscriptID\" from \"Transcript\" where \"TranscriptID\" = {t}"));
             Assert.Equal(0, ((DataView)transcript.Grid.DataSource).Count);
             form.Close();
+            Assert.True(form.IsDisposed);
         }
 
         [Fact]

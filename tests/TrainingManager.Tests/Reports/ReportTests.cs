@@ -192,7 +192,7 @@ namespace TrainingManager.Tests.ReportsTab
             {
                 form.Controls.Add(tab);
                 form.Show();
-                NewCourse(0);
+                NewCourse();
                 NewPerson();
                 var list = All(tab).OfType<KryptonListBox>().Single();
                 var viewer = All(tab).OfType<DocumentViewer>().Single();

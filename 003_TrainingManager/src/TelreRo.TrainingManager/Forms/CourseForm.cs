@@ -373,6 +373,7 @@ namespace TelreRo.TrainingManager.Forms
 
       void CourseForm_CourseSaved( object sender, EventArgs e )
       {
+         this.textBoxCourseNumber.DataBindings[0].ReadValue();
          if ( CourseSaved != null )
          {
             CourseSaved( sender, e );

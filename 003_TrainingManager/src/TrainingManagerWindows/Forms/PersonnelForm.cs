@@ -570,7 +570,6 @@ namespace TelreRo.TrainingManager.Forms
 
             }
         }
-        // Mono writes every binding back on validation: a row has changed only where a value differs ("" stands for NULL)
         // shows the saved values (e.g. the number the database gave) so that they are not written back over
         private static void ReadBindings(Control parent)
         {
@@ -581,8 +580,9 @@ namespace TelreRo.TrainingManager.Forms
             }
         }
 
+        // Mono writes every binding back on validation: a row has changed only where a value differs (empty, 0 or false stand for NULL)
         private static bool HasChangedValues(System.Data.DataTable t) => t.Rows.Cast<System.Data.DataRow>().Any(r => r.RowState == System.Data.DataRowState.Added || r.RowState == System.Data.DataRowState.Modified
-            && t.Columns.Cast<System.Data.DataColumn>().Any(c => !Equals(r[c, System.Data.DataRowVersion.Original], r[c]) && !(r[c, System.Data.DataRowVersion.Original] is DBNull && "".Equals(r[c]))));
+            && t.Columns.Cast<System.Data.DataColumn>().Any(c => !Equals(r[c, System.Data.DataRowVersion.Original], r[c]) && !(r[c, System.Data.DataRowVersion.Original] is DBNull && Convert.ToString(r[c]) is "" or "0" or "False")));
         #endregion
 		#region EventHandlers
 		#region User Defined

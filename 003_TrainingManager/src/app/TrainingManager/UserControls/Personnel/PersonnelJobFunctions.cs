@@ -167,7 +167,7 @@ public class PersonnelJobFunctions : System.Windows.Forms.UserControl
         foreach (System.Windows.Forms.DataGridViewRow row in kryptonDataGridViewJobFunctions.Rows)
         {
             if (System.Convert.ToInt32(((System.Data.DataRowView)row.DataBoundItem)["PickListValueID"]) == roleID)
-                return (row.Cells[0].FormattedValue.ToString() == "True") ? true : false;
+                return true.Equals(((System.Data.DataRowView)row.DataBoundItem)["IsMember"]);
         }
         return false;
     }

@@ -107,7 +107,7 @@ public class PersonnelSystemRoles : System.Windows.Forms.UserControl
         foreach (System.Windows.Forms.DataGridViewRow row in this.kryptonDataGridViewSystemRoles.Rows)
         {
             if (System.Convert.ToInt32(((System.Data.DataRowView)row.DataBoundItem)["PickListValueID"]) == roleID)
-                return (row.Cells[0].FormattedValue.ToString() == "True") ? true : false;
+                return true.Equals(((System.Data.DataRowView)row.DataBoundItem)["IsMember"]);
         }
         return false;
     }
