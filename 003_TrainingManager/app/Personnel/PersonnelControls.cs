@@ -33,7 +33,7 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
             treeView.DataGridViewRowDropped += (s, e) => MovePeople(new[] { (DataGridViewRow)s });
             treeView.DataGridViewSelectedRowCollectionDropped += (s, e) => MovePeople((DataGridViewSelectedRowCollection)s);
             treeView.TreeViewNodeDropped += (s, e) => MoveGroup(Convert.ToInt32(e.SourceNode.Tag), Convert.ToInt32(e.DestinationNode.Tag));
-            var toolStrip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
+            var toolStrip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Font = new Font("Microsoft Sans Serif", 8.25F) };
             toolStrip.Items.Add("New Group", TrainingManagerWindows.Properties.Resources.NewFolderHS, (s, e) => NewPersonnelGroupClicked?.Invoke(s, e));
             Controls.Add(treeView);
             Controls.Add(toolStrip);
