@@ -50,7 +50,7 @@ namespace TrainingManager.Tests.SessionsTab
 
         public static int Course(decimal cost = 7)
         {
-            int id = (int)Scalar($"insert into \"Courses\" (\"CourseTitle\", \"Status_ID\", \"RecertificationRequirement_ID\", \"DefaultStudentCost\", \"DefaultFixedCost\") values ('{Unique("CS-")}', 15, 0, {cost}, 50) returning \"CourseID\"");
+            int id = (int)Scalar($"insert into \"Courses\" (\"CourseTitle\", \"Status_ID\", \"RecertificationRequirement_ID\", \"DefaultStudentCost\", \"DefaultFixedCost\", \"DateCreated\", \"DateUpdated\") values ('{Unique("CS-")}', 15, 0, {cost}, 50, current_timestamp, current_timestamp) returning \"CourseID\"");
             Scalar($"insert into \"CourseVersionHistory\" (\"Course_ID\", \"CourseVersion\", \"EffectiveDate\", \"RetrainingRequired\") values ({id}, 1, '2020-01-01', 1)");
             return id;
         }
