@@ -259,8 +259,8 @@ namespace TrainingManager.Tests.AM
         [Fact]
         public void ReadOnlyModeRefusesASave()
         {
-            var timer = new Timer { Interval = 300 };
-            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close(); };
+            using var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
             DatabaseSecurity.Mode = SecurityMode.ReadOnly;
             timer.Start();
             try

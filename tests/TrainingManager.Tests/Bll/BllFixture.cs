@@ -12,6 +12,8 @@ namespace TrainingManager.Tests.Bll
     /// <summary>The TM test database, logged in as the seeded administrator.</summary>
     public class BllFixture
     {
+        static BllFixture() => ModalWatchdog.Start();
+
         public BllFixture()
         {
             TelreRoDatabase.ConnectionString = TestDatabase.TrainingManager;

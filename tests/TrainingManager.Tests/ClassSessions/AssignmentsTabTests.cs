@@ -16,7 +16,7 @@ using static TrainingManager.Tests.SessionsTab.SessionsFixture;
 namespace TrainingManager.Tests.SessionsTab
 {
     [Collection("Bll")]
-    public class AssignmentsTabTests : IClassFixture<SessionsFixture>
+    public class AssignmentsTabTests : Answering, IClassFixture<SessionsFixture>
     {
         static AssignTrainingView View => Program.MainView.AssignTrainingView;
         static object List => Program.AssignmentsListPresenter;

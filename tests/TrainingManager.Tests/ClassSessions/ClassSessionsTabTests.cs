@@ -19,7 +19,7 @@ using static TrainingManager.Tests.SessionsTab.SessionsFixture;
 namespace TrainingManager.Tests.SessionsTab
 {
     [Collection("Bll")]
-    public class ClassSessionsTabTests : IClassFixture<SessionsFixture>
+    public class ClassSessionsTabTests : Answering, IClassFixture<SessionsFixture>
     {
         static ClassSessionsView View => Program.MainView.ClassSessionsView;
         static object List => Program.ClassSessionListPresenter;

@@ -20,7 +20,7 @@ using static TrainingManager.Tests.PersonnelTab.PersonnelFixture;
 namespace TrainingManager.Tests.CatalogTab
 {
     [Collection("Bll")]
-    public class CourseCatalogTabTests : IClassFixture<PersonnelTab.PersonnelFixture>
+    public class CourseCatalogTabTests : Answering, IClassFixture<PersonnelTab.PersonnelFixture>
     {
         static CourseCatalogView View => Program.MainView.CourseCatalogView;
         static object Presenter => Program.CourseCatalogPresenter;
@@ -182,7 +182,7 @@ namespace TrainingManager.Tests.CatalogTab
                 if (f != null) f.DialogResult = r;
             };
             t.Start();
-            return t;
+            return Scoped(t);
         }
 
         /// <summary>Closes a course form, saying No if it asks to save.</summary>
@@ -240,11 +240,15 @@ namespace TrainingManager.Tests.CatalogTab
         [Fact]
         public void TrialRefusesNewCourseAtItsLimit()
         {
-            while (Courses.TotalRecordCount < Program.TrialRecordLimit) NewCourse(0);
-            int before = Application.OpenForms.OfType<CourseForm>().Count();
-            Answer(DialogResult.OK);
-            Raise(View, "toolStripButtonNewCourse_Click");
-            Assert.Equal(before, Application.OpenForms.OfType<CourseForm>().Count());
+            var made = new System.Collections.Generic.List<int>();
+            try
+            {
+                while (Courses.TotalRecordCount < Program.TrialRecordLimit) made.Add(NewCourse(0).CourseID);
+                int before = Application.OpenForms.OfType<CourseForm>().Count();
+                using (Answer(DialogResult.OK)) Raise(View, "toolStripButtonNewCourse_Click");
+                Assert.Equal(before, Application.OpenForms.OfType<CourseForm>().Count());
+            }
+            finally { if (made.Count > 0) Scalar($"delete from \"Courses\" where \"CourseID\" in ({string.Join(",", made)})"); }
         }
 
         [Fact]

@@ -19,7 +19,16 @@ namespace TrainingManager.Tests.Menus
 {
     public class MenuTests
     {
-        public MenuTests() => new Bll.BllFixture();
+        public MenuTests()
+        {
+            new Bll.BllFixture();
+            // a dialog answer another test left waiting takes this dialog, not the menus' dialogs
+            using var sink = new Form { ShowInTaskbar = false };
+            using var t = new Timer { Interval = 400 };
+            t.Tick += (s, e) => sink.Close();
+            t.Start();
+            sink.ShowDialog();
+        }
 
         static readonly List<string> Messages = new List<string>();
 

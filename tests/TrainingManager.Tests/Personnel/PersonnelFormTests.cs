@@ -52,14 +52,7 @@ namespace TrainingManager.Tests.PersonnelTab
         public void NewPersonGetsLoginJobRolePasswordAndIsEdited()
         {
             // the trial holds 25 people: the other tests' people go first
-            var others = new System.Collections.Hashtable();
-            using (var db = new FirebirdSql.Data.FirebirdClient.FbConnection(TestDatabase.TrainingManager))
-            {
-                db.Open();
-                var r = new FirebirdSql.Data.FirebirdClient.FbCommand("select \"PersonnelID\" from \"Personnel\" where LOGINNAME is distinct from 'admin'", db).ExecuteReader();
-                while (r.Read()) others[r.GetInt32(0)] = r.GetInt32(0);
-            }
-            Personnel.DeletePersonnel(others);
+            Scalar("delete from \"Personnel\" where LOGINNAME is distinct from 'admin'");
             int g = Group();
             int role = (int)Scalar($"insert into \"PickListValues\" (\"PickList_ID\", \"DisplayText\") values (3, '{Unique("Role")}') returning \"PickListValueID\"");
             var form = Open(g);

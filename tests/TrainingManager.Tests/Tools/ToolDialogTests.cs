@@ -16,14 +16,14 @@ using static TrainingManager.Tests.PersonnelTab.PersonnelFixture;
 namespace TrainingManager.Tests.ToolsTab
 {
     [Collection("Bll")]
-    public class ToolDialogTests : IClassFixture<PersonnelTab.PersonnelFixture>
+    public class ToolDialogTests : Answering, IClassFixture<PersonnelTab.PersonnelFixture>
     {
         /// <summary>Answers the coming modal dialogs in turn, each by its action.</summary>
         static void Replies(params Action<Form>[] acts)
         {
             var queue = new Queue<Action<Form>>(acts);
             Form last = null;
-            var timer = new Timer { Interval = 50 };
+            var timer = Scoped(new Timer { Interval = 50 });
             timer.Tick += (s, e) =>
             {
                 var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && x != last);
@@ -97,7 +97,8 @@ namespace TrainingManager.Tests.ToolsTab
             Raise(manager, "buttonEditSelectionValue_Click");
             int id = Convert.ToInt32(Item(name + "B").Text);
 
-            Scalar($"insert into \"Courses\" (\"CourseTitle\", \"Status_ID\", \"DefaultLocation_ID\", \"DateCreated\", \"DateUpdated\") values ('{name}', 15, {id}, 'now', 'now')");
+            int c = (int)Scalar($"insert into \"Courses\" (\"CourseTitle\", \"Status_ID\", \"DefaultLocation_ID\", \"DateCreated\", \"DateUpdated\") values ('{name}', 15, {id}, 'now', 'now') returning \"CourseID\"");
+            Scalar($"insert into \"CourseVersionHistory\" (\"Course_ID\", \"CourseVersion\", \"EffectiveDate\", \"RetrainingRequired\") values ({c}, 1, '2020-01-01', 1)");
             Select(name + "B");
             string warning = null;
             Replies(f => { warning = ((ConfirmRecordDelete)f).HeaderText; f.DialogResult = DialogResult.Cancel; });

@@ -164,10 +164,10 @@ public class PersonnelJobFunctions : System.Windows.Forms.UserControl
 
     private bool isJobRoleChecked(int roleID)
     {
-        foreach (System.Windows.Forms.DataGridViewRow row in kryptonDataGridViewJobFunctions.Rows)
+        foreach (System.Data.DataRowView row in (System.Data.DataView)Grid.DataSource)
         {
-            if (System.Convert.ToInt32(((System.Data.DataRowView)row.DataBoundItem)["PickListValueID"]) == roleID)
-                return true.Equals(((System.Data.DataRowView)row.DataBoundItem)["IsMember"]);
+            if (System.Convert.ToInt32(row["PickListValueID"]) == roleID)
+                return true.Equals(row["IsMember"]);
         }
         return false;
     }

@@ -104,10 +104,10 @@ public class PersonnelSystemRoles : System.Windows.Forms.UserControl
 
     private bool isSystemRoleChecked(int roleID)
     {
-        foreach (System.Windows.Forms.DataGridViewRow row in this.kryptonDataGridViewSystemRoles.Rows)
+        foreach (System.Data.DataRowView row in (System.Data.DataView)Grid.DataSource)
         {
-            if (System.Convert.ToInt32(((System.Data.DataRowView)row.DataBoundItem)["PickListValueID"]) == roleID)
-                return true.Equals(((System.Data.DataRowView)row.DataBoundItem)["IsMember"]);
+            if (System.Convert.ToInt32(row["PickListValueID"]) == roleID)
+                return true.Equals(row["IsMember"]);
         }
         return false;
     }
