@@ -18,6 +18,8 @@ namespace TrainingManager.Tests.AM
     {
         public AssetManagerTests()
         {
+            TelreRoDatabase.ConnectionString = TestDatabase.TrainingManager;
+            Application.RaiseIdle(EventArgs.Empty); // a Training Manager window of other tests ends its idle work on its own database
             TelreRoDatabase.ConnectionString = TestDatabase.AssetManager;
             DatabaseSecurity.Initialize();
         }

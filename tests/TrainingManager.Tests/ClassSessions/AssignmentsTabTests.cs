@@ -22,7 +22,7 @@ namespace TrainingManager.Tests.SessionsTab
         static object List => Program.AssignmentsListPresenter;
         static string Row(int id) => Scalar($"select \"Course_ID\" || ' ' || \"TemplateType_ID\" || ' ' || \"Record_ID\" || ' ' || \"RecertificationRequirement_ID\" || ' ' || \"RecertificationValue\" || ' ' || coalesce(\"RecertificationUnit_ID\", '-') from \"TrainingTemplateItems\" where \"TrainingTemplateItemID\" = {id}")?.ToString();
         static int Assign(int course, int type, int record) => (int)Scalar($"insert into \"TrainingTemplateItems\" (\"Course_ID\", \"TemplateType_ID\", \"Record_ID\", \"InitialType\", \"RecertificationRequirement_ID\", \"DateCreated\", \"DateUpdated\") values ({course}, {type}, {record}, 'By Hire Date', 0, current_timestamp, current_timestamp) returning \"TrainingTemplateItemID\"");
-        static int Group() => (int)Scalar($"insert into \"PersonnelGroups\" (\"PersonnelGroupName\") values ('{Unique("G")}') returning \"PersonnelGroupID\"");
+        static int Group() => (int)Scalar($"insert into \"PersonnelGroups\" (\"PersonnelGroupName\", \"DateCreated\", \"DateUpdated\") values ('{Unique("G")}', current_timestamp, current_timestamp) returning \"PersonnelGroupID\"");
 
         static void Filter(string button)
         {

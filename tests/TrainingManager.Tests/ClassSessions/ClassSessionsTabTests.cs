@@ -37,6 +37,7 @@ namespace TrainingManager.Tests.SessionsTab
             Assert.True(Listed(next) && !Listed(old));
             filter.SelectedItem = "All Sessions";
             Assert.True(Listed(next) && Listed(old));
+            Application.DoEvents(); // the grid tells its count once its rows settle
             Assert.Equal(View.Grid.GridView.RowCount + " Items", Field<ToolStripStatusLabel>(Program.MainView, "toolStripStatusLabelItemCount").Text);
             View.SearchBox.Text = Db($"select \"CourseTitle\" from \"Courses\" where \"CourseID\" = {c}").ToString();
             Assert.Equal(2, Rows(View.Grid).Length);

@@ -217,7 +217,7 @@ namespace TrainingManager.Tests.CatalogTab
             using (var db = new FbConnection(TestDatabase.TrainingManager))
             {
                 db.Open();
-                var r = new FbCommand("select \"CourseID\" from \"Courses\" where \"TransactionID\" is not null", db).ExecuteReader();
+                var r = new FbCommand("select \"CourseID\" from \"Courses\" where \"TransactionID\" is not null and \"CourseID\" > 1", db).ExecuteReader();
                 while (r.Read()) ids[r.GetInt32(0)] = null;
             }
             Courses.DeleteCourses(ids);
