@@ -39,6 +39,7 @@ namespace TrainingManager.Tests.Menus
         static void Run(Action act, Action<Form> answer)
         {
             var seen = new HashSet<Form>();
+            Exception error = null;
             using var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -53,13 +54,14 @@ namespace TrainingManager.Tests.Menus
                                 Field<Button[]>(f, "buttons")[0].PerformClick();
                             }
                             else if (answer == null || f is EvaluationForm) f.Close();
-                            else answer(f);
+                            else try { answer(f); } catch (Exception x) { error ??= x; f.Close(); } // fails the test, leaves no dialog open
                         }));
                 }
                 catch (InvalidOperationException) { }
             };
             timer.Start();
             act();
+            if (error != null) throw new InvalidOperationException("A dialog's answer failed", error);
         }
 
         static Main MainView
