@@ -31,7 +31,7 @@ namespace TrainingManager.Tests.PersonnelTab
         }
 
         public static int Group(int parent = -1) =>
-            (int)Bll.BllFixture.Scalar($"insert into \"PersonnelGroups\" (\"PersonnelGroupName\", \"ParentPersonnelGroup_ID\") values ('{Bll.BllFixture.Unique("G")}', {parent}) returning \"PersonnelGroupID\"");
+            (int)Bll.BllFixture.Scalar($"insert into \"PersonnelGroups\" (\"PersonnelGroupName\", \"ParentPersonnelGroup_ID\", \"DateCreated\", \"DateUpdated\") values ('{Bll.BllFixture.Unique("G")}', {parent}, current_timestamp, current_timestamp) returning \"PersonnelGroupID\"");
 
         public static int[] Ids => ((BindingSource)Tab.Grid.DataSource).Cast<System.Data.DataRowView>().Select(r => (int)r["PERSONNELID"]).ToArray();
 

@@ -15,7 +15,7 @@ using static TrainingManager.Tests.PersonnelTab.PersonnelFixture;
 namespace TrainingManager.Tests.PersonnelTab
 {
     [Collection("Bll")]
-    public class PersonnelFormTests : IClassFixture<PersonnelFixture>
+    public class PersonnelFormTests : Answering, IClassFixture<PersonnelFixture>
     {
         static object Db(string sql) { var v = Scalar(sql); return v is DBNull ? null : v; }
         static PersonnelForm Form => Application.OpenForms.OfType<PersonnelForm>().Last();

@@ -16,7 +16,7 @@ using static TrainingManager.Tests.PersonnelTab.PersonnelFixture;
 namespace TrainingManager.Tests.PersonnelTab
 {
     [Collection("Bll")]
-    public class PersonnelTabTests : IClassFixture<PersonnelFixture>
+    public class PersonnelTabTests : Answering, IClassFixture<PersonnelFixture>
     {
         static object List => Program.PersonnelListPresenter;
         static void Reload() => Raise(List, "personnelView_RefreshClicked");
@@ -105,7 +105,7 @@ namespace TrainingManager.Tests.PersonnelTab
         {
             int g = Group(), plain = InGroup(g), trained = InGroup(g);
             var c = NewCourse();
-            Scalar($"insert into \"Transcript\" (\"ClassSession_ID\", \"Personnel_ID\", \"Status_ID\") values ({NewSession(c, DateTime.Today).ClassSessionID}, {trained}, 2)");
+            Scalar($"insert into \"Transcript\" (\"ClassSession_ID\", \"Personnel_ID\", \"Status_ID\", \"DateCreated\", \"DateUpdated\") values ({NewSession(c, DateTime.Today).ClassSessionID}, {trained}, 2, current_timestamp, current_timestamp)");
             Reload();
             Tab.PersonnelTreeView.SelectedGroupID = g;
             Select(plain);
