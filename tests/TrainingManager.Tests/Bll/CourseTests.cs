@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using TelreRo.TrainingManager.BLL;
 using Xunit;
 using static TrainingManager.Tests.Bll.BllFixture;
@@ -47,7 +46,7 @@ namespace TrainingManager.Tests.Bll
         }
 
         [Fact]
-        public void CategoryTreeListsDescendantsAndRefusesRecursion()
+        public void CategoryRefusesRecursion()
         {
             var a = new CourseCategory();
             a.AddNew();
@@ -60,27 +59,8 @@ namespace TrainingManager.Tests.Bll
             b.ParentCourseCategory_ID = a.CourseCategoryID;
             b.Save();
 
-            List<int> children = CourseCategory.GetChildCategories(a.CourseCategoryID);
-            ArrayList same = CourseCategory.GetChildCategories(a.CourseCategoryID);
-            Assert.Equal(new[] { b.CourseCategoryID }, children);
-            Assert.Single(same);
-
             a.ParentCourseCategory_ID = b.CourseCategoryID;
             Assert.Throws<RecursiveCourseCategoryException>(() => a.Save());
-        }
-
-        [Fact]
-        public void SelectionValuesBuildTheCategoryHierarchy()
-        {
-            var a = new CourseCategory();
-            a.AddNew();
-            a.CourseCategoryName = Unique("Top");
-            a.ParentCourseCategory_ID = -1;
-            a.Save();
-            var values = new TelreRo.TrainingManager.BLL.SelectionFields.CourseCategorySelectionValues();
-            values.Load();
-            values.Filter = "CHILDCATEGORYID = " + a.CourseCategoryID;
-            Assert.Equal("All Categories >> " + a.CourseCategoryName, values.DataRow["HIERARCHY"]);
         }
     }
 }

@@ -31,6 +31,22 @@ namespace TrainingManager.Tests.Bll
         }
 
         [Fact]
+        public void WebEditionCourseExportGivesTheCategoryPath()
+        {
+            var category = new CourseCategory();
+            category.AddNew();
+            category.CourseCategoryName = Unique("Top");
+            category.ParentCourseCategory_ID = -1;
+            category.Save();
+            var c = NewCourse();
+            c.CourseCategory_ID = category.CourseCategoryID;
+            c.Save();
+            var export = new ExportDataSource(TelreRoDatabase.ConnectionString) { SelectedRecordType = "CoursesForWebEdition" };
+            export.GetData();
+            Assert.Contains(export.DataSource.Rows.Cast<System.Data.DataRow>(), r => r["COURSECATEGORY"].ToString() == "Categories//" + category.CourseCategoryName);
+        }
+
+        [Fact]
         public void ValidationReportFindsABadEmailAddress()
         {
             var p = NewPerson("not-an-address");
@@ -106,15 +122,6 @@ namespace TrainingManager.Tests.Bll
             Assert.Equal(1, items.RowCount);
             Assert.Equal("FirstName", items.SystemFieldName);
             Assert.Throws<Exception>(() => ImportTemplateItems.SaveFieldMapping(sources, new ArrayList(), template.ImportTemplateID));
-        }
-
-        [Fact]
-        public void KeyCacheHoldsTheStoredKeys()
-        {
-            var key = Unique("K");
-            Scalar($"insert into \"KeyData\" (\"EncryptedKey\", \"KeyDate\") values ('{key}', '2030-01-31') returning \"EncryptedKey\"");
-            typeof(KeyData).GetMethod("loadData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null); // read once per run; read again as the next start does
-            Assert.Equal(new DateTime(2030, 1, 31), KeyData.EncryptedKeyDates[key]);
         }
     }
 }

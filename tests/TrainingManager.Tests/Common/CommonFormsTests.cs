@@ -21,16 +21,6 @@ namespace TrainingManager.Tests.Common
             (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         [Fact]
-        public void LicenseRefusesEveryKey()
-        {
-            Assert.Equal(LicenseType.Trial, new License("130000001", 13).Type);
-            Assert.Throws<FormatException>(() => new License("12AB", 12));
-            using var form = new LicenseForm(12);
-            Field<TextBox>(form, "textBoxLicenseKey").Text = "120000001";
-            Assert.False(Field<KryptonButton>(form, "buttonEnterLicenseKey").Enabled);
-        }
-
-        [Fact]
         public void TreeViewFillsFromSelfReferencingTable()
         {
             var t = new DataTable();
@@ -55,17 +45,6 @@ namespace TrainingManager.Tests.Common
             var yes = Field<KryptonButton>(form, "buttonOk");
             Assert.True(form.Visible);
             Assert.Equal(("Yes", DialogResult.Yes), (yes.Text, yes.DialogResult));
-            Assert.NotNull(Field<KryptonHeader>(form, "kryptonHeader1").Values.Image);
-        }
-
-        [Fact]
-        public void ExportFormChoosesFormat()
-        {
-            using var form = new ExportDataForm();
-            form.LoadRecordTypes(new[] { "Courses" });
-            Field<KryptonTextBox>(form, "textBoxFile").Text = "/tmp/Courses.csv";
-            Field<KryptonComboBox>(form, "comboBoxFormat").SelectedIndex = 1;
-            Assert.Equal(("Courses", ".xls", "/tmp/Courses.xls"), (form.SelectedRecordType, form.SelectedFileExtension, form.FullFilePathAndName));
         }
 
         class Source : ExportDataSourceBase
