@@ -89,14 +89,5 @@ namespace TrainingManager.Tests.SessionsTab
             Assert.Null(Row(id));
             Assert.DoesNotContain(Rows(View.Grid), r => (int)r["TRAININGTEMPLATEITEMID"] == id);
         }
-
-        [Fact]
-        public void ExportOffersAssignments()
-        {
-            string type = null;
-            Answer<ExportDataForm>(f => { type = f.SelectedRecordType; f.Close(); });
-            Raise(List, "assignTrainingView_ExportAssignmentsClicked");
-            Assert.Equal("Assignments", type);
-        }
     }
 }

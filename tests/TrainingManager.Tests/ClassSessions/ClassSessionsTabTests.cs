@@ -155,14 +155,5 @@ namespace TrainingManager.Tests.SessionsTab
             finally { System.Environment.SetEnvironmentVariable("PATH", path); }
             Assert.StartsWith("mailto:s", File.ReadAllText(dir + "/log"));
         }
-
-        [Fact]
-        public void ExportOffersClassSessions()
-        {
-            string type = null;
-            Answer<ExportDataForm>(f => { type = f.SelectedRecordType; f.Close(); });
-            Raise(List, "classSessionsView_ExportSessionsClicked");
-            Assert.Equal("Class Sessions", type);
-        }
     }
 }

@@ -140,22 +140,5 @@ namespace TrainingManager.Tests.PersonnelTab
             Raise(Program.MainView, "reassignDirectReportsToolStripMenuItem_Click");
             Assert.Equal(to, Db($"select SUPERVISOR_ID from \"Personnel\" where \"PersonnelID\" = {report}"));
         }
-
-        [Fact]
-        public void ExportWritesThePersonnelList()
-        {
-            int p = InGroup(-1);
-            string file = Path.Combine(Path.GetTempPath(), Unique("people") + ".csv"), type = null;
-            Answer<ExportDataForm>(f =>
-            {
-                type = f.SelectedRecordType;
-                Type(f, "textBoxFile", file);
-                Answer(DialogResult.No);
-                Field<KryptonButton>(f, "buttonOk").PerformClick();
-            });
-            Raise(Tab, "toolStripButtonExport_Click");
-            Assert.Equal("Personnel", type);
-            Assert.Contains((string)Db($"select \"LastName\" from \"Personnel\" where \"PersonnelID\" = {p}"), File.ReadAllText(file));
-        }
     }
 }

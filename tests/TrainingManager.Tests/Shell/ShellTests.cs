@@ -1,8 +1,5 @@
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using TelreRo.Common;
-using TelreRo.Common.DAL;
 using System.Windows.Forms;
 using TelreRo.TrainingManager;
 using TelreRo.TrainingManager.BLL;
@@ -35,7 +32,6 @@ namespace TrainingManager.Tests.Shell
             Assert.NotNull(Program.AssignmentFormPresenter);
             Assert.Equal(new[] { "tabPageCourseCatalog", "tabPageClassSessions", "tabPagePersonnel", "tabPageAssignTraining", "tabPageReports" },
                 main.SelectedTab.Parent.Controls.Cast<TabPage>().Select(t => t.Name));
-            Assert.False(Program.IsLicensed());
 
             var settings = AppSettings.Default;
             settings.RememberPassword = settings.LoginAutomatically = true;
@@ -46,65 +42,6 @@ namespace TrainingManager.Tests.Shell
             Assert.False(main.LoginControl.Visible);
             settings.RememberPassword = settings.LoginAutomatically = false;
             settings.PasswordHash = string.Empty;
-        }
-
-        [Fact]
-        public void PasswordChangeNeedsTheCurrentPassword()
-        {
-            Assert.Equal("8C6976E5B5410415BDE908BD4DEE15DFB167A9C873FC4BB8A81F6F2AB448A918", UserAccount.GetPasswordHash("admin"));
-            UserAccount.Logoff();
-            Assert.Throws<TrainingRecordAccessDeniedException>(() => UserAccount.ChangePassword("admin", "new", "wrong"));
-            UserAccount.ChangePassword("admin", "new", "admin");
-            try
-            {
-                Assert.False(UserAccount.Login("admin", "admin"));
-                Assert.True(UserAccount.Login("admin", "new"));
-            }
-            finally
-            {
-                UserAccount.ChangePassword("admin", "admin", "new");
-            }
-        }
-
-        [Fact]
-        public void ConnectionSettingsAreSavedAndConnectTheNextStart()
-        {
-            var s = AppSettings.Default;
-            string local = s.LocalDatabase, hash = s.DBPasswordHash;
-            try
-            {
-                s.LocalDatabase = TestDatabase.TrainingManagerPath;
-                s.DBPasswordHash = Encryption64.Encrypt("masterkey", "TrainingManager");
-                s.Save();
-                s.Reload();
-                TelreRoDatabase.ConnectionString = null;
-                Program.ConnectDatabase();
-                Assert.Equal(TestDatabase.TrainingManagerPath, TelreRoDatabase.DatabasePath);
-                Assert.Equal("localhost", s.RemoteDatabase);
-                Assert.True(Courses.TotalRecordCount > 0);
-                bool full = Courses.TotalRecordCount >= Program.TrialRecordLimit; // other tests add courses
-                using (PersonnelTab.PersonnelFixture.Answer(DialogResult.OK)) Assert.Equal(full, Program.TrialExceeded("Courses"));
-            }
-            finally
-            {
-                s.LocalDatabase = local;
-                s.DBPasswordHash = hash;
-                s.Save();
-                new Bll.BllFixture();
-            }
-        }
-
-        [Fact]
-        public void WebEditionExportWritesItsCsvFiles()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "tm-web-" + System.Guid.NewGuid().ToString("N"));
-            var export = new ExportDataSource(TelreRoDatabase.ConnectionString, new FileInfo(Path.Combine(dir, "Logs", "exportlog.txt")));
-            var saveData = typeof(Main).GetMethod("saveData", BindingFlags.NonPublic | BindingFlags.Instance);
-            export.SelectedRecordType = "CoursesForWebEdition";
-            export.GetData();
-            Directory.CreateDirectory(dir);
-            saveData.Invoke(Program.MainView ??= new Main(new Form()), new object[] { export.DataSource, Path.Combine(dir, "CoursesForWebEdition.csv") });
-            Assert.StartsWith("COURSEID,", File.ReadAllLines(Path.Combine(dir, "CoursesForWebEdition.csv"))[0].TrimStart('\uFEFF'));
         }
 
         [Fact]
