@@ -38,6 +38,7 @@ namespace MyGeneration.dOOdads
         private DataTable _table;
         private DynamicQuery _query;
         private int _pos;
+        private DataRow[] _rows = new DataRow[0];
 
         public virtual string ConnectionString { get => _connectionString ?? DefaultConnectionString; set => _connectionString = value; }
         public virtual string QuerySource { get; set; }
@@ -63,7 +64,7 @@ namespace MyGeneration.dOOdads
         public DataRow DataRow { get; set; }
         public DataView DefaultView => _table?.DefaultView;
         public int RowCount => _table?.DefaultView.Count ?? 0;
-        public bool EOF => _pos >= RowCount;
+        public bool EOF => _pos >= _rows.Length;
 
         public string Sort
         {
@@ -77,16 +78,18 @@ namespace MyGeneration.dOOdads
             set { if (_table == null) _filter = value; else { _table.DefaultView.RowFilter = value; Rewind(); } }
         }
 
+        /// <summary>Takes the rows of the view as they are now: MoveNext visits each of them, even when the loop deletes them.</summary>
         public void Rewind()
         {
             _pos = 0;
-            DataRow = RowCount > 0 ? DefaultView[0].Row : null;
+            _rows = DefaultView?.Cast<DataRowView>().Select(v => v.Row).ToArray() ?? new DataRow[0];
+            DataRow = _rows.FirstOrDefault();
         }
 
         public bool MoveNext()
         {
-            if (_pos + 1 >= RowCount) { _pos = RowCount; return false; }
-            DataRow = DefaultView[++_pos].Row;
+            if (_pos + 1 >= _rows.Length) { _pos = _rows.Length; return false; }
+            DataRow = _rows[++_pos];
             return true;
         }
 

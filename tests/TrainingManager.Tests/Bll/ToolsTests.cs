@@ -96,14 +96,16 @@ namespace TrainingManager.Tests.Bll
             template.AddNew();
             template.TemplateName = Unique("T");
             template.Save();
-            var sources = new ArrayList { new SourceFieldInfo { FieldName = "fname", FieldNumber = 0 } };
-            var destinations = new ArrayList { new DestinationFieldInfo { FieldName = "FirstName", FieldLabel = "First Name" } };
+            var sources = new ArrayList { new SourceFieldInfo { FieldName = "fname", FieldNumber = 0 }, new SourceFieldInfo { FieldName = "lname", FieldNumber = 1 },
+                new SourceFieldInfo { FieldName = "mail", FieldNumber = 2 } };
+            var destinations = new ArrayList { new DestinationFieldInfo { FieldName = "FirstName", FieldLabel = "First Name" },
+                new DestinationFieldInfo { FieldName = "LastName", FieldLabel = "Last Name" }, new DestinationFieldInfo { FieldName = "EmailAddress", FieldLabel = "Email" } };
             ImportTemplateItems.SaveFieldMapping(sources, destinations, template.ImportTemplateID);
-            ImportTemplateItems.SaveFieldMapping(sources, destinations, template.ImportTemplateID);
+            ImportTemplateItems.SaveFieldMapping(sources, destinations, template.ImportTemplateID);   // replaces each item of the first save
             var items = new ImportTemplateItems();
             items.Where.ImportTemplate_ID.Value = template.ImportTemplateID;
             items.Query.Load();
-            Assert.Equal(1, items.RowCount);
+            Assert.Equal(3, items.RowCount);
             Assert.Equal("FirstName", items.SystemFieldName);
             Assert.Throws<Exception>(() => ImportTemplateItems.SaveFieldMapping(sources, new ArrayList(), template.ImportTemplateID));
         }
