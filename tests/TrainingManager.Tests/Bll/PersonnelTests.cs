@@ -43,6 +43,17 @@ namespace TrainingManager.Tests.Bll
         }
 
         [Fact]
+        public void NewPersonWithAnExistingLoginNameIsRefused()
+        {
+            var q = new Personnel();
+            q.AddNew();
+            q.LastName = "X";
+            q.AutoBarcode = true;
+            q.LOGINNAME = NewPerson().LOGINNAME;
+            Assert.Throws<DuplicateLoginNameException>(() => q.Save());
+        }
+
+        [Fact]
         public void OwnLoginAndLastSystemAdministratorCannotBeRemoved()
         {
             var admin = Admin();

@@ -230,7 +230,7 @@ namespace TrainingManager.Tests.CatalogTab
             Type(form, "textBoxCourseName", title);
             Type(form, "richTextBox1", "Some notes");
             using (Then(DialogResult.Cancel, form)) Raise(form, "toolStripButtonSave_Click");
-            Assert.Equal("Some notes", System.Text.Encoding.UTF8.GetString((byte[])Db($"select \"NOTES\" from \"Courses\" where \"CourseTitle\" = '{title}'")));
+            Assert.Equal("Some notes", System.Text.Encoding.Unicode.GetString((byte[])Db($"select \"NOTES\" from \"Courses\" where \"CourseTitle\" = '{title}'")));
             Assert.Equal(cat.CourseCategoryID, Db($"select \"CourseCategory_ID\" from \"Courses\" where \"CourseTitle\" = '{title}'"));
             Assert.Equal(1, Convert.ToInt32(Db($"select count(*) from \"CourseVersionHistory\" v join \"Courses\" c on c.\"CourseID\" = v.\"Course_ID\" where c.\"CourseTitle\" = '{title}'")));
             Assert.False(form.Visible);

@@ -13,12 +13,14 @@ public static class Utilities
 {
     public static void OpenFile(string path) => DefaultBrowser.Start(path);
 
-    public static string ConvertByteArrayToString(byte[] data) => data == null ? string.Empty : Encoding.UTF8.GetString(data);
+    // UTF-16, as the products read these blobs themselves (AssetHistory, AllAssetHistory: Encoding.Unicode)
+    public static string ConvertByteArrayToString(byte[] data) => data == null ? string.Empty : Encoding.Unicode.GetString(data);
 
-    public static byte[] ConvertStringToByteArray(string text) => Encoding.UTF8.GetBytes(text ?? string.Empty);
+    public static byte[] ConvertStringToByteArray(string text) => Encoding.Unicode.GetBytes(text ?? string.Empty);
 
+    // every column of an added row counts as changed
     public static bool DataColumnChanged(DataRow row, string column) =>
-        row.HasVersion(DataRowVersion.Original) && row.HasVersion(DataRowVersion.Current) &&
+        row.RowState == DataRowState.Added || row.HasVersion(DataRowVersion.Original) && row.HasVersion(DataRowVersion.Current) &&
         !Equals(row[column, DataRowVersion.Original], row[column, DataRowVersion.Current]);
 
     public static void ConvertDateTimeColumnsToTextFormat(ref DataTable table)
