@@ -120,6 +120,20 @@ namespace TrainingManager.Tests.SessionsTab
         }
 
         [Fact]
+        public void EnrolledStudentsShowTheSessionColumns()
+        {
+            int c = Course(), id = Session(c, 4);
+            Enroll(id, Person());
+            Program.ClassSessionFormPresenter.openClassSessionForm(FormMode.Edit, id);
+            Application.DoEvents();
+            var form = Form;
+            var row = form.EnrolledStudentsGrid.Grid.GridView.Rows[0];
+            Assert.Equal(Db($"select \"CourseTitle\" from \"Courses\" where \"CourseID\" = {c}"), row.Cells["CourseTitle"].Value);
+            Assert.Equal(DateTime.Today.AddDays(4).AddHours(9), row.Cells["StartDateTime"].Value);
+            form.Close();
+        }
+
+        [Fact]
         public void RosterBlankExtraRowsAndCertificates()
         {
             int id = Session(Course(), 1);

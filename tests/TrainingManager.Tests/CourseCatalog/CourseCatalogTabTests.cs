@@ -320,6 +320,22 @@ namespace TrainingManager.Tests.CatalogTab
         }
 
         [Fact]
+        public void DeleteWithAllRecordsLeavesNoSessionsVersionsOrAssignments()
+        {
+            var c = NewCourse();
+            Trained(c);
+            Scalar($"insert into \"TrainingTemplateItems\" (\"Course_ID\", \"TemplateType_ID\", \"Record_ID\") values ({c.CourseID}, 4, 1)");
+            Show(-1);
+            View.Grid.GridView.ClearSelection();
+            View.Grid.GridView.Rows[Array.IndexOf(Ids, c.CourseID)].Selected = true;
+            Answer<ConfirmRecordDelete>(f => { Then(DialogResult.Yes, f); f.DialogResult = DialogResult.Yes; });   // "Yes, delete all records.", then Yes
+            Raise(View, "toolStripButtonDeleteCourse_Click");
+            Assert.Null(Db($"select 1 from \"Courses\" where \"CourseID\" = {c.CourseID}"));
+            Assert.Equal(0L, Db($"select (select count(*) from \"ClassSessions\" where \"Course_ID\" = {c.CourseID}) + (select count(*) from \"Transcript\" where \"Course_ID\" = {c.CourseID})" +
+                $" + (select count(*) from \"CourseVersionHistory\" where \"Course_ID\" = {c.CourseID}) + (select count(*) from \"TrainingTemplateItems\" where \"Course_ID\" = {c.CourseID}) from rdb$database"));
+        }
+
+        [Fact]
         public void SearchPickListChoosesTheTrainer()
         {
             var trainer = NewPerson();
