@@ -146,6 +146,59 @@ namespace TrainingManager.Tests.AM
         }
 
         [Fact]
+        public void PersonWithACheckedOutAssetIsDeleted()
+        {
+            var person = NewPerson(Unique("Kim"), "");
+            var asset = NewAsset(Unique("Saw "));
+            asset.Custodian_Personnel_ID = person.PersonnelID;
+            asset.IsCheckedOut = "true";
+            asset.Save();
+            new PersonnelListViewManager(1).DeleteRecordById(person.PersonnelID);
+            Assert.False(new Personnel().LoadByPrimaryKey(person.PersonnelID));
+            asset.LoadByPrimaryKey(asset.AssetID);
+            Assert.Equal("false", asset.IsCheckedOut);
+        }
+
+        [Fact]
+        public void HistoryNoteReadsBackAsWritten()
+        {
+            var entry = new AssetHistory();
+            entry.AddNew();
+            entry.Asset_ID = NewAsset(Unique("Tent ")).AssetID;
+            entry.DateCreated = DateTime.Now;
+            entry.EntryType = "Note";
+            entry.Comments = "for the fair";
+            entry.Save();
+            var history = new AssetHistory();
+            history.Where.Asset_ID.Value = entry.Asset_ID;
+            history.Query.Load();
+            history.AddNotesColumn();
+            Assert.Equal("for the fair", history.DataTable.Rows[0]["Notes"]);
+            Assert.Equal("for the fair", history.Comments);
+        }
+
+        [Fact]
+        public void NewUserGridsGetFreeIds()
+        {
+            var ids = new int[3];
+            for (int i = 0; i < ids.Length; i++)
+            {
+                var grid = new UserGrids();
+                grid.AddNew();
+                grid.SetColumn("GridName", "Assets");
+                grid.SetColumn("UserName", "tester");
+                grid.Save();
+                ids[i] = (int)grid.GetColumn("UserGridID");
+            }
+            Assert.True(ids.Min() > 3);
+            using (var db = new FirebirdSql.Data.FirebirdClient.FbConnection(TestDatabase.AssetManager))
+            {
+                db.Open();
+                new FirebirdSql.Data.FirebirdClient.FbCommand("delete from \"UserGrids\" where \"UserName\" = 'tester'", db).ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
         public void DisposalIsRecordedForTheAsset()
         {
             var asset = NewAsset(Unique("Old van "));
