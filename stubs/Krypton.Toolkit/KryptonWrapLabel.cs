@@ -5,6 +5,7 @@ namespace Krypton.Toolkit
 {
     public class KryptonWrapLabel : Label
     {
+        public KryptonWrapLabel() { AutoSize = true; }
         public PaletteState StateNormal { get; } = new PaletteState();
     }
 }

@@ -15,6 +15,7 @@ namespace TelreRo.Common.Forms
             ClientSize = new Size(460, 200);
             var info = new KryptonWrapLabel
             {
+                AutoSize = false,
                 Location = new Point(10, 10),
                 Size = new Size(440, 80),
                 Text = $"{Application.ProductName} version {Application.ProductVersion} (product {productId}) is installed." + System.Environment.NewLine +

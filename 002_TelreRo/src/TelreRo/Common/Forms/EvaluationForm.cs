@@ -16,6 +16,7 @@ namespace TelreRo.Common.Forms
             ClientSize = new Size(460, 200);
             panelMiddle.Controls.Add(new KryptonWrapLabel
             {
+                AutoSize = false,
                 Dock = DockStyle.Fill,
                 Padding = new Padding(10),
                 Text = "This copy is running as a trial with limited records. To keep using all features, please purchase a license key and enter it under Help > Enter License Key.",

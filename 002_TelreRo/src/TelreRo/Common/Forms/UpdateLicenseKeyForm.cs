@@ -13,6 +13,7 @@ namespace TelreRo.Common.Forms
             ClientSize = new Size(460, 220);
             var info = new KryptonWrapLabel
             {
+                AutoSize = false,
                 Location = new Point(10, 10),
                 Size = new Size(440, 80),
                 Text = $"Your license key was purchased on {oldKeyPurchaseDate:d} and is not valid for this version of {Application.ProductName}. " +

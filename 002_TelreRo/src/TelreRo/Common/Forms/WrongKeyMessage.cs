@@ -5,7 +5,7 @@ namespace TelreRo.Common.Forms
 {
     public class WrongKeyMessage : TwoPanelFormBase
     {
-        private readonly KryptonWrapLabel message = new KryptonWrapLabel { Dock = DockStyle.Fill, Padding = new Padding(10) };
+        private readonly KryptonWrapLabel message = new KryptonWrapLabel { AutoSize = false, Dock = DockStyle.Fill, Padding = new Padding(10) };
         private string licensed, installed;
 
         public WrongKeyMessage()
