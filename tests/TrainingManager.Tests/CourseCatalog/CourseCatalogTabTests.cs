@@ -230,7 +230,7 @@ namespace TrainingManager.Tests.CatalogTab
             Type(form, "textBoxCourseName", title);
             Type(form, "richTextBox1", "Some notes");
             using (Then(DialogResult.Cancel, form)) Raise(form, "toolStripButtonSave_Click");
-            Assert.Equal("Some notes", System.Text.Encoding.UTF8.GetString((byte[])Db($"select \"NOTES\" from \"Courses\" where \"CourseTitle\" = '{title}'")));
+            Assert.Equal("Some notes", System.Text.Encoding.Unicode.GetString((byte[])Db($"select \"NOTES\" from \"Courses\" where \"CourseTitle\" = '{title}'")));
             Assert.Equal(cat.CourseCategoryID, Db($"select \"CourseCategory_ID\" from \"Courses\" where \"CourseTitle\" = '{title}'"));
             Assert.Equal(1, Convert.ToInt32(Db($"select count(*) from \"CourseVersionHistory\" v join \"Courses\" c on c.\"CourseID\" = v.\"Course_ID\" where c.\"CourseTitle\" = '{title}'")));
             Assert.False(form.Visible);
@@ -317,6 +317,22 @@ namespace TrainingManager.Tests.CatalogTab
             Raise(View, "toolStripButtonDeleteCourse_Click");
             Assert.Null(Db($"select 1 from \"Courses\" where \"CourseID\" = {b.CourseID}"));
             Assert.DoesNotContain(b.CourseID, Ids);
+        }
+
+        [Fact]
+        public void DeleteWithAllRecordsLeavesNoSessionsVersionsOrAssignments()
+        {
+            var c = NewCourse();
+            Trained(c);
+            Scalar($"insert into \"TrainingTemplateItems\" (\"Course_ID\", \"TemplateType_ID\", \"Record_ID\") values ({c.CourseID}, 4, 1)");
+            Show(-1);
+            View.Grid.GridView.ClearSelection();
+            View.Grid.GridView.Rows[Array.IndexOf(Ids, c.CourseID)].Selected = true;
+            Answer<ConfirmRecordDelete>(f => { Then(DialogResult.Yes, f); f.DialogResult = DialogResult.Yes; });   // "Yes, delete all records.", then Yes
+            Raise(View, "toolStripButtonDeleteCourse_Click");
+            Assert.Null(Db($"select 1 from \"Courses\" where \"CourseID\" = {c.CourseID}"));
+            Assert.Equal(0L, Db($"select (select count(*) from \"ClassSessions\" where \"Course_ID\" = {c.CourseID}) + (select count(*) from \"Transcript\" where \"Course_ID\" = {c.CourseID})" +
+                $" + (select count(*) from \"CourseVersionHistory\" where \"Course_ID\" = {c.CourseID}) + (select count(*) from \"TrainingTemplateItems\" where \"Course_ID\" = {c.CourseID}) from rdb$database"));
         }
 
         [Fact]
