@@ -6,6 +6,5 @@ cd "$(dirname "$0")/.."
 bash scripts/setup.sh
 bash scripts/firebird-up.sh
 bash scripts/create-db.sh 001_BLL/db/TrainingManager.sql /var/lib/firebird/3.0/data/TrainingManager.fdb
-bin="${BUILD_ROOT:-003_TrainingManager}/bin${BUILD_ROOT:+/TrainingManager}/Debug"
 dotnet build 003_TrainingManager/TrainingManager.csproj -nologo -v q >/dev/null
-exec mono "$bin/TrainingManager.exe" "$@"
+exec mono 003_TrainingManager/bin/Debug/TrainingManager.exe "$@"
