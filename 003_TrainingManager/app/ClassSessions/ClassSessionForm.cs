@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using MyGeneration.dOOdads;
+using TelreRo.Common.Forms;
 using TelreRo.TrainingManager.BLL;
 using TelreRo.TrainingManager.BLL.SelectionFields;
 using TelreRo.TrainingManager.UserControls;

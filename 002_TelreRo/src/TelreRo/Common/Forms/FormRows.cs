@@ -5,7 +5,7 @@ using Krypton.Toolkit;
 namespace TelreRo.Common.Forms
 {
     // Lays out the simple dialogs: a label and its control on one row.
-    internal static class FormRows
+    public static class FormRows
     {
         public static T AddRow<T>(this Control panel, string label, T control, int top, int width = 260) where T : Control
         {
