@@ -3,6 +3,7 @@
 using System;
 using FirebirdSql.Data.FirebirdClient;
 using MyGeneration.dOOdads;
+using TelreRo.Common.DAL;
 
 namespace AssetManager.DAL
 {
@@ -10,7 +11,7 @@ namespace AssetManager.DAL
     {
         public _Status() { QuerySource = MappingName = "Status"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int StatusID) { return LoadFromRawSql("SELECT * FROM \"Status\" WHERE \"StatusID\" = {0}", StatusID); }
 
@@ -20,19 +21,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _SystemGridColumns : FirebirdSqlEntity
     {
         public _SystemGridColumns() { QuerySource = MappingName = "SystemGridColumns"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int SystemGridColumnID) { return LoadFromRawSql("SELECT * FROM \"SystemGridColumns\" WHERE \"SystemGridColumnID\" = {0}", SystemGridColumnID); }
 
@@ -43,19 +40,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _SystemGrids : FirebirdSqlEntity
     {
         public _SystemGrids() { QuerySource = MappingName = "SystemGrids"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int SystemGridID) { return LoadFromRawSql("SELECT * FROM \"SystemGrids\" WHERE \"SystemGridID\" = {0}", SystemGridID); }
 
@@ -65,19 +58,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _SystemLog : FirebirdSqlEntity
     {
         public _SystemLog() { QuerySource = MappingName = "SystemLog"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int SystemLogID) { return LoadFromRawSql("SELECT * FROM \"SystemLog\" WHERE \"SystemLogID\" = {0}", SystemLogID); }
 
@@ -90,19 +79,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _SystemParams : FirebirdSqlEntity
     {
         public _SystemParams() { QuerySource = MappingName = "SystemParams"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(string ParameterKey) { return LoadFromRawSql("SELECT * FROM \"SystemParams\" WHERE \"ParameterKey\" = {0}", ParameterKey); }
 
@@ -113,22 +98,18 @@ namespace AssetManager.DAL
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public WhereParameter ParameterKey => Get("ParameterKey");
+            public WhereParameter ParameterKey => Cached("ParameterKey", new FbParameter("@ParameterKey", null));
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _UDFFieldValues : FirebirdSqlEntity
     {
         public _UDFFieldValues() { QuerySource = MappingName = "UDFFieldValues"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int UDFFieldValueID) { return LoadFromRawSql("SELECT * FROM \"UDFFieldValues\" WHERE \"UDFFieldValueID\" = {0}", UDFFieldValueID); }
 
@@ -138,19 +119,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _USERGRIDCOLUMNFIELDSVIEW : FirebirdSqlEntity
     {
         public _USERGRIDCOLUMNFIELDSVIEW() { QuerySource = MappingName = "USERGRIDCOLUMNFIELDSVIEW"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
 
         public virtual string GRIDNAME { get => Getstring("GRIDNAME"); set => Setstring("GRIDNAME", value); }
@@ -159,22 +136,18 @@ namespace AssetManager.DAL
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public WhereParameter GRIDNAME => Get("GRIDNAME");
+            public WhereParameter GRIDNAME => Cached("GRIDNAME", new FbParameter("@GRIDNAME", null));
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _UserGridColumns : FirebirdSqlEntity
     {
         public _UserGridColumns() { QuerySource = MappingName = "UserGridColumns"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int UserGridColumnID) { return LoadFromRawSql("SELECT * FROM \"UserGridColumns\" WHERE \"UserGridColumnID\" = {0}", UserGridColumnID); }
 
@@ -184,19 +157,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _UserGrids : FirebirdSqlEntity
     {
         public _UserGrids() { QuerySource = MappingName = "UserGrids"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int UserGridID) { return LoadFromRawSql("SELECT * FROM \"UserGrids\" WHERE \"UserGridID\" = {0}", UserGridID); }
 
@@ -206,19 +175,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _Users : FirebirdSqlEntity
     {
         public _Users() { QuerySource = MappingName = "Users"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int UserID) { return LoadFromRawSql("SELECT * FROM \"Users\" WHERE \"UserID\" = {0}", UserID); }
 
@@ -228,19 +193,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _VENDORASSETS : FirebirdSqlEntity
     {
         public _VENDORASSETS() { QuerySource = MappingName = "VENDORASSETS"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
 
 
@@ -249,19 +210,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _SERVICECOMPLETEDVIEW : FirebirdSqlEntity
     {
         public _SERVICECOMPLETEDVIEW() { QuerySource = MappingName = "SERVICECOMPLETEDVIEW"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
 
         public virtual int SERVICEID { get => Getint("SERVICEID"); set => Setint("SERVICEID", value); }
@@ -269,22 +226,18 @@ namespace AssetManager.DAL
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public WhereParameter SERVICEID => Get("SERVICEID");
+            public WhereParameter SERVICEID => Cached("SERVICEID", new FbParameter("@SERVICEID", null));
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _SERVICEENTRIESVIEW : FirebirdSqlEntity
     {
         public _SERVICEENTRIESVIEW() { QuerySource = MappingName = "SERVICEENTRIESVIEW"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
 
         public virtual int SERVICEID { get => Getint("SERVICEID"); set => Setint("SERVICEID", value); }
@@ -292,22 +245,18 @@ namespace AssetManager.DAL
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public WhereParameter SERVICEID => Get("SERVICEID");
+            public WhereParameter SERVICEID => Cached("SERVICEID", new FbParameter("@SERVICEID", null));
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _SERVICESCHEDULED : FirebirdSqlEntity
     {
         public _SERVICESCHEDULED() { QuerySource = MappingName = "SERVICESCHEDULEDVIEW"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
 
 
@@ -316,19 +265,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class SERVICESCHEDULEDV2 : FirebirdSqlEntity
     {
         public SERVICESCHEDULEDV2() { QuerySource = MappingName = "SERVICESCHEDULEDVIEWV2"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
 
 
@@ -337,19 +282,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _VendorsView : FirebirdSqlEntity
     {
         public _VendorsView() { QuerySource = MappingName = "VENDORSVIEW"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
 
         public virtual int VendorID { get => Getint("VendorID"); set => Setint("VendorID", value); }
@@ -358,23 +299,19 @@ namespace AssetManager.DAL
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public WhereParameter VendorID => Get("VendorID");
-            public WhereParameter VendorNumber => Get("VendorNumber");
+            public WhereParameter VendorID => Cached("VendorID", new FbParameter("@VendorID", null));
+            public WhereParameter VendorNumber => Cached("VendorNumber", new FbParameter("@VendorNumber", null));
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _Vendors : FirebirdSqlEntity
     {
         public _Vendors() { QuerySource = MappingName = "Vendors"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int VendorID) { return LoadFromRawSql("SELECT * FROM \"Vendors\" WHERE \"VendorID\" = {0}", VendorID); }
 
@@ -422,23 +359,19 @@ namespace AssetManager.DAL
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public WhereParameter VendorID => Get("VendorID");
-            public WhereParameter VendorNumber => Get("VendorNumber");
+            public WhereParameter VendorID => Cached("VendorID", new FbParameter("@VendorID", null));
+            public WhereParameter VendorNumber => Cached("VendorNumber", new FbParameter("@VendorNumber", null));
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _ALLASSETHISTORY : FirebirdSqlEntity
     {
         public _ALLASSETHISTORY() { QuerySource = MappingName = "ALLASSETHISTORY"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
 
         public virtual byte[] COMMENTS { get => GetByteArray("COMMENTS"); set => SetByteArray("COMMENTS", value); }
@@ -448,19 +381,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _AssetDisposal : FirebirdSqlEntity
     {
         public _AssetDisposal() { QuerySource = MappingName = "AssetDisposal"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int AssetDisposalID) { return LoadFromRawSql("SELECT * FROM \"AssetDisposal\" WHERE \"AssetDisposalID\" = {0}", AssetDisposalID); }
 
@@ -470,19 +399,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _AssetGroups : FirebirdSqlEntity
     {
         public _AssetGroups() { QuerySource = MappingName = "AssetGroups"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int AssetGroupID) { return LoadFromRawSql("SELECT * FROM \"AssetGroups\" WHERE \"AssetGroupID\" = {0}", AssetGroupID); }
 
@@ -504,22 +429,18 @@ namespace AssetManager.DAL
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public WhereParameter ParentAssetGroup_ID => Get("ParentAssetGroup_ID");
+            public WhereParameter ParentAssetGroup_ID => Cached("ParentAssetGroup_ID", new FbParameter("@ParentAssetGroup_ID", null));
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _AssetHistory : FirebirdSqlEntity
     {
         public _AssetHistory() { QuerySource = MappingName = "AssetHistory"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int AssetHistoryID) { return LoadFromRawSql("SELECT * FROM \"AssetHistory\" WHERE \"AssetHistoryID\" = {0}", AssetHistoryID); }
 
@@ -539,25 +460,21 @@ namespace AssetManager.DAL
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public WhereParameter Asset_ID => Get("Asset_ID");
-            public WhereParameter Personnel_ID => Get("Personnel_ID");
-            public WhereParameter EntryType => Get("EntryType");
-            public WhereParameter Description => Get("Description");
+            public WhereParameter Asset_ID => Cached("Asset_ID", new FbParameter("@Asset_ID", null));
+            public WhereParameter Personnel_ID => Cached("Personnel_ID", new FbParameter("@Personnel_ID", null));
+            public WhereParameter EntryType => Cached("EntryType", new FbParameter("@EntryType", null));
+            public WhereParameter Description => Cached("Description", new FbParameter("@Description", null));
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _AllAssetsFieldView : FirebirdSqlEntity
     {
         public _AllAssetsFieldView() { QuerySource = MappingName = "ALLASSETSFIELDVIEW"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
 
         public virtual int ASSETID { get => Getint("ASSETID"); set => Setint("ASSETID", value); }
@@ -589,37 +506,33 @@ namespace AssetManager.DAL
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => _tearOff ??= new TearOffWhereParameter(this);
-            private TearOffWhereParameter _tearOff;
-            public WhereParameter ASSETID => Get("ASSETID");
-            public WhereParameter ASSETGROUP_ID => Get("ASSETGROUP_ID");
-            public WhereParameter LOCATION_ID => Get("LOCATION_ID");
-            public WhereParameter CUSTODIAN_PERSONNEL_ID => Get("CUSTODIAN_PERSONNEL_ID");
-            public WhereParameter ASSETBARCODE => Get("ASSETBARCODE");
-            public WhereParameter DUEDATE => Get("DUEDATE");
-            public WhereParameter PERSONNELBARCODE => Get("PERSONNELBARCODE");
+            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
+            public WhereParameter ASSETID => Cached("ASSETID", new FbParameter("@ASSETID", null));
+            public WhereParameter ASSETGROUP_ID => Cached("ASSETGROUP_ID", new FbParameter("@ASSETGROUP_ID", null));
+            public WhereParameter LOCATION_ID => Cached("LOCATION_ID", new FbParameter("@LOCATION_ID", null));
+            public WhereParameter CUSTODIAN_PERSONNEL_ID => Cached("CUSTODIAN_PERSONNEL_ID", new FbParameter("@CUSTODIAN_PERSONNEL_ID", null));
+            public WhereParameter ASSETBARCODE => Cached("ASSETBARCODE", new FbParameter("@ASSETBARCODE", null));
+            public WhereParameter DUEDATE => Cached("DUEDATE", new FbParameter("@DUEDATE", null));
+            public WhereParameter PERSONNELBARCODE => Cached("PERSONNELBARCODE", new FbParameter("@PERSONNELBARCODE", null));
 
-            public class TearOffWhereParameter : TearOffWhereParameterBase
+            public class TearOffWhereParameter
             {
-                public TearOffWhereParameter(WhereClause clause) : base(clause) { }
-                public WhereParameter ASSETGROUP_ID => Add("ASSETGROUP_ID");
-                public WhereParameter LOCATION_ID => Add("LOCATION_ID");
+                private readonly WhereClause _clause;
+                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
+                public WhereParameter ASSETGROUP_ID => _clause.Add("ASSETGROUP_ID", new FbParameter("@ASSETGROUP_ID", null));
+                public WhereParameter LOCATION_ID => _clause.Add("LOCATION_ID", new FbParameter("@LOCATION_ID", null));
             }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _Assets : FirebirdSqlEntity
     {
         public _Assets() { QuerySource = MappingName = "Assets"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int AssetID) { return LoadFromRawSql("SELECT * FROM \"Assets\" WHERE \"AssetID\" = {0}", AssetID); }
 
@@ -705,37 +618,35 @@ namespace AssetManager.DAL
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => _tearOff ??= new TearOffWhereParameter(this);
-            private TearOffWhereParameter _tearOff;
-            public WhereParameter AssetID => Get("AssetID");
-            public WhereParameter AssetGroup_ID => Get("AssetGroup_ID");
-            public WhereParameter Location_ID => Get("Location_ID");
-            public WhereParameter Custodian_Personnel_ID => Get("Custodian_Personnel_ID");
-            public WhereParameter AssetBarcode => Get("AssetBarcode");
-            public WhereParameter IsCheckedOut => Get("IsCheckedOut");
-            public WhereParameter AssetName => Get("AssetName");
-            public WhereParameter NextServiceDueDate => Get("NextServiceDueDate");
+            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
+            public WhereParameter AssetID => Cached("AssetID", new FbParameter("@AssetID", null));
+            public WhereParameter AssetGroup_ID => Cached("AssetGroup_ID", new FbParameter("@AssetGroup_ID", null));
+            public WhereParameter Location_ID => Cached("Location_ID", new FbParameter("@Location_ID", null));
+            public WhereParameter Custodian_Personnel_ID => Cached("Custodian_Personnel_ID", new FbParameter("@Custodian_Personnel_ID", null));
+            public WhereParameter AssetBarcode => Cached("AssetBarcode", new FbParameter("@AssetBarcode", null));
+            public WhereParameter IsCheckedOut => Cached("IsCheckedOut", new FbParameter("@IsCheckedOut", null));
+            public WhereParameter AssetName => Cached("AssetName", new FbParameter("@AssetName", null));
+            public WhereParameter NextServiceDueDate => Cached("NextServiceDueDate", new FbParameter("@NextServiceDueDate", null));
 
-            public class TearOffWhereParameter : TearOffWhereParameterBase
+            public class TearOffWhereParameter
             {
-                public TearOffWhereParameter(WhereClause clause) : base(clause) { }
-                public WhereParameter AssetID => Add("AssetID");
+                private readonly WhereClause _clause;
+                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
+                public WhereParameter AssetID => _clause.Add("AssetID", new FbParameter("@AssetID", null));
             }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
+        public class AggregateClause { }
 
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _Personnel : FirebirdSqlEntity
     {
         public _Personnel() { QuerySource = MappingName = "Personnel"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int PersonnelID) { return LoadFromRawSql("SELECT * FROM \"Personnel\" WHERE \"PersonnelID\" = {0}", PersonnelID); }
 
@@ -763,25 +674,21 @@ namespace AssetManager.DAL
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public WhereParameter PersonnelID => Get("PersonnelID");
-            public WhereParameter PersonnelBarcode => Get("PersonnelBarcode");
-            public WhereParameter PersonnelGroup_ID => Get("PersonnelGroup_ID");
-            public WhereParameter EmailAddress => Get("EmailAddress");
+            public WhereParameter PersonnelID => Cached("PersonnelID", new FbParameter("@PersonnelID", null));
+            public WhereParameter PersonnelBarcode => Cached("PersonnelBarcode", new FbParameter("@PersonnelBarcode", null));
+            public WhereParameter PersonnelGroup_ID => Cached("PersonnelGroup_ID", new FbParameter("@PersonnelGroup_ID", null));
+            public WhereParameter EmailAddress => Cached("EmailAddress", new FbParameter("@EmailAddress", null));
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _PERSONNELVIEW : FirebirdSqlEntity
     {
         public _PERSONNELVIEW() { QuerySource = MappingName = "PERSONNELVIEW"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
 
         public virtual int PERSONNELID { get => Getint("PERSONNELID"); set => Setint("PERSONNELID", value); }
@@ -800,32 +707,28 @@ namespace AssetManager.DAL
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public TearOffWhereParameter TearOff => _tearOff ??= new TearOffWhereParameter(this);
-            private TearOffWhereParameter _tearOff;
-            public WhereParameter PERSONNELID => Get("PERSONNELID");
-            public WhereParameter PERSONNELBARCODE => Get("PERSONNELBARCODE");
-            public WhereParameter PERSONNELGROUP_ID => Get("PERSONNELGROUP_ID");
+            public TearOffWhereParameter TearOff => new TearOffWhereParameter(this);
+            public WhereParameter PERSONNELID => Cached("PERSONNELID", new FbParameter("@PERSONNELID", null));
+            public WhereParameter PERSONNELBARCODE => Cached("PERSONNELBARCODE", new FbParameter("@PERSONNELBARCODE", null));
+            public WhereParameter PERSONNELGROUP_ID => Cached("PERSONNELGROUP_ID", new FbParameter("@PERSONNELGROUP_ID", null));
 
-            public class TearOffWhereParameter : TearOffWhereParameterBase
+            public class TearOffWhereParameter
             {
-                public TearOffWhereParameter(WhereClause clause) : base(clause) { }
-                public WhereParameter PERSONNELGROUP_ID => Add("PERSONNELGROUP_ID");
+                private readonly WhereClause _clause;
+                public TearOffWhereParameter(WhereClause clause) { _clause = clause; }
+                public WhereParameter PERSONNELGROUP_ID => _clause.Add("PERSONNELGROUP_ID", new FbParameter("@PERSONNELGROUP_ID", null));
             }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _PERSONNELASSETS : FirebirdSqlEntity
     {
         public _PERSONNELASSETS() { QuerySource = MappingName = "PERSONNELASSETS"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
 
 
@@ -834,19 +737,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _LoanAgreements : FirebirdSqlEntity
     {
         public _LoanAgreements() { QuerySource = MappingName = "LoanAgreements"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int AgreementID) { return LoadFromRawSql("SELECT * FROM \"LoanAgreements\" WHERE \"AgreementID\" = {0}", AgreementID); }
 
@@ -856,19 +755,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _MRU : FirebirdSqlEntity
     {
         public _MRU() { QuerySource = MappingName = "MRU"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int MRUID) { return LoadFromRawSql("SELECT * FROM \"MRU\" WHERE \"MRUID\" = {0}", MRUID); }
 
@@ -878,19 +773,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _MRUValues : FirebirdSqlEntity
     {
         public _MRUValues() { QuerySource = MappingName = "MRUValues"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int MRUValueID) { return LoadFromRawSql("SELECT * FROM \"MRUValues\" WHERE \"MRUValueID\" = {0}", MRUValueID); }
 
@@ -900,19 +791,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _PersonnelGroups : FirebirdSqlEntity
     {
         public _PersonnelGroups() { QuerySource = MappingName = "PersonnelGroups"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int PersonnelGroupID) { return LoadFromRawSql("SELECT * FROM \"PersonnelGroups\" WHERE \"PersonnelGroupID\" = {0}", PersonnelGroupID); }
 
@@ -930,22 +817,18 @@ namespace AssetManager.DAL
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public WhereParameter ParentPersonnelGroup_ID => Get("ParentPersonnelGroup_ID");
+            public WhereParameter ParentPersonnelGroup_ID => Cached("ParentPersonnelGroup_ID", new FbParameter("@ParentPersonnelGroup_ID", null));
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _PERSONNELLISTWITHPICTURES : FirebirdSqlEntity
     {
         public _PERSONNELLISTWITHPICTURES() { QuerySource = MappingName = "PERSONNELLISTWITHPICTURES"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
 
         public virtual string FIRSTNAME { get => Getstring("FIRSTNAME"); set => Setstring("FIRSTNAME", value); }
@@ -960,22 +843,18 @@ namespace AssetManager.DAL
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public WhereParameter PERSONNELBARCODE => Get("PERSONNELBARCODE");
+            public WhereParameter PERSONNELBARCODE => Cached("PERSONNELBARCODE", new FbParameter("@PERSONNELBARCODE", null));
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _PickList : FirebirdSqlEntity
     {
         public _PickList() { QuerySource = MappingName = "PickList"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int PickListID) { return LoadFromRawSql("SELECT * FROM \"PickList\" WHERE \"PickListID\" = {0}", PickListID); }
 
@@ -985,19 +864,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _PickListValues : FirebirdSqlEntity
     {
         public _PickListValues() { QuerySource = MappingName = "PickListValues"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int PickListValueID) { return LoadFromRawSql("SELECT * FROM \"PickListValues\" WHERE \"PickListValueID\" = {0}", PickListValueID); }
 
@@ -1009,22 +884,18 @@ namespace AssetManager.DAL
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public WhereParameter PickList_ID => Get("PickList_ID");
+            public WhereParameter PickList_ID => Cached("PickList_ID", new FbParameter("@PickList_ID", null));
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _SCHEMAVERSION : FirebirdSqlEntity
     {
         public _SCHEMAVERSION() { QuerySource = MappingName = "SCHEMAVERSION"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
 
         public virtual int SCHEMAVERSION { get => Getint("SCHEMAVERSION"); set => Setint("SCHEMAVERSION", value); }
@@ -1034,19 +905,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _Service : FirebirdSqlEntity
     {
         public _Service() { QuerySource = MappingName = "Service"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int ServiceID) { return LoadFromRawSql("SELECT * FROM \"Service\" WHERE \"ServiceID\" = {0}", ServiceID); }
 
@@ -1061,24 +928,20 @@ namespace AssetManager.DAL
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public WhereParameter Asset_ID => Get("Asset_ID");
-            public WhereParameter Description => Get("Description");
-            public WhereParameter NextDueDate => Get("NextDueDate");
+            public WhereParameter Asset_ID => Cached("Asset_ID", new FbParameter("@Asset_ID", null));
+            public WhereParameter Description => Cached("Description", new FbParameter("@Description", null));
+            public WhereParameter NextDueDate => Cached("NextDueDate", new FbParameter("@NextDueDate", null));
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _ServiceAgreements : FirebirdSqlEntity
     {
         public _ServiceAgreements() { QuerySource = MappingName = "ServiceAgreements"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int ServiceAgreementID) { return LoadFromRawSql("SELECT * FROM \"ServiceAgreements\" WHERE \"ServiceAgreementID\" = {0}", ServiceAgreementID); }
 
@@ -1096,22 +959,18 @@ namespace AssetManager.DAL
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public WhereParameter Description => Get("Description");
+            public WhereParameter Description => Cached("Description", new FbParameter("@Description", null));
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _Fields : FirebirdSqlEntity
     {
         public _Fields() { QuerySource = MappingName = "Fields"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int FieldID) { return LoadFromRawSql("SELECT * FROM \"Fields\" WHERE \"FieldID\" = {0}", FieldID); }
 
@@ -1121,19 +980,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _FieldTemplateFields : FirebirdSqlEntity
     {
         public _FieldTemplateFields() { QuerySource = MappingName = "FieldTemplateFields"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int FieldTemplateFieldID) { return LoadFromRawSql("SELECT * FROM \"FieldTemplateFields\" WHERE \"FieldTemplateFieldID\" = {0}", FieldTemplateFieldID); }
 
@@ -1143,19 +998,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _FieldTemplates : FirebirdSqlEntity
     {
         public _FieldTemplates() { QuerySource = MappingName = "FieldTemplates"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int FieldTemplateID) { return LoadFromRawSql("SELECT * FROM \"FieldTemplates\" WHERE \"FieldTemplateID\" = {0}", FieldTemplateID); }
 
@@ -1165,19 +1016,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _FileAttachments : FirebirdSqlEntity
     {
         public _FileAttachments() { QuerySource = MappingName = "FileAttachments"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int FileAttachmentID) { return LoadFromRawSql("SELECT * FROM \"FileAttachments\" WHERE \"FileAttachmentID\" = {0}", FileAttachmentID); }
 
@@ -1196,23 +1043,19 @@ namespace AssetManager.DAL
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public WhereParameter Record_ID => Get("Record_ID");
-            public WhereParameter RecordType => Get("RecordType");
+            public WhereParameter Record_ID => Cached("Record_ID", new FbParameter("@Record_ID", null));
+            public WhereParameter RecordType => Cached("RecordType", new FbParameter("@RecordType", null));
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _ImportTemplateItems : FirebirdSqlEntity
     {
         public _ImportTemplateItems() { QuerySource = MappingName = "ImportTemplateItems"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int ImportTemplateItemID) { return LoadFromRawSql("SELECT * FROM \"ImportTemplateItems\" WHERE \"ImportTemplateItemID\" = {0}", ImportTemplateItemID); }
 
@@ -1223,22 +1066,18 @@ namespace AssetManager.DAL
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public WhereParameter ImportTemplate_ID => Get("ImportTemplate_ID");
+            public WhereParameter ImportTemplate_ID => Cached("ImportTemplate_ID", new FbParameter("@ImportTemplate_ID", null));
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _ImportTemplates : FirebirdSqlEntity
     {
         public _ImportTemplates() { QuerySource = MappingName = "ImportTemplates"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int ImportTemplateID) { return LoadFromRawSql("SELECT * FROM \"ImportTemplates\" WHERE \"ImportTemplateID\" = {0}", ImportTemplateID); }
 
@@ -1248,19 +1087,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _LABELS : FirebirdSqlEntity
     {
         public _LABELS() { QuerySource = MappingName = "LABELS"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int LABELID) { return LoadFromRawSql("SELECT * FROM \"LABELS\" WHERE \"LABELID\" = {0}", LABELID); }
 
@@ -1280,19 +1115,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _LABELVENDORS : FirebirdSqlEntity
     {
         public _LABELVENDORS() { QuerySource = MappingName = "LABELVENDORS"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int LABELVENDORID) { return LoadFromRawSql("SELECT * FROM \"LABELVENDORS\" WHERE \"LABELVENDORID\" = {0}", LABELVENDORID); }
 
@@ -1302,19 +1133,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _AllPersonnelFieldsView : FirebirdSqlEntity
     {
         public _AllPersonnelFieldsView() { QuerySource = MappingName = "ALLPERSONNELFIELDSVIEW"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
 
         public virtual string FirstName { get => Getstring("FirstName"); set => Setstring("FirstName", value); }
@@ -1327,19 +1154,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _ASSETLISTWITHPICTURES : FirebirdSqlEntity
     {
         public _ASSETLISTWITHPICTURES() { QuerySource = MappingName = "ASSETLISTWITHPICTURES"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
 
 
@@ -1348,19 +1171,15 @@ namespace AssetManager.DAL
             public WhereClause(BusinessEntity entity) : base(entity) { }
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 
     public abstract class _Locations : FirebirdSqlEntity
     {
         public _Locations() { QuerySource = MappingName = "Locations"; }
         public override void AddNew() { base.AddNew(); }
-        public override void FlushData() { _whereClause = null; _aggregateClause = null; base.FlushData(); }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
         public bool LoadAll() { return Query.Load(); }
         public virtual bool LoadByPrimaryKey(int LocationID) { return LoadFromRawSql("SELECT * FROM \"Locations\" WHERE \"LocationID\" = {0}", LocationID); }
 
@@ -1380,14 +1199,10 @@ namespace AssetManager.DAL
         public class WhereClause : WhereClauseBase
         {
             public WhereClause(BusinessEntity entity) : base(entity) { }
-            public WhereParameter ParentLocation_ID => Get("ParentLocation_ID");
+            public WhereParameter ParentLocation_ID => Cached("ParentLocation_ID", new FbParameter("@ParentLocation_ID", null));
         }
 
-        public class AggregateClause : AggregateClauseBase { public AggregateClause(BusinessEntity entity) : base(entity) { } }
-
         public WhereClause Where => _whereClause ??= new WhereClause(this);
-        public AggregateClause Aggregate => _aggregateClause ??= new AggregateClause(this);
         private WhereClause _whereClause;
-        private AggregateClause _aggregateClause;
     }
 }

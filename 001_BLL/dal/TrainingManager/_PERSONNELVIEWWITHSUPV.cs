@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using FirebirdSql.Data.FirebirdClient;
 using MyGeneration.dOOdads;
+using TelreRo.Common.DAL;
 
 namespace TelreRo.TrainingManager.DAL
 {

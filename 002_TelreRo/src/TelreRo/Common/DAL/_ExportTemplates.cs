@@ -1,4 +1,3 @@
-using System.Data;
 using FirebirdSql.Data.FirebirdClient;
 using MyGeneration.dOOdads;
 
@@ -6,29 +5,15 @@ namespace TelreRo.Common.DAL
 {
     public abstract class _ExportTemplates : FirebirdSqlEntity
     {
-        public _ExportTemplates()
-        {
-            this.QuerySource = "EXPORTTEMPLATES";
-            this.MappingName = "EXPORTTEMPLATES";
-            this.Dialect = 3;
-        }
-
-        public override void FlushData()
-        {
-            this._whereClause = null;
-            base.FlushData();
-        }
-
-        public bool LoadAll() => this.Query.Load();
-
-        public virtual bool LoadByPrimaryKey(int TEMPLATEID) => this.LoadFromRawSql("SELECT * FROM EXPORTTEMPLATES WHERE TEMPLATEID = {0}", TEMPLATEID);
-
+        public _ExportTemplates() { QuerySource = "EXPORTTEMPLATES"; MappingName = "EXPORTTEMPLATES"; Dialect = 3; }
+        public override void FlushData() { _whereClause = null; base.FlushData(); }
+        public bool LoadAll() => Query.Load();
+        public virtual bool LoadByPrimaryKey(int TEMPLATEID) => LoadFromRawSql("SELECT * FROM EXPORTTEMPLATES WHERE TEMPLATEID = {0}", TEMPLATEID);
         protected class Parameters
         {
             public static FbParameter RECORDTYPE => new FbParameter("@RECORDTYPE", FbDbType.VarChar, 50);
             public static FbParameter TEMPLATENAME => new FbParameter("@TEMPLATENAME", FbDbType.VarChar, 100);
         }
-
         public class ColumnNames
         {
             public const string TEMPLATEID = "TEMPLATEID";
@@ -36,44 +21,18 @@ namespace TelreRo.Common.DAL
             public const string TEMPLATENAME = "TEMPLATENAME";
             public const string FIELDLIST = "FIELDLIST";
         }
-
-        public virtual int TEMPLATEID { get => base.Getint(ColumnNames.TEMPLATEID); set => base.Setint(ColumnNames.TEMPLATEID, value); }
-        public virtual string RECORDTYPE { get => base.Getstring(ColumnNames.RECORDTYPE); set => base.Setstring(ColumnNames.RECORDTYPE, value); }
-        public virtual string TEMPLATENAME { get => base.Getstring(ColumnNames.TEMPLATENAME); set => base.Setstring(ColumnNames.TEMPLATENAME, value); }
-        public virtual string FIELDLIST { get => base.Getstring(ColumnNames.FIELDLIST); set => base.Setstring(ColumnNames.FIELDLIST, value); }
-
-        public virtual string s_FIELDLIST
+        public virtual int TEMPLATEID { get => Getint(ColumnNames.TEMPLATEID); set => Setint(ColumnNames.TEMPLATEID, value); }
+        public virtual string RECORDTYPE { get => Getstring(ColumnNames.RECORDTYPE); set => Setstring(ColumnNames.RECORDTYPE, value); }
+        public virtual string TEMPLATENAME { get => Getstring(ColumnNames.TEMPLATENAME); set => Setstring(ColumnNames.TEMPLATENAME, value); }
+        public virtual string FIELDLIST { get => Getstring(ColumnNames.FIELDLIST); set => Setstring(ColumnNames.FIELDLIST, value); }
+        public virtual string s_FIELDLIST { get => IsColumnNull(ColumnNames.FIELDLIST) ? string.Empty : FIELDLIST; set { if (value == "") SetColumnNull(ColumnNames.FIELDLIST); else FIELDLIST = value; } }
+        public class WhereClause : WhereClauseBase
         {
-            get => this.IsColumnNull(ColumnNames.FIELDLIST) ? string.Empty : this.FIELDLIST;
-            set { if (string.Empty == value) this.SetColumnNull(ColumnNames.FIELDLIST); else this.FIELDLIST = value; }
+            public WhereClause(BusinessEntity entity) : base(entity) { }
+            public WhereParameter RECORDTYPE => Cached(ColumnNames.RECORDTYPE, Parameters.RECORDTYPE);
+            public WhereParameter TEMPLATENAME => Cached(ColumnNames.TEMPLATENAME, Parameters.TEMPLATENAME);
         }
-
-        public class WhereClause
-        {
-            private readonly BusinessEntity _entity;
-            private WhereParameter _RECORDTYPE_W, _TEMPLATENAME_W;
-
-            public WhereClause(BusinessEntity entity) { this._entity = entity; }
-
-            private WhereParameter Add(string column, IDataParameter param)
-            {
-                var where = new WhereParameter(column, param);
-                this._entity.Query.AddWhereParameter(where);
-                return where;
-            }
-
-            public WhereParameter RECORDTYPE => _RECORDTYPE_W ?? (_RECORDTYPE_W = Add(ColumnNames.RECORDTYPE, Parameters.RECORDTYPE));
-            public WhereParameter TEMPLATENAME => _TEMPLATENAME_W ?? (_TEMPLATENAME_W = Add(ColumnNames.TEMPLATENAME, Parameters.TEMPLATENAME));
-
-            public void WhereClauseReset()
-            {
-                _RECORDTYPE_W = _TEMPLATENAME_W = null;
-                this._entity.Query.FlushWhereParameters();
-            }
-        }
-
-        public WhereClause Where => this._whereClause ?? (this._whereClause = new WhereClause(this));
-
+        public WhereClause Where => _whereClause ?? (_whereClause = new WhereClause(this));
         protected WhereClause _whereClause = null;
     }
 }

@@ -6,13 +6,7 @@ namespace TelreRo.Common.DAL
     /// <summary>Internal: TelreRo.TrainingManager.DAL and AssetManager.DAL have public _SystemLog classes of their own.</summary>
     internal abstract class _SystemLog : FirebirdSqlEntity
     {
-        public _SystemLog()
-        {
-            this.QuerySource = "SystemLog";
-            this.MappingName = "SystemLog";
-            this.Dialect = 3;
-        }
-
+        public _SystemLog() { QuerySource = "SystemLog"; MappingName = "SystemLog"; Dialect = 3; }
         public class ColumnNames
         {
             public const string CreatedDateTime = "CreatedDateTime";
@@ -22,12 +16,11 @@ namespace TelreRo.Common.DAL
             public const string LogType = "LogType";
             public const string LogValue = "LogValue";
         }
-
-        public virtual DateTime CreatedDateTime { get => base.GetDateTime(ColumnNames.CreatedDateTime); set => base.SetDateTime(ColumnNames.CreatedDateTime, value); }
-        public virtual string MachineName { get => base.Getstring(ColumnNames.MachineName); set => base.Setstring(ColumnNames.MachineName, value); }
-        public virtual string MachineUser { get => base.Getstring(ColumnNames.MachineUser); set => base.Setstring(ColumnNames.MachineUser, value); }
-        public virtual string AppUser { get => base.Getstring(ColumnNames.AppUser); set => base.Setstring(ColumnNames.AppUser, value); }
-        public virtual string LogType { get => base.Getstring(ColumnNames.LogType); set => base.Setstring(ColumnNames.LogType, value); }
-        public virtual string LogValue { get => base.Getstring(ColumnNames.LogValue); set => base.Setstring(ColumnNames.LogValue, value); }
+        public virtual DateTime CreatedDateTime { get => GetDateTime(ColumnNames.CreatedDateTime); set => SetDateTime(ColumnNames.CreatedDateTime, value); }
+        public virtual string MachineName { get => Getstring(ColumnNames.MachineName); set => Setstring(ColumnNames.MachineName, value); }
+        public virtual string MachineUser { get => Getstring(ColumnNames.MachineUser); set => Setstring(ColumnNames.MachineUser, value); }
+        public virtual string AppUser { get => Getstring(ColumnNames.AppUser); set => Setstring(ColumnNames.AppUser, value); }
+        public virtual string LogType { get => Getstring(ColumnNames.LogType); set => Setstring(ColumnNames.LogType, value); }
+        public virtual string LogValue { get => Getstring(ColumnNames.LogValue); set => Setstring(ColumnNames.LogValue, value); }
     }
 }

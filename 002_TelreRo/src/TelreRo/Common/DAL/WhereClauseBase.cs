@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using MyGeneration.dOOdads;
 
-namespace TelreRo.TrainingManager.DAL
+namespace TelreRo.Common.DAL
 {
     /// <summary>Shared part of the generated WhereClause classes: a column's WhereParameter joins the query on first use.</summary>
     public abstract class WhereClauseBase
@@ -12,7 +12,7 @@ namespace TelreRo.TrainingManager.DAL
 
         protected WhereClauseBase(BusinessEntity entity) { _entity = entity; }
 
-        internal WhereParameter Add(string column, IDataParameter param)
+        protected WhereParameter Add(string column, IDataParameter param)
         {
             var where = new WhereParameter(column, param);
             _entity.Query.AddWhereParameter(where);
