@@ -8,14 +8,13 @@ using FirebirdSql.Data.FirebirdClient;
 
 namespace MyGeneration.dOOdads
 {
-    /// <summary>Builds SELECT [FIRST n] [DISTINCT] cols FROM "QuerySource" [WHERE …] [GROUP BY …] [ORDER BY …] from the
+    /// <summary>Builds SELECT [FIRST n] [DISTINCT] cols FROM "QuerySource" [WHERE …] [ORDER BY …] from the
     /// where list (parameters in first-access order, "(", ")", conjunctions) and loads it into the entity.</summary>
     public class DynamicQuery
     {
         private readonly BusinessEntity _entity;
         private readonly ArrayList _where = new ArrayList();
-        private readonly List<string> _results = new List<string>(), _orderBy = new List<string>(), _groupBy = new List<string>();
-        private readonly List<AggregateParameter> _aggregates = new List<AggregateParameter>();
+        private readonly List<string> _results = new List<string>(), _orderBy = new List<string>();
 
         public DynamicQuery(BusinessEntity entity) { _entity = entity; }
 
@@ -33,10 +32,6 @@ namespace MyGeneration.dOOdads
         public virtual void AddResultColumn(string column) { _results.Add(Quote(column)); _entity.CanSave = false; }
         public void ResultColumnsClear() => _results.Clear();
         public virtual void AddOrderBy(string column, WhereParameter.Dir direction) => _orderBy.Add(Quote(column) + (direction == WhereParameter.Dir.DESC ? " DESC" : ""));
-        public virtual void AddGroupBy(string column) => _groupBy.Add(Quote(column));
-        public void AddAggregateParameter(AggregateParameter wItem) => _aggregates.Add(wItem);
-        public void FlushAggregateParameters() => _aggregates.Clear();
-        public bool CountAll { get; set; }
 
         public bool Load() => Load(null);
 
@@ -44,24 +39,18 @@ namespace MyGeneration.dOOdads
         {
             var cmd = new FbCommand();
             LastQuery = cmd.CommandText = GenerateSQL(cmd, conjunction ?? " AND ");
-            _entity.CanSave = _results.Count == 0 && !_aggregates.Any(a => a.IsDirty);
+            _entity.CanSave = _results.Count == 0;
             return _entity.Fill(cmd);
         }
 
         public string GenerateSQL(FbCommand cmd, string conjunction)
         {
-            var cols = _aggregates.Where(a => a.IsDirty).Select(a => a.Function.ToString().ToUpperInvariant().Replace("STDDEV", "STDDEV_SAMP").Replace("VAR", "VAR_SAMP")
-                + "(" + (a.Distinct ? "DISTINCT " : "") + Quote(a.Column) + ") AS " + Quote(a.Alias ?? a.Column)).ToList();
-            if (CountAll) cols.Add("COUNT(*) AS \"Count\"");
-            var groupBy = _groupBy.Count > 0 ? _groupBy : (cols.Count > 0 ? _results : _groupBy);
-            cols.AddRange(_results);
             var sql = new StringBuilder("SELECT ");
             if (Top >= 0) sql.Append("FIRST ").Append(Top).Append(' ');
             if (Distinct) sql.Append("DISTINCT ");
-            sql.Append(cols.Count > 0 ? string.Join(", ", cols) : "*").Append(" FROM ").Append(Quote(_entity.QuerySource));
+            sql.Append(_results.Count > 0 ? string.Join(", ", _results) : "*").Append(" FROM ").Append(Quote(_entity.QuerySource));
             string where = WhereText(cmd, conjunction);
             if (where.Length > 0) sql.Append(" WHERE ").Append(where);
-            if (groupBy.Count > 0) sql.Append(" GROUP BY ").Append(string.Join(", ", groupBy));
             if (_orderBy.Count > 0) sql.Append(" ORDER BY ").Append(string.Join(", ", _orderBy));
             return sql.ToString();
         }

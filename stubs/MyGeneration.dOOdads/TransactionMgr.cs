@@ -14,8 +14,6 @@ namespace MyGeneration.dOOdads
 
         public static TransactionMgr ThreadTransactionMgr() => _current ?? (_current = new TransactionMgr());
 
-        public static void ThreadTransactionMgrReset() { _current?.Close(); _current = null; }
-
         public void BeginTransaction() => _level++;
 
         public void CommitTransaction()

@@ -23,20 +23,4 @@ namespace MyGeneration.dOOdads
         public object BetweenBeginValue { get => _begin; set { _begin = value; IsDirty = true; } }
         public object BetweenEndValue { get => _end; set { _end = value; IsDirty = true; } }
     }
-
-    public class AggregateParameter
-    {
-        public enum Func { Avg = 1, Count, Max, Min, StdDev, Var, Sum }
-
-        private Func _function = Func.Count;
-
-        public AggregateParameter(string column, IDataParameter param) { Column = column; Param = param; }
-
-        public string Column { get; }
-        public IDataParameter Param { get; }
-        public bool IsDirty { get; private set; }
-        public Func Function { get => _function; set { _function = value; IsDirty = true; } }
-        public string Alias { get; set; }
-        public bool Distinct { get; set; }
-    }
 }
