@@ -34,9 +34,6 @@ namespace DevExpress.XtraReports.UI
         public bool UsePadding { get; set; } = true;
         public bool UseFont { get; set; } = true;
         public bool UseBorders { get; set; } = true;
-        public bool UseBackColor { get; set; } = true;
-        public bool UseForeColor { get; set; } = true;
-        public bool UseBorderColor { get; set; } = true;
     }
 
     public class XRBinding
@@ -96,15 +93,12 @@ namespace DevExpress.XtraReports.UI
         public float TopF { get => LocationFloat.Y; set => LocationFloat = new PointFloat(LocationFloat.X, value); }
         public virtual float WidthF { get => SizeF.Width; set => SizeF = new SizeF(value, SizeF.Height); }
         public virtual float HeightF { get => SizeF.Height; set => SizeF = new SizeF(SizeF.Width, value); }
-        public float RightF => LeftF + WidthF;
-        public float BottomF => TopF + HeightF;
         public bool CanGrow { get; set; } = true;
         public bool CanShrink { get; set; }
         public bool Multiline { get; set; }
         public bool WordWrap { get; set; } = true;
         public bool Visible { get; set; } = true;
         public bool KeepTogether { get; set; }
-        public string StyleName { get; set; }
         public StylePriority StylePriority { get; } = new StylePriority();
         public XRBindingCollection DataBindings { get; } = new XRBindingCollection();
         public event BeforePrintEventHandler BeforePrint;
@@ -296,11 +290,6 @@ namespace DevExpress.XtraReports.UI
         {
             if (PrintingSystem.Pages.Count == 0) report.CreateDocument(false);
             PreviewForm.Show();
-        }
-        public void ShowPreviewDialog()
-        {
-            if (PrintingSystem.Pages.Count == 0) report.CreateDocument(false);
-            PreviewForm.ShowDialog();
         }
     }
 }

@@ -68,8 +68,12 @@ namespace TrainingManager.Tests.ReportsTab
             if (groupBy != null) r.GetType().GetProperty("GroupByField").SetValue(r, groupBy);
             r.GetType().GetProperty("CustomDataSource").SetValue(r, d);
             r.CreateDocument();
-            return string.Join("\n", r.PrintingSystem.Pages.Select((p, i) => r.PrintingSystem.GetPageText(i)));
+            return Text(r.PrintingSystem);
         }
+
+        // The printed text, page by page, brick by brick in reading order.
+        static string Text(DevExpress.XtraPrinting.PrintingSystemBase ps) =>
+            string.Join("\n", ps.Pages.SelectMany(p => p.Where(b => !string.IsNullOrEmpty(b.Text)).OrderBy(b => b.Rect.Top).ThenBy(b => b.Rect.Left)).Select(b => b.Text));
 
         static void Contains(string text, params string[] parts) { foreach (string s in parts) Assert.Contains(s, text); }
         static Action<ReportData> Names = d => ((RequiredCoursesAllWithRequiredVersion)d.DooDad).AddCourseNameAndNumberColumn();
@@ -165,12 +169,12 @@ namespace TrainingManager.Tests.ReportsTab
             roster.Query.Load();
             var r = new ClassRosterReport { DataSource = roster.DefaultView.Table };
             r.CreateDocument();
-            Contains(r.PrintingSystem.GetPageText(0), "Course: " + f.C.CourseTitle, f.P.LastName, "Signature");
+            Contains(Text(r.PrintingSystem), "Course: " + f.C.CourseTitle, f.P.LastName, "Signature");
             var c = new ClassRosterView();
             c.PrepareForCertificateReport(f.Past);
             var cert = new CertificateReport { DataSource = c.DefaultView.Table };
             cert.CreateDocument();
-            Contains(cert.PrintingSystem.GetPageText(0), "Certificate of Completion", "Ann " + f.P.LastName);
+            Contains(Text(cert.PrintingSystem), "Certificate of Completion", "Ann " + f.P.LastName);
         }
 
         static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
