@@ -1,6 +1,5 @@
 using System;
-using System.Security.Cryptography;
-using System.Text;
+using TelreRo.Common.Forms;
 
 namespace TelreRo.TrainingManager.BLL
 {
@@ -11,11 +10,7 @@ namespace TelreRo.TrainingManager.BLL
         public static event EventHandler LogoffRequested;
 
         /// <summary>Upper-case hex SHA-256 of the UTF-8 password: the form PASSWORDHASH holds.</summary>
-        public static string GetPasswordHash(string password)
-        {
-            using var sha = SHA256.Create();
-            return BitConverter.ToString(sha.ComputeHash(Encoding.UTF8.GetBytes(password ?? string.Empty))).Replace("-", string.Empty);
-        }
+        public static string GetPasswordHash(string password) => SetPasswordForm.GetPasswordHash(password);
 
         public static bool Login(string loginName, string password) => LoginWithHash(loginName, GetPasswordHash(password));
 

@@ -28,14 +28,13 @@ namespace TelreRo.Common.Forms
             };
         }
 
-        // Same hash as the program's login: SHA-256 of the UTF-8 password, upper-case hex.
-        public string PasswordHash
+        public string PasswordHash => GetPasswordHash(textBoxNew.Text);
+
+        // The hash PASSWORDHASH holds, also the program's login: SHA-256 of the UTF-8 password, upper-case hex.
+        public static string GetPasswordHash(string password)
         {
-            get
-            {
-                using var sha = SHA256.Create();
-                return string.Concat(sha.ComputeHash(Encoding.UTF8.GetBytes(textBoxNew.Text)).Select(b => b.ToString("X2")));
-            }
+            using var sha = SHA256.Create();
+            return string.Concat(sha.ComputeHash(Encoding.UTF8.GetBytes(password)).Select(b => b.ToString("X2")));
         }
     }
 
