@@ -1,12 +1,9 @@
-using System.Linq;
 using System.Windows.Forms;
 
 namespace TelreRo.Common.Extensions;
 
 public static class StringExtensions
 {
-    public static bool ContainsNonPrintableCharacters(this string text) => text != null && text.Any(char.IsControl);
-
     public static string ConvertRtfToText(this string rtf, bool convertLineBreaksToHtml)
     {
         if (string.IsNullOrEmpty(rtf)) return string.Empty;
