@@ -1,5 +1,5 @@
-// STAND-IN for the MyGeneration dOOdads ORM (no package is served), written from its callers' use in this repo
-// (survey S6 A1), over FirebirdSql.Data.FirebirdClient. Rows live in a DataTable named MappingName.
+// STAND-IN for the MyGeneration dOOdads ORM (no package is served), written from its callers' use in this repo,
+// over FirebirdSql.Data.FirebirdClient. Rows live in a DataTable named MappingName.
 // Generated DAL classes (_Xxx : FirebirdSqlEntity): ctor sets QuerySource/MappingName (DB name, e.g. "Courses"),
 // Dialect = 3; LoadAll() => Query.Load() or LoadFromRawSql("SELECT * FROM \"T\""); LoadByPrimaryKey(int id) =>
 // LoadFromRawSql("SELECT * FROM \"T\" WHERE \"ID\" = {0}", id); typed properties via Getint/Setint, Getstring...;

@@ -8,6 +8,10 @@ namespace TelreRo.TrainingManager.BLL.SelectionFields
 		Active,
 		ActiveSupervisors,
 		ActiveTrainers,
-		Employees = ActiveTrainers, AllPersonnel = All, EnabledPersonnel = Active, AllActiveSupervisors = ActiveSupervisors, ActiveOnly = Active
+		Employees = ActiveTrainers,
+		AllPersonnel = All,
+		EnabledPersonnel = Active,
+		AllActiveSupervisors = ActiveSupervisors,
+		ActiveOnly = Active
 	}
 }

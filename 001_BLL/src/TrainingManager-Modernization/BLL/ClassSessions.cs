@@ -420,7 +420,10 @@ public class ClassSessions : DAL._ClassSessions
         return defaultStudentCost;
     }
 
-    public static class EnrolledStudentsTableColumns { public const string PERSONNELDISPLAYNAME = "PERSONNELDISPLAYNAME"; }
+    public static class EnrolledStudentsTableColumns
+    {
+        public const string PERSONNELDISPLAYNAME = "PERSONNELDISPLAYNAME";
+    }
 
     public static DataTable EnrolledStudentsTable(int classSessionID)
     {
