@@ -188,6 +188,23 @@ namespace TrainingManager.Tests.ReportsTab
         }
 
         [Fact]
+        public void ReportsTabGroupFilterReloadedAfterAGroupSaveHoldsOnlyItsOwnRows()
+        {
+            var tab = new ReportUserControl();
+            try
+            {
+                var group = new PersonnelGroups();
+                group.LoadByPrimaryKey(f.Group);
+                group.Save();
+                var combo = All(tab).OfType<ComboBox>().Single(c => c.Name == "comboBoxGroups");
+                var names = ((DataView)combo.DataSource).Cast<DataRowView>().Select(r => (string)r["PersonnelGroupName"]).ToList();
+                Assert.Single(names, "*All Groups*");
+                Assert.DoesNotContain("All Groups", names);
+            }
+            finally { Detach(tab); tab.Dispose(); }
+        }
+
+        [Fact]
         public void ReportsTabPreviewsEveryListedReportOnTheChosenPaper()
         {
             var tab = new ReportUserControl { Dock = DockStyle.Fill };

@@ -19,8 +19,12 @@ namespace TelreRo.Common.DAL
             return where;
         }
 
-        protected WhereParameter Cached(string column, IDataParameter param) =>
-            _cache.TryGetValue(column, out var where) ? where : (_cache[column] = Add(column, param));
+        protected WhereParameter Cached(string column, IDataParameter param)
+        {
+            // Query.FlushWhereParameters() empties the where list: the parameters cached before it are no longer in it.
+            if (_entity.Query.ParameterCount == 0) _cache.Clear();
+            return _cache.TryGetValue(column, out var where) ? where : (_cache[column] = Add(column, param));
+        }
 
         public void WhereClauseReset()
         {
