@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using MyGeneration.dOOdads;
 
-namespace TelreRo.TrainingManager.DAL
+namespace TelreRo.Common.DAL
 {
     /// <summary>Shared part of the generated WhereClause classes: a column's WhereParameter joins the query on first use.</summary>
     public abstract class WhereClauseBase
@@ -12,15 +12,19 @@ namespace TelreRo.TrainingManager.DAL
 
         protected WhereClauseBase(BusinessEntity entity) { _entity = entity; }
 
-        internal WhereParameter Add(string column, IDataParameter param)
+        protected WhereParameter Add(string column, IDataParameter param)
         {
             var where = new WhereParameter(column, param);
             _entity.Query.AddWhereParameter(where);
             return where;
         }
 
-        protected WhereParameter Cached(string column, IDataParameter param) =>
-            _cache.TryGetValue(column, out var where) ? where : (_cache[column] = Add(column, param));
+        protected WhereParameter Cached(string column, IDataParameter param)
+        {
+            // Query.FlushWhereParameters() empties the where list: the parameters cached before it are no longer in it.
+            if (_entity.Query.ParameterCount == 0) _cache.Clear();
+            return _cache.TryGetValue(column, out var where) ? where : (_cache[column] = Add(column, param));
+        }
 
         public void WhereClauseReset()
         {
