@@ -14,7 +14,7 @@ namespace TelreRo.TrainingManager.Reports
             if (this is RequiredTrainingByPersonReport) Group("Person: ", "PERSONNELNAMEANDNUMBER", "PERSONNELID");
             else Group("Group: ", "PERSONNELGROUP");
             Detail.Visible = !summary;
-            if (!summary) Columns(("Course", "CourseNameAndNumber", 2.3), ("Personnel Name", "PERSONNELNAMEANDNUMBER", 1.9), ("Frequency", "RETRAININGSCHEDULE", 1.4),
+            if (!summary) Columns(("Course", overdue ? "COURSETITLE" : "CourseNameAndNumber", 2.3), ("Personnel Name", "PERSONNELNAMEANDNUMBER", 1.9), ("Frequency", "RETRAININGSCHEDULE", 1.4),
                 ("Trained Version", "MAXCOMPLETEDVERSION", 1), ("Trained Date", "MAXCOMPLETIONDATE" + Date, 0.9),
                 ("Expires", "EXPIRATIONDISPLAYVALUE", 0.9), ("Status", "STATUS", 0.8), ("Enrolled", "ENROLLEDDISPLAYVALUE", 0.9));
             if (!summary) SortBy("COURSETITLE", "PERSONNELNAME");

@@ -183,8 +183,8 @@ namespace TrainingManager.Tests.ReportsTab
                     field.SetValue(null, ((Delegate)field.GetValue(null))?.GetInvocationList().Where(d => d.Target != tab).Aggregate((Delegate)null, Delegate.Combine));
         }
 
-        [Fact]
-        public void ReportsTabPreviewsEveryListedReportOnTheChosenPaper()
+        // Shows the Reports tab in a window, opened on the named report.
+        static void OnTab(string report, Action<ReportUserControl, KryptonListBox, DocumentViewer> act)
         {
             var tab = new ReportUserControl { Dock = DockStyle.Fill };
             using (var form = new Form())
@@ -192,10 +192,26 @@ namespace TrainingManager.Tests.ReportsTab
             {
                 form.Controls.Add(tab);
                 form.Show();
+                var list = All(tab).OfType<KryptonListBox>().Single();
+                list.SelectedValue = ((DataView)list.DataSource).Cast<DataRowView>().Single(r => (string)r["REPORTNAME"] == report)["REPORTID"];
+                act(tab, list, All(tab).OfType<DocumentViewer>().Single());
+            }
+            finally { Detach(tab); }
+        }
+
+        static IEnumerable<string> Texts(DocumentViewer viewer) => viewer.PrintingSystem.Pages.SelectMany(p => p).Select(b => b.Text);
+
+        [Fact]
+        public void OverdueDetailShowsTheCourseInEveryGrouping() =>
+            OnTab("Overdue And Upcoming Status", (tab, list, viewer) => Assert.Contains(f.Req.CourseTitle, Texts(viewer)));
+
+        [Fact]
+        public void ReportsTabPreviewsEveryListedReportOnTheChosenPaper()
+        {
+            OnTab("Course Catalog", (tab, list, viewer) =>
+            {
                 NewCourse();
                 NewPerson();
-                var list = All(tab).OfType<KryptonListBox>().Single();
-                var viewer = All(tab).OfType<DocumentViewer>().Single();
                 var names = ((DataView)list.DataSource).Cast<DataRowView>().Select(r => (int)r["REPORTID"]).ToList();
                 Assert.Equal(16, names.Count);
                 foreach (int id in names)
@@ -212,8 +228,7 @@ namespace TrainingManager.Tests.ReportsTab
                 var preview = Application.OpenForms.OfType<PrintPreviewFormEx>().Single();
                 Assert.True(preview.Viewer.PrintingSystem.Pages.Count > 0);
                 preview.Close();
-            }
-            finally { Detach(tab); }
+            });
         }
     }
 }
