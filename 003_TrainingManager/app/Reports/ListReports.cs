@@ -1,3 +1,4 @@
+using System.Linq;
 using DevExpress.XtraReports.UI;
 
 namespace TelreRo.TrainingManager.Reports
@@ -7,11 +8,13 @@ namespace TelreRo.TrainingManager.Reports
     {
         public PersonnelListReport() : this("Personnel List By Group", "Group: ", "PERSONNELGROUPNAME", "PERSONNELGROUPID") { }
 
-        protected PersonnelListReport(string reportName, string caption, string display, string key) : base(reportName, reportName)
+        // lacking: the columns the report's view doesn't give.
+        protected PersonnelListReport(string reportName, string caption, string display, string key, params string[] lacking) : base(reportName, reportName)
         {
             Group(caption, display, key);
-            Columns(("Personnel Name", "DISPLAYNAMEANDNUMBER", 2), display == "PERSONNELGROUPNAME" ? ("Job Roles", "JOBROLESUMMARY", 2) : ("Personnel Group", "PERSONNELGROUPNAME", 2),
-                ("Supervisor", "SUPERVISOR", 1.5), ("Phone", "PHONENUMBER", 1), ("E-mail", "EMAILADDRESS", 1.6), ("Hire Date", "HIREDATE" + Date, 0.8), ("Status", "PERSONNELSTATUS", 0.7));
+            Columns(new[] { ("Personnel Name", "DISPLAYNAMEANDNUMBER", 2), display == "PERSONNELGROUPNAME" ? ("Job Roles", "JOBROLESUMMARY", 2) : ("Personnel Group", "PERSONNELGROUPNAME", 2),
+                ("Supervisor", "SUPERVISOR", 1.5), ("Phone", "PHONENUMBER", 1), ("E-mail", "EMAILADDRESS", 1.6), ("Hire Date", "HIREDATE" + Date, 0.8), ("Status", "PERSONNELSTATUS", 0.7) }
+                .Where(c => !lacking.Contains(c.Item2.Split('|')[0])).ToArray());
             SortBy("DISPLAYNAME");
             Total(GroupFooter, "Personnel:", null, SummaryFunc.Count, null, 0);
         }
@@ -19,12 +22,12 @@ namespace TelreRo.TrainingManager.Reports
 
     public class PersonnelListByJobRoleReport : PersonnelListReport
     {
-        public PersonnelListByJobRoleReport() : base("Personnel List By Job Role", "Job Role: ", "JOBROLE", "JOBROLEID") { }
+        public PersonnelListByJobRoleReport() : base("Personnel List By Job Role", "Job Role: ", "JOBROLE", "JOBROLEID", "PHONENUMBER", "HIREDATE") { }
     }
 
     public class PersonnelListBySystemRoleReport : PersonnelListReport
     {
-        public PersonnelListBySystemRoleReport() : base("Personnel List By System Role", "System Role: ", "SYSTEMROLE", null) { }
+        public PersonnelListBySystemRoleReport() : base("Personnel List By System Role", "System Role: ", "SYSTEMROLE", null, "SUPERVISOR", "PHONENUMBER", "EMAILADDRESS", "HIREDATE") { }
     }
 
     // Class sessions in the date range (view CLASSSESSIONSVIEW).

@@ -137,6 +137,18 @@ namespace TrainingManager.Tests.ReportsTab
         }
 
         [Fact]
+        public void PersonnelListsByRoleShowOnlyColumnsTheirViewsGive()
+        {
+            foreach (var (key, report) in new (string, TelreRoReport)[] { ("PersonnelListByJobRoleReport", new PersonnelListByJobRoleReport()), ("PersonnelListBySystemRoleReport", new PersonnelListBySystemRoleReport()) })
+            {
+                var d = Data(key, f.P.PersonnelID);
+                Print(d, report);
+                var cells = report.Bands.OfType<DevExpress.XtraReports.UI.DetailBand>().Single().Controls.OfType<DevExpress.XtraReports.UI.XRTable>().SelectMany(t => t.Rows.SelectMany(r => r.Cells));
+                Assert.All(cells, c => Assert.Contains(c.DataBindings["Text"].FieldName, d.DefaultView.Table.Columns.Cast<DataColumn>().Select(x => x.ColumnName)));
+            }
+        }
+
+        [Fact]
         public void TrainingCostsAddFixedShareAndStudentCost()
         {
             var d = Data("TrainingCostDetailReport", f.P.PersonnelID);
