@@ -105,7 +105,12 @@ namespace DevExpress.XtraPrinting.Preview
             viewer = documentViewer;
             ToolStrip bar = viewer.ToolBar;
             Items = new BarItems(bar);
-            Add(PrintingSystemCommand.Print, "Print...", () => { if (viewer.PrintingSystem != null) new PrintTool(viewer.PrintingSystem).PrintDialog(); });
+            Add(PrintingSystemCommand.Print, "Print...", () =>
+            {
+                // A printer that can't be reached is told in a message, as a print dialog does.
+                try { if (viewer.PrintingSystem != null) new PrintTool(viewer.PrintingSystem).PrintDialog(); }
+                catch (Win32Exception e) { MessageBox.Show(viewer, e.Message, "Print", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            });
             var paper = new ToolStripDropDownButton("Paper") { Tag = PrintingSystemCommand.PageSetup };
             foreach (PaperKind k in new[] { PaperKind.Letter, PaperKind.A4 })
                 paper.DropDownItems.Add(k.ToString(), null, (s, e) => viewer.PrintingSystem?.SetPaperKind(k));

@@ -50,7 +50,7 @@ namespace TrainingManager.Tests.ReportsTab
     }
 
     [Collection("Bll")]
-    public class ReportTests : IClassFixture<ReportsFixture>
+    public class ReportTests : Answering, IClassFixture<ReportsFixture>
     {
         readonly ReportsFixture f;
         public ReportTests(ReportsFixture fixture) { f = fixture; }
@@ -216,6 +216,15 @@ namespace TrainingManager.Tests.ReportsTab
         [Fact]
         public void OverdueDetailShowsTheCourseInEveryGrouping() =>
             OnTab("Overdue And Upcoming Status", (tab, list, viewer) => Assert.Contains(f.Req.CourseTitle, Texts(viewer)));
+
+        [Fact]
+        public void PreviewPrintButtonTellsOfAMissingPrinter()
+        {
+            var told = new List<string>();
+            Answer<Form>(m => { told.Add(m.GetType().Name + " " + m.Text); m.Close(); });
+            OnTab("Course Catalog", (tab, list, viewer) => All(viewer).OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(b => b.Text == "Print...").PerformClick());
+            Assert.Equal(new[] { "MessageBoxForm Print" }, told);
+        }
 
         [Fact]
         public void ReportsTabPreviewsEveryListedReportOnTheChosenPaper()
