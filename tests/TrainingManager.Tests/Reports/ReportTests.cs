@@ -50,7 +50,7 @@ namespace TrainingManager.Tests.ReportsTab
     }
 
     [Collection("Bll")]
-    public class ReportTests : IClassFixture<ReportsFixture>
+    public class ReportTests : Answering, IClassFixture<ReportsFixture>
     {
         readonly ReportsFixture f;
         public ReportTests(ReportsFixture fixture) { f = fixture; }
@@ -141,6 +141,18 @@ namespace TrainingManager.Tests.ReportsTab
         }
 
         [Fact]
+        public void PersonnelListsByRoleShowOnlyColumnsTheirViewsGive()
+        {
+            foreach (var (key, report) in new (string, TelreRoReport)[] { ("PersonnelListByJobRoleReport", new PersonnelListByJobRoleReport()), ("PersonnelListBySystemRoleReport", new PersonnelListBySystemRoleReport()) })
+            {
+                var d = Data(key, f.P.PersonnelID);
+                Print(d, report);
+                var cells = report.Bands.OfType<DevExpress.XtraReports.UI.DetailBand>().Single().Controls.OfType<DevExpress.XtraReports.UI.XRTable>().SelectMany(t => t.Rows.SelectMany(r => r.Cells));
+                Assert.All(cells, c => Assert.Contains(c.DataBindings["Text"].FieldName, d.DefaultView.Table.Columns.Cast<DataColumn>().Select(x => x.ColumnName)));
+            }
+        }
+
+        [Fact]
         public void TrainingCostsAddFixedShareAndStudentCost()
         {
             var d = Data("TrainingCostDetailReport", f.P.PersonnelID);
@@ -204,8 +216,8 @@ namespace TrainingManager.Tests.ReportsTab
             finally { Detach(tab); tab.Dispose(); }
         }
 
-        [Fact]
-        public void ReportsTabPreviewsEveryListedReportOnTheChosenPaper()
+        // Shows the Reports tab in a window, opened on the named report.
+        static void OnTab(string report, Action<ReportUserControl, KryptonListBox, DocumentViewer> act)
         {
             var tab = new ReportUserControl { Dock = DockStyle.Fill };
             using (var form = new Form())
@@ -213,10 +225,33 @@ namespace TrainingManager.Tests.ReportsTab
             {
                 form.Controls.Add(tab);
                 form.Show();
+                var list = All(tab).OfType<KryptonListBox>().Single();
+                list.SelectedValue = ((DataView)list.DataSource).Cast<DataRowView>().Single(r => (string)r["REPORTNAME"] == report)["REPORTID"];
+                act(tab, list, All(tab).OfType<DocumentViewer>().Single());
+            }
+            finally { Detach(tab); }
+        }
+
+        [Fact]
+        public void OverdueDetailShowsTheCourseInEveryGrouping() =>
+            OnTab("Overdue And Upcoming Status", (tab, list, viewer) => Assert.Contains(f.Req.CourseTitle, Text(viewer.PrintingSystem).Split('\n')));
+
+        [Fact]
+        public void PreviewPrintButtonTellsOfAMissingPrinter()
+        {
+            var told = new List<string>();
+            Answer<Form>(m => { told.Add(m.GetType().Name + " " + m.Text); m.Close(); });
+            OnTab("Course Catalog", (tab, list, viewer) => All(viewer).OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(b => b.Text == "Print...").PerformClick());
+            Assert.Equal(new[] { "MessageBoxForm Print" }, told);
+        }
+
+        [Fact]
+        public void ReportsTabPreviewsEveryListedReportOnTheChosenPaper()
+        {
+            OnTab("Course Catalog", (tab, list, viewer) =>
+            {
                 NewCourse();
                 NewPerson();
-                var list = All(tab).OfType<KryptonListBox>().Single();
-                var viewer = All(tab).OfType<DocumentViewer>().Single();
                 var names = ((DataView)list.DataSource).Cast<DataRowView>().Select(r => (int)r["REPORTID"]).ToList();
                 Assert.Equal(16, names.Count);
                 foreach (int id in names)
@@ -233,8 +268,7 @@ namespace TrainingManager.Tests.ReportsTab
                 var preview = Application.OpenForms.OfType<PrintPreviewFormEx>().Single();
                 Assert.True(preview.Viewer.PrintingSystem.Pages.Count > 0);
                 preview.Close();
-            }
-            finally { Detach(tab); }
+            });
         }
     }
 }
