@@ -74,6 +74,19 @@ namespace TrainingManager.Tests.CatalogTab
         }
 
         [Fact]
+        public void ListShowsTheCoursesAfterLogin()
+        {
+            Shell.ShellTests.WithNewMain(main =>
+            {
+                Program.CourseCatalogPresenter = null; // built by the login, as at the program's start
+                main.LoginControl.LoginName = "admin";
+                main.LoginControl.Password = "admin";
+                Assert.True(main.LoginControl.LogIn());
+                Assert.NotEqual(0, main.CourseCatalogView.Grid.GridView.RowCount);
+            });
+        }
+
+        [Fact]
         public void ListShowsCoursesOfCategoryAndSubcategories()
         {
             var top = NewCategory();

@@ -1,3 +1,5 @@
+using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -7,8 +9,11 @@ using System.Windows.Forms;
 using TelreRo.TrainingManager;
 using TelreRo.TrainingManager.BLL;
 using TelreRo.TrainingManager.Forms;
+using TelreRo.TrainingManager.Presenters;
+using TrainingManager.FactoryModels.Promotions;
 using TrainingManager.IntegrationTests;
 using Xunit;
+using static TrainingManager.Tests.PersonnelTab.PersonnelFixture;
 
 namespace TrainingManager.Tests.Shell
 {
@@ -46,6 +51,34 @@ namespace TrainingManager.Tests.Shell
             Assert.False(main.LoginControl.Visible);
             settings.RememberPassword = settings.LoginAutomatically = false;
             settings.PasswordHash = string.Empty;
+        }
+
+        /// <summary>Runs act on a second main window, built and shown as the program's start does; the suite's own window,
+        /// its course catalog presenter and the static hooks are put back afterwards.</summary>
+        internal static void WithNewMain(Action<Main> act)
+        {
+            var statics = typeof(CourseCatalogPresenter).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Select(f => (f, v: f.GetValue(null))).ToList();
+            var (main, presenter) = (Program.MainView, Program.CourseCatalogPresenter);
+            var fresh = new Main(new Form());
+            try
+            {
+                Program.MainView = fresh;
+                fresh.Show();
+                Application.DoEvents();
+                act(fresh);
+            }
+            finally
+            {
+                (Program.MainView, Program.CourseCatalogPresenter) = (main, presenter);
+                statics.ForEach(s => s.f.SetValue(null, s.v));
+                var logoff = typeof(UserAccount).GetField("LogoffRequested", BindingFlags.Static | BindingFlags.NonPublic);
+                logoff.SetValue(null, ((Delegate)logoff.GetValue(null)).GetInvocationList().Where(d => d.Target != fresh.LoginControl).Aggregate((Delegate)null, Delegate.Combine));
+                var controls = new[] { (Control)fresh }.ToList();
+                for (int i = 0; i < controls.Count; i++) controls.AddRange(controls[i].Controls.Cast<Control>());
+                foreach (var c in controls.Where(c => c.GetType().GetMethod("Application_Idle", BindingFlags.NonPublic | BindingFlags.Instance) != null))
+                    Application.Idle -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), c, c.GetType().GetMethod("Application_Idle", BindingFlags.NonPublic | BindingFlags.Instance));
+                fresh.Dispose();
+            }
         }
 
         [Fact]

@@ -48,6 +48,7 @@ namespace TelreRo.TrainingManager.Presenters
 
       fillTreeView();
       courseCatalogView.CourseTreeView.SelectFirstNode();
+      LoadCourseCatalogList(courseCatalogView.CourseTreeView.SelectedGroupID);
     }
 
     private static void importProcess1_ImportCompleted(object sender, EventArgs e)
