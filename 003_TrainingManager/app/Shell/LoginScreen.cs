@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using FirebirdSql.Data.FirebirdClient;
 using Krypton.Toolkit;
 using TelreRo.Common;
 using TelreRo.TrainingManager.BLL;
@@ -21,7 +22,7 @@ namespace TelreRo.TrainingManager.UserControls
 
         public LoginScreen()
         {
-            var box = new KryptonPanel { Size = new Size(400, 240), Anchor = AnchorStyles.None };
+            var box = new KryptonPanel { Size = new Size(400, 260), Anchor = AnchorStyles.None };
             box.Controls.AddRange(new Control[]
             {
                 new KryptonLabel { Location = new Point(20, 20), Size = new Size(360, 24), Text = "Log in to Training Manager" },
@@ -51,7 +52,7 @@ namespace TelreRo.TrainingManager.UserControls
             textBoxPassword.Text = string.Empty;
             labelMessage.Text = string.Empty;
             if (allowAutomaticLogin && settings.LoginAutomatically && !string.IsNullOrEmpty(settings.PasswordHash)
-                && UserAccount.LoginWithHash(settings.LoginName, settings.PasswordHash))
+                && LoginWithHash(settings.LoginName, settings.PasswordHash, string.Empty))
             {
                 Visible = false;
                 return;
@@ -65,9 +66,8 @@ namespace TelreRo.TrainingManager.UserControls
             var settings = AppSettings.Default;
             string hash = textBoxPassword.Text.Length == 0 && settings.RememberPassword && textBoxLoginName.Text == settings.LoginName
                 ? settings.PasswordHash : UserAccount.GetPasswordHash(textBoxPassword.Text);
-            if (!UserAccount.LoginWithHash(textBoxLoginName.Text, hash))
+            if (!LoginWithHash(textBoxLoginName.Text, hash, "The login name or password is not correct."))
             {
-                labelMessage.Text = "The login name or password is not correct.";
                 textBoxPassword.Focus();
                 return false;
             }
@@ -79,6 +79,22 @@ namespace TelreRo.TrainingManager.UserControls
             textBoxPassword.Text = string.Empty;
             Visible = false;
             return true;
+        }
+
+        /// <summary>Logs in, or shows why not: the failure text, or that the database can't be opened.</summary>
+        private bool LoginWithHash(string loginName, string hash, string failure)
+        {
+            try
+            {
+                if (UserAccount.LoginWithHash(loginName, hash))
+                    return true;
+                labelMessage.Text = failure;
+            }
+            catch (FbException)
+            {
+                labelMessage.Text = "The database can't be opened." + System.Environment.NewLine + "Choose it in Tools > Database Connection.";
+            }
+            return false;
         }
 
         public string LoginName { get => textBoxLoginName.Text; set => textBoxLoginName.Text = value; }

@@ -82,6 +82,29 @@ namespace TrainingManager.Tests.Shell
         }
 
         [Fact]
+        public void MissingDatabaseIsSaidOnTheLoginPanel()
+        {
+            var main = Program.MainView ??= new Main(new Form());
+            main.Show();
+            var s = AppSettings.Default;
+            (s.LoginName, s.RememberPassword, s.LoginAutomatically, s.PasswordHash) = ("admin", true, true, UserAccount.GetPasswordHash("admin"));
+            TelreRoDatabase.ConnectionString = TestDatabase.ConnectionString(Path.Combine(Path.GetDirectoryName(TestDatabase.TrainingManagerPath), "missing.fdb"));
+            try
+            {
+                main.LoginControl.InitializeLoginScreen(); // the program's start, with "Log in automatically" on
+                Assert.True(main.LoginControl.Visible);
+                Assert.StartsWith("The database can't be opened.", Field<Label>(main.LoginControl, "labelMessage").Text);
+            }
+            finally
+            {
+                TelreRoDatabase.ConnectionString = TestDatabase.TrainingManager;
+                (s.RememberPassword, s.LoginAutomatically, s.PasswordHash) = (false, false, string.Empty);
+                main.LoginControl.Password = "admin";
+                main.LoginControl.LogIn();
+            }
+        }
+
+        [Fact]
         public void PasswordChangeNeedsTheCurrentPassword()
         {
             Assert.Equal("8C6976E5B5410415BDE908BD4DEE15DFB167A9C873FC4BB8A81F6F2AB448A918", UserAccount.GetPasswordHash("admin"));
