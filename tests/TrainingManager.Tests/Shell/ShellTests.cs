@@ -82,6 +82,16 @@ namespace TrainingManager.Tests.Shell
         }
 
         [Fact]
+        public void WindowOpensWhereItWasLeft()
+        {
+            var s = AppSettings.Default;
+            var old = s.MainWindowLocation;
+            s.MainWindowLocation = new Point(60, 70);
+            try { WithNewMain(main => Assert.Equal(new Point(60, 70), main.Location)); }
+            finally { s.MainWindowLocation = old; }
+        }
+
+        [Fact]
         public void MissingDatabaseIsSaidOnTheLoginPanel()
         {
             var main = Program.MainView ??= new Main(new Form());

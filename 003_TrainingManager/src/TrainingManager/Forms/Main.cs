@@ -723,6 +723,7 @@ public class Main : KryptonForm
                 //Only adjust the window size and placement if the last saved location window location still exists
                 //in the current screen area.
                 WindowState = AppSettings.Default.MainWindowState;
+                StartPosition = FormStartPosition.Manual;
                 Location = AppSettings.Default.MainWindowLocation;
                 Size = AppSettings.Default.MainWindowSize;
             }
