@@ -67,7 +67,7 @@ namespace TrainingManager.FactoryModels.Promotions
         public void ShowPromotion(bool showHandler)
         {
             if (showHandler)
-                Show();
+                ShowDialog();
         }
     }
 }

@@ -115,6 +115,17 @@ namespace TrainingManager.Tests.Shell
         }
 
         [Fact]
+        public void PromotionClosesWithItsButton()
+        {
+            AppSettings.Default.LastAMPopUpShown = DateTime.Today.AddDays(-60); // due; showing it sets today
+            PromotionForm promotion = null;
+            using (Answer<PromotionForm>(f => { promotion = f; f.Controls.OfType<Button>().Single().PerformClick(); }))
+                typeof(Main).GetMethod("ShowPromotions", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Program.MainView ??= new Main(new Form()), null);
+            Assert.False(promotion.Visible);
+            promotion.Dispose();
+        }
+
+        [Fact]
         public void PasswordChangeNeedsTheCurrentPassword()
         {
             Assert.Equal("8C6976E5B5410415BDE908BD4DEE15DFB167A9C873FC4BB8A81F6F2AB448A918", UserAccount.GetPasswordHash("admin"));
