@@ -79,7 +79,13 @@ public static class Utilities
         else OpenFile(chmPath);
     }
 
-    public static void ExitApplication() => Application.Exit();
+    public static void ExitApplication()
+    {
+        Application.Exit();
+        // Mono: called from a dialog, the dialog's message loop takes the quit message and the program's own loop waits on
+        if (Application.OpenForms.Cast<Form>().All(f => !f.Visible))
+            System.Environment.Exit(0);
+    }
 
     public static bool ScreenLocationExists(Point location) => Screen.AllScreens.Any(s => s.WorkingArea.Contains(location));
 
