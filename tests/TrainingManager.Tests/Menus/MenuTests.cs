@@ -209,6 +209,26 @@ namespace TrainingManager.Tests.Menus
         }
 
         [Fact]
+        public void AboutOpensTheFolderOfTheUserSettingsFile()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName, path = System.Environment.GetEnvironmentVariable("PATH");
+            File.WriteAllText(Path.Combine(dir, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + dir + "/log\n");
+            Process.Start("chmod", "+x " + dir + "/xdg-open").WaitForExit();
+            AppSettings.Default.Save();
+            System.Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            try
+            {
+                Click("Help", "About Training Manager", f =>
+                {
+                    f.GetType().GetMethod("kryptonLinkLabelConfigFileFolder_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                    f.Close();
+                });
+            }
+            finally { System.Environment.SetEnvironmentVariable("PATH", path); }
+            Assert.True(File.Exists(Path.Combine(File.ReadAllText(Path.Combine(dir, "log")).Trim(), "user.config")));
+        }
+
+        [Fact]
         public void AboutExportsTheWebEditionFilesAndRunsTheIntegrationTests()
         {
             var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
