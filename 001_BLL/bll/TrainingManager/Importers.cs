@@ -67,7 +67,7 @@ namespace TelreRo.TrainingManager.BLL
 
         public static void ClearImportErrorLog()
         {
-            if (ImportErrorLog != null && ImportErrorLog.Exists) ImportErrorLog.Delete();
+            if (ImportErrorLog != null && File.Exists(ImportErrorLog.FullName)) ImportErrorLog.Delete();
         }
 
         public void BeginImporting()

@@ -17,9 +17,17 @@ namespace TrainingManager.Tests.ToolsTab
         /// <summary>Runs the wizard as a user does: file, mapping of column i to labels[i], Import; returns the step-3 control.</summary>
         static ImportProcess Import(string recordType, string csv, params string[] labels)
         {
+            using var form = Open(recordType, csv, labels);
+            form.importProcess1.Import();
+            return form.importProcess1;
+        }
+
+        /// <summary>The wizard at its Import step: file chosen, column i mapped to labels[i].</summary>
+        static ImportForm Open(string recordType, string csv, params string[] labels)
+        {
             var file = Path.Combine(Path.GetTempPath(), Unique("import") + ".csv");
             File.WriteAllText(file, csv);
-            using var form = new ImportForm(recordType);
+            var form = new ImportForm(recordType);
             form.Show();
             var source = Field<ImportDataSource>(form, "importDataSource1");
             bool semicolons = csv.Contains(";");   // a ;-file is also read with the {none} text qualifier
@@ -32,8 +40,7 @@ namespace TrainingManager.Tests.ToolsTab
             for (int i = 0; i < labels.Length; i++) map.Items[i].SubItems[1].Text = labels[i];
             Raise(form, "buttonNext_Click");
             Application.DoEvents();
-            form.importProcess1.Import();
-            return form.importProcess1;
+            return form;
         }
 
         static string Label(ImportProcess p, string name) => Field<Label>(p, name).Text;
@@ -47,6 +54,16 @@ namespace TrainingManager.Tests.ToolsTab
             Assert.Equal("Skipped records: 1", Label(p, "labelSkippedRecords"));
             Assert.Equal("Smith", Scalar($"select \"LastName\" from \"Personnel\" where \"PersonnelBarcode\" = '{n1}'"));
             Assert.Contains("Record 2 skipped (MissingFirstAndLastNameException)", File.ReadAllText(BusinessEntityImporterBase.ImportErrorLog.FullName));
+        }
+
+        [Fact]
+        public void SecondImportListsOnlyItsOwnSkippedRows()
+        {
+            using var form = Open("PersonnelView", $"Number,First,Last\n{Unique("P")},,\n", "Personnel Number", "First Name", "Last Name");
+            File.Delete(BusinessEntityImporterBase.ImportErrorLog.FullName); // no skipped rows before this run's first import
+            form.importProcess1.Import();
+            form.importProcess1.Import();
+            Assert.Single(File.ReadAllLines(BusinessEntityImporterBase.ImportErrorLog.FullName));
         }
 
         [Fact]
