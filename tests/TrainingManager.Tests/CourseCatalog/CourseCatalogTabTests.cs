@@ -82,7 +82,9 @@ namespace TrainingManager.Tests.CatalogTab
                 main.LoginControl.LoginName = "admin";
                 main.LoginControl.Password = "admin";
                 Assert.True(main.LoginControl.LogIn());
-                Assert.NotEqual(0, main.CourseCatalogView.Grid.GridView.RowCount);
+                int shown = main.CourseCatalogView.Grid.GridView.RowCount;
+                Raise(Program.CourseCatalogPresenter, "courseCatalogView_RefreshClicked");
+                Assert.Equal(main.CourseCatalogView.Grid.GridView.RowCount, shown);
             });
         }
 
