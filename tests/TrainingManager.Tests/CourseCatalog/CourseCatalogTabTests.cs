@@ -74,6 +74,21 @@ namespace TrainingManager.Tests.CatalogTab
         }
 
         [Fact]
+        public void ListShowsTheCoursesAfterLogin()
+        {
+            Shell.ShellTests.WithNewMain(main =>
+            {
+                Program.CourseCatalogPresenter = null; // built by the login, as at the program's start
+                main.LoginControl.LoginName = "admin";
+                main.LoginControl.Password = "admin";
+                Assert.True(main.LoginControl.LogIn());
+                int shown = main.CourseCatalogView.Grid.GridView.RowCount;
+                Raise(Program.CourseCatalogPresenter, "courseCatalogView_RefreshClicked");
+                Assert.Equal(main.CourseCatalogView.Grid.GridView.RowCount, shown);
+            });
+        }
+
+        [Fact]
         public void ListShowsCoursesOfCategoryAndSubcategories()
         {
             var top = NewCategory();

@@ -1,11 +1,18 @@
+using System;
+using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using TelreRo.Common;
 using System.Windows.Forms;
 using TelreRo.TrainingManager;
 using TelreRo.TrainingManager.BLL;
 using TelreRo.TrainingManager.Forms;
+using TelreRo.TrainingManager.Presenters;
+using TrainingManager.FactoryModels.Promotions;
 using TrainingManager.IntegrationTests;
 using Xunit;
+using static TrainingManager.Tests.PersonnelTab.PersonnelFixture;
 
 namespace TrainingManager.Tests.Shell
 {
@@ -42,6 +49,78 @@ namespace TrainingManager.Tests.Shell
             Assert.False(main.LoginControl.Visible);
             settings.RememberPassword = settings.LoginAutomatically = false;
             settings.PasswordHash = string.Empty;
+        }
+
+        /// <summary>Runs act on a second main window, built and shown as the program's start does; the suite's own window,
+        /// its course catalog presenter and the static hooks are put back afterwards.</summary>
+        internal static void WithNewMain(Action<Main> act)
+        {
+            var statics = typeof(CourseCatalogPresenter).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Select(f => (f, v: f.GetValue(null))).ToList();
+            var (main, presenter) = (Program.MainView, Program.CourseCatalogPresenter);
+            var fresh = new Main(new Form());
+            try
+            {
+                Program.MainView = fresh;
+                fresh.Show();
+                Application.DoEvents();
+                act(fresh);
+            }
+            finally
+            {
+                (Program.MainView, Program.CourseCatalogPresenter) = (main, presenter);
+                statics.ForEach(s => s.f.SetValue(null, s.v));
+                var logoff = typeof(UserAccount).GetField("LogoffRequested", BindingFlags.Static | BindingFlags.NonPublic);
+                logoff.SetValue(null, ((Delegate)logoff.GetValue(null)).GetInvocationList().Where(d => d.Target != fresh.LoginControl).Aggregate((Delegate)null, Delegate.Combine));
+                var controls = new[] { (Control)fresh }.ToList();
+                for (int i = 0; i < controls.Count; i++) controls.AddRange(controls[i].Controls.Cast<Control>());
+                foreach (var c in controls.Where(c => c.GetType().GetMethod("Application_Idle", BindingFlags.NonPublic | BindingFlags.Instance) != null))
+                    Application.Idle -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), c, c.GetType().GetMethod("Application_Idle", BindingFlags.NonPublic | BindingFlags.Instance));
+                fresh.Dispose();
+            }
+        }
+
+        [Fact]
+        public void WindowOpensWhereItWasLeft()
+        {
+            var s = AppSettings.Default;
+            var old = s.MainWindowLocation;
+            s.MainWindowLocation = new Point(60, 70);
+            try { WithNewMain(main => Assert.Equal(new Point(60, 70), main.Location)); }
+            finally { s.MainWindowLocation = old; }
+        }
+
+        [Fact]
+        public void MissingDatabaseIsSaidOnTheLoginPanel()
+        {
+            var main = Program.MainView ??= new Main(new Form());
+            main.Show();
+            var s = AppSettings.Default;
+            (s.LoginName, s.RememberPassword, s.LoginAutomatically, s.PasswordHash) = ("admin", true, true, UserAccount.GetPasswordHash("admin"));
+            TelreRoDatabase.ConnectionString = TestDatabase.ConnectionString(Path.Combine(Path.GetDirectoryName(TestDatabase.TrainingManagerPath), "missing.fdb"));
+            try
+            {
+                main.LoginControl.InitializeLoginScreen(); // the program's start, with "Log in automatically" on
+                Assert.True(main.LoginControl.Visible);
+                Assert.StartsWith("The database can't be opened.", Field<Label>(main.LoginControl, "labelMessage").Text);
+            }
+            finally
+            {
+                TelreRoDatabase.ConnectionString = TestDatabase.TrainingManager;
+                (s.RememberPassword, s.LoginAutomatically, s.PasswordHash) = (false, false, string.Empty);
+                main.LoginControl.Password = "admin";
+                main.LoginControl.LogIn();
+            }
+        }
+
+        [Fact]
+        public void PromotionClosesWithItsButton()
+        {
+            AppSettings.Default.LastAMPopUpShown = DateTime.Today.AddDays(-60); // due; showing it sets today
+            PromotionForm promotion = null;
+            using (Answer<PromotionForm>(f => { promotion = f; f.Controls.OfType<Button>().Single().PerformClick(); }))
+                typeof(Main).GetMethod("ShowPromotions", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Program.MainView ??= new Main(new Form()), null);
+            Assert.False(promotion.Visible);
+            promotion.Dispose();
         }
 
         [Fact]
