@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using TelreRo.Common;
+using TelreRo.Common.DAL;
 using System.Windows.Forms;
 using TelreRo.TrainingManager;
 using TelreRo.TrainingManager.BLL;
