@@ -95,7 +95,6 @@ namespace TelreRo.TrainingManager.BLL
             loadMaxTrainingHashTable();
             loadVersionHistoryHashTable();
             loadEnrolledTraining();
-            loadCourseExemptions();
             int rowsCompleted = 0;
             addNewColumnsForStatusTracking();
             if (RowCount == 0)
@@ -518,8 +517,8 @@ namespace TelreRo.TrainingManager.BLL
         /// <returns>True if course exemption exists for the person, false otherwise</returns>
         private bool courseExemptionExists(int PersonnelID, int CourseID)
         {
-            courseExemptions.Filter = "PERSONNELID = " + PersonnelID + " AND COURSEID = " + CourseID;
-            return courseExemptions.RowCount > 0;
+            //Currently, no exemptions are stored in the DB.
+            return false;
         }
         
         /// <summary>
