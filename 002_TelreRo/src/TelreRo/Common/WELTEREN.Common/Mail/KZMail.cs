@@ -3,7 +3,7 @@ using System.Collections;
 
 namespace TelreRo.Common.Mail;
 
-public partial class KZMail
+public class KZMail
 {
     public void Send()
     {
@@ -13,7 +13,6 @@ public partial class KZMail
         }
         catch (Exception ex)
         {
-            if (SendViaEmailClientService()) return;
             Forms.MessageBoxInformation.Show(ErrorMessage, "Unable to send email");
             ExceptionLogger.Log(ex);
         }

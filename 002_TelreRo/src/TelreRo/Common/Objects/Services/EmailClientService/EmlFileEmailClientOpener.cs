@@ -26,8 +26,7 @@ public class EmlFileEmailClientOpener : EmailClientOpenerBase, IEMailClientOpene
 
         // Create and send the message before searching. The message contains no content
         //  but to, from, and subject lines are defaulted.
-        using var msg = new MailMessage("remove@temp.com", string.Join(",", clientMessage.EmailTo.ToArray()), clientMessage.EmailSubject, clientMessage.EmailBody);
-        foreach (string cc in clientMessage.EmailCC) msg.CC.Add(cc);
+        using var msg = new MailMessage("remove@temp.com", string.Join(",", clientMessage.EmailTo.ToArray()), string.Empty, string.Empty);
         // Create and send it to the temp folder
         using (var client = new SmtpClient())
         {
