@@ -947,6 +947,7 @@ BEGIN
     VALUES (IIF(INSERTING, 'Add New', 'Update'), 'File Attachment', NEW."FileAttachmentID", NEW."FileName", IIF(INSERTING, NULL, IIF(OLD."FileAttachmentID" IS DISTINCT FROM NEW."FileAttachmentID", 'FileAttachmentID: ' || COALESCE(CAST(NEW."FileAttachmentID" AS VARCHAR(40)), '') || ASCII_CHAR(10), '') || IIF(OLD."FileName" IS DISTINCT FROM NEW."FileName", 'FileName: ' || COALESCE(NEW."FileName", '') || ASCII_CHAR(10), '') || IIF(OLD."IsPicture" IS DISTINCT FROM NEW."IsPicture", 'IsPicture: ' || COALESCE(CAST(NEW."IsPicture" AS VARCHAR(40)), '') || ASCII_CHAR(10), '') || IIF(OLD."Record_ID" IS DISTINCT FROM NEW."Record_ID", 'Record_ID: ' || COALESCE(CAST(NEW."Record_ID" AS VARCHAR(40)), '') || ASCII_CHAR(10), '') || IIF(OLD."RecordType" IS DISTINCT FROM NEW."RecordType", 'RecordType: ' || COALESCE(NEW."RecordType", '') || ASCII_CHAR(10), '')), UTCNOW(), NEW."TransactionID");
 END^
 SET TERM ; ^
+ALTER TABLE "CourseCategory" ADD CONSTRAINT FK_COURSECATEGORY_PARENT FOREIGN KEY ("ParentCourseCategory_ID") REFERENCES "CourseCategory" ("CourseCategoryID") ON DELETE CASCADE;
 ALTER TABLE "PersonnelJobFunctions" ADD CONSTRAINT FK_PERSONNELJOBFUNCTIONS_1 FOREIGN KEY ("Personnel_ID") REFERENCES "Personnel" ("PersonnelID") ON DELETE CASCADE;
 ALTER TABLE "PersonnelSystemRoles" ADD CONSTRAINT FK_PERSONNELSYSTEMROLES_1 FOREIGN KEY ("Personnel_ID") REFERENCES "Personnel" ("PersonnelID") ON DELETE CASCADE;
 ALTER TABLE "ClassSessions" ADD CONSTRAINT FK_CLASSSESSIONS_INTEG_61 FOREIGN KEY ("Trainer_ID") REFERENCES "Personnel" ("PersonnelID") ON DELETE SET NULL;

@@ -120,16 +120,11 @@ namespace TelreRo.TrainingManager.Presenters
       {
         Cursor.Current = Cursors.WaitCursor;
         CourseCategory courseCategory = new CourseCategory();
-        ArrayList categoryIDs = CourseCategory.GetChildCategories(CategoryID);
-        categoryIDs.Add(CategoryID);
-        courseCategory.LoadAll();
-        foreach (int id in categoryIDs)
+
+        courseCategory.LoadByPrimaryKey(CategoryID);
+        if (courseCategory.RowCount > 0)
         {
-          courseCategory.Filter = "CourseCategoryID = " + id;
-          if (courseCategory.RowCount > 0) courseCategory.MarkAsDeleted();
-        }
-        if (courseCategory.DataRow != null)
-        {
+          courseCategory.MarkAsDeleted();
           try
           {
             courseCategory.Save();
@@ -141,7 +136,7 @@ namespace TelreRo.TrainingManager.Presenters
           }
         }
 
-        courseCatalogView.CourseTreeView.RemoveByNodeName(CategoryID.ToString());
+        courseCatalogView.CourseTreeView.RemoveByNodeName(courseCatalogView.SelectedCategoryID.ToString());
       }
       finally
       {
