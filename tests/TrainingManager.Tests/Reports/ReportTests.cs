@@ -175,9 +175,13 @@ namespace TrainingManager.Tests.ReportsTab
 
         static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
 
-        // Takes the tab's handlers off the BLL's static save events, so later saves in other tests don't reach it.
+        // The tab keeps its course list in a static field: a second tab loads its own, then the main window's is put back.
+        static readonly System.Reflection.FieldInfo CourseList = typeof(ReportUserControl).GetField("courses", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+
+        // Takes the tab's handlers off Application.Idle and the BLL's static save events, so later saves in other tests don't reach it.
         static void Detach(object tab)
         {
+            Application.Idle -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), tab, "Application_Idle");
             foreach (Type t in new[] { typeof(Courses), typeof(Personnel), typeof(PersonnelGroups), typeof(CourseCategory), typeof(TelreRo.TrainingManager.Forms.SelectionFieldsManager) })
                 foreach (var field in t.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Where(x => x.FieldType == typeof(EventHandler)))
                     field.SetValue(null, ((Delegate)field.GetValue(null))?.GetInvocationList().Where(d => d.Target != tab).Aggregate((Delegate)null, Delegate.Combine));
@@ -186,6 +190,8 @@ namespace TrainingManager.Tests.ReportsTab
         [Fact]
         public void ReportsTabPreviewsEveryListedReportOnTheChosenPaper()
         {
+            var mainCourses = CourseList.GetValue(null);
+            CourseList.SetValue(null, null);
             var tab = new ReportUserControl { Dock = DockStyle.Fill };
             using (var form = new Form())
             try
@@ -213,7 +219,7 @@ namespace TrainingManager.Tests.ReportsTab
                 Assert.True(preview.Viewer.PrintingSystem.Pages.Count > 0);
                 preview.Close();
             }
-            finally { Detach(tab); }
+            finally { Detach(tab); CourseList.SetValue(null, mainCourses); }
         }
     }
 }

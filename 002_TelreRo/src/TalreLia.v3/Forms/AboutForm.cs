@@ -50,16 +50,13 @@ namespace TelreRo.Common.Forms
 		}
 
 		#region Assembly Attribute Accessors
-
-		// No entry assembly when hosted in another application domain (e.g. a test runner).
-		private static Assembly EntryAssembly => Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly();
 		
 		public static string AssemblyTitle
 		{
 			get
 			{
 				// Get all Title attributes on this assembly
-				object[] attributes = EntryAssembly.GetCustomAttributes(typeof(AssemblyTitleAttribute), false);
+				object[] attributes = Assembly.GetEntryAssembly().GetCustomAttributes(typeof(AssemblyTitleAttribute), false);
 				// If there is at least one Title attribute
 				if (attributes.Length > 0)
 				{
@@ -78,7 +75,7 @@ namespace TelreRo.Common.Forms
         {
 			get
             {
-				return EntryAssembly.GetName().Version.ToString();
+				return Assembly.GetEntryAssembly().GetName().Version.ToString();
 			}
 		}
 
@@ -87,7 +84,7 @@ namespace TelreRo.Common.Forms
 			get
 			{
 				// Get all Configuration attributes on this assembly
-				object[] attributes = EntryAssembly.GetCustomAttributes(typeof(AssemblyConfigurationAttribute), false);
+				object[] attributes = Assembly.GetEntryAssembly().GetCustomAttributes(typeof(AssemblyConfigurationAttribute), false);
 				// If there aren't any Configuration attributes, return an empty string
 				if (attributes.Length == 0)
 				{
@@ -103,7 +100,7 @@ namespace TelreRo.Common.Forms
 			get
 			{
 				// Get all Description attributes on this assembly
-				object[] attributes = EntryAssembly.GetCustomAttributes(typeof(AssemblyDescriptionAttribute), false);
+				object[] attributes = Assembly.GetEntryAssembly().GetCustomAttributes(typeof(AssemblyDescriptionAttribute), false);
 				// If there aren't any Description attributes, return an empty string
 				if (attributes.Length == 0)
 				{
@@ -119,7 +116,7 @@ namespace TelreRo.Common.Forms
 			get
 			{
 				// Get all Product attributes on this assembly
-				object[] attributes = EntryAssembly.GetCustomAttributes(typeof(AssemblyProductAttribute), false);
+				object[] attributes = Assembly.GetEntryAssembly().GetCustomAttributes(typeof(AssemblyProductAttribute), false);
 				// If there aren't any Product attributes, return an empty string
 				if (attributes.Length == 0)
 				{
@@ -135,7 +132,7 @@ namespace TelreRo.Common.Forms
 			get
 			{
 				// Get all Copyright attributes on this assembly
-				object[] attributes = EntryAssembly.GetCustomAttributes(typeof(AssemblyCopyrightAttribute), false);
+				object[] attributes = Assembly.GetEntryAssembly().GetCustomAttributes(typeof(AssemblyCopyrightAttribute), false);
 				// If there aren't any Copyright attributes, return an empty string
 				if (attributes.Length == 0)
 				{
@@ -151,7 +148,7 @@ namespace TelreRo.Common.Forms
 			get
 			{
 				// Get all Company attributes on this assembly
-				object[] attributes = EntryAssembly.GetCustomAttributes(typeof(AssemblyCompanyAttribute), false);
+				object[] attributes = Assembly.GetEntryAssembly().GetCustomAttributes(typeof(AssemblyCompanyAttribute), false);
 				// If there aren't any Company attributes, return an empty string
 				if (attributes.Length == 0)
 				{

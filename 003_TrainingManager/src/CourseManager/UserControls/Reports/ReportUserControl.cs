@@ -22,8 +22,8 @@ namespace TelreRo.TrainingManager.UserControls.Reports
     public class ReportUserControl : System.Windows.Forms.UserControl
     {
 
-        private Personnel personnel = null;
-        private Courses courses = null;
+        private static Personnel personnel = null;
+        private static Courses courses = null;
         private PersonnelGroups groups = null;
         private CourseCategory categories = null;
         private PickListValues jobfunctions = null;
@@ -1849,12 +1849,6 @@ namespace TelreRo.TrainingManager.UserControls.Reports
         {
             if (disposing)
             {
-                Application.Idle -= Application_Idle;
-                PersonnelGroups.PersonnelGroupSaved -= PersonnelGroups_PersonnelGroupSaved;
-                Personnel.PersonnelListChanged -= Personnel_PersonnelListChanged;
-                Courses.CourseSaved -= Courses_CourseSaved;
-                CourseCategory.CourseCategorySaved -= CourseCategory_CourseCategorySaved;
-                TelreRo.TrainingManager.Forms.SelectionFieldsManager.JobRolesChanged -= SelectionFieldsManager_JobRolesUpdated;
                 if (components != null)
                 {
                     components.Dispose();
