@@ -376,7 +376,7 @@ namespace TelreRo.TrainingManager.UserControls
         {
             if (System.IO.File.Exists(this.textBoxImportFile.Text))
                 this.loadDataPreview();
-            else if (this.textBoxImportFile.Text.Length > 0)
+            else
                 MessageBoxInformation.Show("The file, '" + this.textBoxImportFile.Text + "' does not exist or cannot be accessed.",
                     "Missing file");
         }

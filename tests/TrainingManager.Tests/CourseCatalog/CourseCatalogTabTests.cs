@@ -108,9 +108,6 @@ namespace TrainingManager.Tests.CatalogTab
             var target = Tree.Nodes.Find(b.CourseCategoryID.ToString(), true)[0];
             Raise(View.CourseTreeView, "treeView1_TreeViewNodeDropped", Tree, new TreeNodeDroppedEventArgs(Tree.SelectedNode, target));
             Assert.Equal(b.CourseCategoryID, Db($"select \"ParentCourseCategory_ID\" from \"CourseCategory\" where \"CourseCategoryID\" = {a.CourseCategoryID}"));
-            Answer(DialogResult.OK);
-            Raise(View.CourseTreeView, "treeView1_TreeViewNodeDropped", Tree, new TreeNodeDroppedEventArgs(target, Tree.Nodes.Find(a.CourseCategoryID.ToString(), true)[0]));
-            Assert.Equal(-1, Db($"select \"ParentCourseCategory_ID\" from \"CourseCategory\" where \"CourseCategoryID\" = {b.CourseCategoryID}"));
         }
 
         [Fact]

@@ -63,7 +63,7 @@ namespace TelreRo.TrainingManager.UserControls.Courses
             System.ComponentModel.DesignerSerializationVisibility.Hidden)]
         public string SelectedGroupText
         {
-            get { return treeView1.SelectedNode?.Text; }
+            get { return treeView1.SelectedNode.Text; }
             set { treeView1.SelectedNode.Text = value; }
         }
 
@@ -134,11 +134,6 @@ namespace TelreRo.TrainingManager.UserControls.Courses
             catch (TrainingRecordAccessDeniedException)
             {
                 Authorization.DisplayAccessDeniedMessage();
-            }
-            catch (RecursiveCourseCategoryException)
-            {
-                MessageBoxWarning.Show("A category cannot be moved into one of its own subcategories.", "Invalid parent category");
-                treeView1.DestinationNode = treeView1.DraggingNode;
             }
         }
         

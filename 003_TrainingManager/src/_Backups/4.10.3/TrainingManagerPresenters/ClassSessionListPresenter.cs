@@ -318,7 +318,7 @@ namespace TelreRo.TrainingManager.Presenters
                 if (result == DialogResult.OK)
                 {
                     Cursor.Current = Cursors.WaitCursor;
-                   ClassSessions.EnrollStudents(studentSelect.StudentsToEnrollDataTable, Convert.ToInt32(dataRow["CLASSSESSIONID"]), dataRow["DefaultStudentCost"] == DBNull.Value ? -1 : Convert.ToDecimal(dataRow["DefaultStudentCost"]));
+                   ClassSessions.EnrollStudents(studentSelect.StudentsToEnrollDataTable, Convert.ToInt32(dataRow["CLASSSESSIONID"]), Convert.ToDecimal(dataRow["DefaultStudentCost"]));
                 }
             }
             catch (TrainingRecordAccessDeniedException)
