@@ -277,6 +277,12 @@ INSERT INTO "UserGridColumns" ("UserGrid_ID", "FieldName", "ColumnOrder") VALUES
 INSERT INTO "UserGridColumns" ("UserGrid_ID", "FieldName", "ColumnOrder") VALUES (1, 'CUSTODIAN', 5);
 INSERT INTO "UserGridColumns" ("UserGrid_ID", "FieldName", "ColumnOrder") VALUES (1, 'STATUS', 6);
 INSERT INTO "UserGridColumns" ("UserGrid_ID", "FieldName", "ColumnOrder") VALUES (1, 'DUEDATE', 7);
+INSERT INTO "UserGridColumns" ("UserGrid_ID", "FieldName", "ColumnOrder") VALUES (2, 'PERSONNELBARCODE', 1);
+INSERT INTO "UserGridColumns" ("UserGrid_ID", "FieldName", "ColumnOrder") VALUES (2, 'PERSONNELGROUP', 2);
+INSERT INTO "UserGridColumns" ("UserGrid_ID", "FieldName", "ColumnOrder") VALUES (2, 'JOBTITLE', 3);
+INSERT INTO "UserGridColumns" ("UserGrid_ID", "FieldName", "ColumnOrder") VALUES (2, 'WORKPHONENUMBER', 4);
+INSERT INTO "UserGridColumns" ("UserGrid_ID", "FieldName", "ColumnOrder") VALUES (2, 'EMAILADDRESS', 5);
+INSERT INTO "UserGridColumns" ("UserGrid_ID", "FieldName", "ColumnOrder") VALUES (2, 'PERSONNELSTATUS', 6);
 INSERT INTO "UserGridColumns" ("UserGrid_ID", "FieldName", "ColumnOrder") VALUES (3, 'VendorNumber', 1);
 INSERT INTO "UserGridColumns" ("UserGrid_ID", "FieldName", "ColumnOrder") VALUES (3, 'VendorName', 2);
 INSERT INTO "UserGridColumns" ("UserGrid_ID", "FieldName", "ColumnOrder") VALUES (3, 'PhoneNumber', 3);

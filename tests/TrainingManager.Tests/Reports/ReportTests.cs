@@ -191,9 +191,13 @@ namespace TrainingManager.Tests.ReportsTab
 
         static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
 
-        // Takes the tab's handlers off the BLL's static save events, so later saves in other tests don't reach it.
+        // The tab keeps its course list in a static field: a second tab loads its own, then the main window's is put back.
+        static readonly System.Reflection.FieldInfo CourseList = typeof(ReportUserControl).GetField("courses", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+
+        // Takes the tab's handlers off Application.Idle and the BLL's static save events, so later saves in other tests don't reach it.
         static void Detach(object tab)
         {
+            Application.Idle -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), tab, "Application_Idle");
             foreach (Type t in new[] { typeof(Courses), typeof(Personnel), typeof(PersonnelGroups), typeof(CourseCategory), typeof(TelreRo.TrainingManager.Forms.SelectionFieldsManager) })
                 foreach (var field in t.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Where(x => x.FieldType == typeof(EventHandler)))
                     field.SetValue(null, ((Delegate)field.GetValue(null))?.GetInvocationList().Where(d => d.Target != tab).Aggregate((Delegate)null, Delegate.Combine));
@@ -202,6 +206,7 @@ namespace TrainingManager.Tests.ReportsTab
         [Fact]
         public void ReportsTabGroupFilterReloadedAfterAGroupSaveHoldsOnlyItsOwnRows()
         {
+            var mainCourses = CourseList.GetValue(null);
             var tab = new ReportUserControl();
             try
             {
@@ -213,12 +218,14 @@ namespace TrainingManager.Tests.ReportsTab
                 Assert.Single(names, "*All Groups*");
                 Assert.DoesNotContain("All Groups", names);
             }
-            finally { Detach(tab); tab.Dispose(); }
+            finally { Detach(tab); tab.Dispose(); CourseList.SetValue(null, mainCourses); }
         }
 
         // Shows the Reports tab in a window, opened on the named report.
         static void OnTab(string report, Action<ReportUserControl, KryptonListBox, DocumentViewer> act)
         {
+            var mainCourses = CourseList.GetValue(null);
+            CourseList.SetValue(null, null);
             var tab = new ReportUserControl { Dock = DockStyle.Fill };
             using (var form = new Form())
             try
@@ -229,7 +236,7 @@ namespace TrainingManager.Tests.ReportsTab
                 list.SelectedValue = ((DataView)list.DataSource).Cast<DataRowView>().Single(r => (string)r["REPORTNAME"] == report)["REPORTID"];
                 act(tab, list, All(tab).OfType<DocumentViewer>().Single());
             }
-            finally { Detach(tab); }
+            finally { Detach(tab); CourseList.SetValue(null, mainCourses); }
         }
 
         [Fact]

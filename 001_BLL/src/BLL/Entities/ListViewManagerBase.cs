@@ -70,7 +70,6 @@ namespace BLL.Entities
             userGridColumnFields.Query.Load();
 
             var result = new List<string>();
-            if (userGridColumnFields.RowCount > 0)
             do
             {
                 var fieldName = userGridColumnFields.FIELDNAME;
