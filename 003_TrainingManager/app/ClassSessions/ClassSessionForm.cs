@@ -98,12 +98,16 @@ namespace TelreRo.TrainingManager.Forms
             comboCourse.SelectionChangeCommitted += (s, e) => RaiseSelectedCourseChanged(e);
             Load += (s, e) => BindAll();
             Shown += (s, e) => { RaiseSelectedCourseChanged(null); IsShown = true; IsDirty = false; };
-            foreach (Control c in top.Controls) c.TextChanged += (s, e) => { if (IsShown) IsDirty = true; };
+            EventHandler changed = (s, e) => { if (IsShown) IsDirty = true; };
+            foreach (Control c in top.Controls) c.TextChanged += changed;
+            foreach (ComboBox c in new[] { comboLocation, comboTrainer }) c.SelectionChangeCommitted += changed;
+            pickerStart.ValueChanged += changed;
+            pickerEnd.ValueChanged += changed;
             FormClosing += ClassSessionForm_FormClosing;
         }
 
         private static ComboBox Combo(string display, string value) => new() { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = display, ValueMember = value };
-        private static DateTimePicker Picker() => new() { Format = DateTimePickerFormat.Custom, CustomFormat = "g" };
+        private static DateTimePicker Picker() => new() { Format = DateTimePickerFormat.Custom, CustomFormat = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern + " " + System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern };
         private static NumericUpDown Money() => new() { DecimalPlaces = 2, Maximum = 10000000 };
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]

@@ -88,6 +88,63 @@ namespace TrainingManager.Tests.SessionsTab
         }
 
         [Fact]
+        public void SessionFormShowsItsDatesAndSavesDateOrLocationChanges()
+        {
+            int c = Course(), id = Session(c, 4);
+            int place = (int)Db($"insert into \"PickListValues\" (\"PickList_ID\", \"DisplayText\") values (5, '{Unique("Room")}') returning \"PickListValueID\"");
+            Program.ClassSessionFormPresenter.openClassSessionForm(FormMode.Edit, id);
+            Application.DoEvents();
+            var start = Field<DateTimePicker>(Form, "pickerStart");
+            Assert.Equal(start.Value.ToString("g"), start.Text);
+            start.Value = start.Value.AddDays(1);
+            Field<ToolStripButton>(Form, "buttonSave").PerformClick();
+            Assert.Equal(DateTime.Today.AddDays(5).AddHours(9), Db($"select \"StartDateTime\" from \"ClassSessions\" where \"ClassSessionID\" = {id}"));
+            Program.ClassSessionFormPresenter.openClassSessionForm(FormMode.Edit, id);
+            Application.DoEvents();
+            var location = Field<ComboBox>(Form, "comboLocation");
+            location.SelectedValue = place;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(location, new object[] { EventArgs.Empty });
+            Field<ToolStripButton>(Form, "buttonSave").PerformClick();
+            Assert.Equal(place, Db($"select \"Location_ID\" from \"ClassSessions\" where \"ClassSessionID\" = {id}"));
+        }
+
+        [Fact]
+        public void StudentRemovedInTheSelectDialogIsUnenrolled()
+        {
+            int c = Course(), id = Session(c, 2), p = Person();
+            var t = new Transcript();
+            t.AddNew();
+            t.ClassSession_ID = id;
+            t.Personnel_ID = p;
+            t.Status_ID = 0;
+            t.StudentCost = 7;
+            t.Save();
+            Program.ClassSessionFormPresenter.openClassSessionForm(FormMode.Edit, id);
+            Application.DoEvents();
+            var form = Form;
+            Answer<SelectStudents>(f =>
+            {
+                var grid = Field<GridBase>(f, "gridBaseSelectedStudents").GridView;
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                Raise(f, "kryptonButtonRemoveSelected_Click");
+                f.DialogResult = DialogResult.OK;
+            });
+            Raise(Program.ClassSessionFormPresenter, "EnrolledStudentsGrid_AddStudent", form);
+            form.Close();
+            Assert.Equal(0, N($"\"Transcript\" where \"ClassSession_ID\" = {id}"));
+        }
+
+        [Fact]
+        public void EnrollIsOffWithNoSessionSelected()
+        {
+            Show("tabPageClassSessions");
+            View.Grid.GridView.ClearSelection();
+            Application.RaiseIdle(EventArgs.Empty);
+            Assert.False(Field<ToolStrip>(View, "toolStrip").Items.OfType<ToolStripButton>().First(b => b.Text == "Enroll").Enabled);
+        }
+
+        [Fact]
         public void EnrolmentAddSetStatusRemoveAndTotals()
         {
             int c = Course(), id = Session(c, 2), p1 = Person(), p2 = Person();

@@ -211,7 +211,7 @@ namespace TelreRo.TrainingManager.Forms
 
                         StudentsToEnrollDataTable.Rows.Add(newRow);
                     }
-                    gridBaseStudents.GridView.Rows.Remove(gridRow);
+                    ((DataRowView)gridRow.DataBoundItem).Delete();
                     checkBookingStatus();
                 }
 
@@ -244,7 +244,7 @@ namespace TelreRo.TrainingManager.Forms
                     {
                         AllStudentsDataTable.Table.Rows.Add(newRow);
                     }
-                    gridBaseSelectedStudents.GridView.Rows.Remove(gridRow);
+                    ((DataRowView)gridRow.DataBoundItem).Delete();
 
                     checkBookingStatus();
                 }
