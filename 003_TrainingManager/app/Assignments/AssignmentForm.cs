@@ -81,7 +81,15 @@ namespace TelreRo.TrainingManager.Forms
         public bool IsDirty { get; set; }
         public int SelectedCourseID => comboCourse.SelectedValue is int id ? id : -1;
 
-        public DataTable AssignmentTypesDataSource { set => comboType.DataSource = value; }
+        public DataTable AssignmentTypesDataSource
+        {
+            set
+            {
+                string type = comboType.Text;
+                comboType.DataSource = value;
+                if (type.Length > 0) AssignmentType = type;
+            }
+        }
         public PersonnelSelectionValues PersonnelDataSource { set => SetTargets(value.DefaultView, "PersonnelNameAndNumber", "PersonnelID"); }
         public PickListValues JobRolesDataSource { set => SetTargets(value.DefaultView, "DisplayText", "PickListValueID"); }
         public PersonnelGroups PersonnelGroupsDataSource { set => SetTargets(value.DefaultView, "PersonnelGroupName", "PersonnelGroupID"); }

@@ -91,6 +91,27 @@ namespace TrainingManager.Tests.SessionsTab
         }
 
         [Fact]
+        public void TypeChangedInTheFormIsKeptAndSaved()
+        {
+            int c = Course(), p = Person();
+            Show("tabPageAssignTraining");
+            Filter("buttonSpecAll");
+            string type = null;
+            Answer<AssignmentForm>(f => Fill(f, x =>
+            {
+                var combo = Field<ComboBox>(x, "comboType");
+                combo.SelectedIndex = combo.FindStringExact("Individual");
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
+                type = x.AssignmentType;
+                Field<ComboBox>(x, "comboTarget").SelectedValue = p;
+                Field<ComboBox>(x, "comboCourse").SelectedValue = c;
+            }));
+            Raise(Program.AssignmentFormPresenter, "AssignTrainingView_NewAssignmentClicked");
+            Assert.Equal("Individual", type);
+            Assert.Equal($"{c} 4 {p} 0 1 3", Row((int)Scalar($"select max(\"TrainingTemplateItemID\") from \"TrainingTemplateItems\" where \"Course_ID\" = {c}")));
+        }
+
+        [Fact]
         public void ExportOffersAssignments()
         {
             string type = null;
