@@ -18,7 +18,7 @@ namespace TelreRo.TrainingManager.Forms
     {
         private readonly KryptonTextBox textBoxName = new() { MaxLength = 50 };
         private readonly ComboBox comboBoxParent = new() { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "CourseCategoryName", ValueMember = "CourseCategoryID" };
-        private int parentID;
+        private int parentID = -1;
 
         public CourseCategoryForm()
         {

@@ -339,6 +339,41 @@ namespace TrainingManager.Tests.CatalogTab
         }
 
         [Fact]
+        public void SearchPickListQuickSearchFiltersAndCounts()
+        {
+            var trainer = NewPerson();
+            trainer.IsTrainer = true;
+            trainer.Save();
+            var form = Open(NewCourse());
+            int rows = -1;
+            string count = null;
+            Answer<SearchForm>(f =>
+            {
+                Field<Control>(f, "kryptonTextBoxSearch").Text = trainer.LastName;
+                rows = Field<DataGridView>(f, "kzDataGridViewSearch").Rows.Count;
+                count = Field<Control>(f, "kryptonLabelRecordCount").Text;
+                f.DialogResult = DialogResult.Cancel;
+            });
+            Raise(form, "kryptonButtonSearchTrainers_Click");
+            Close(form);
+            Assert.Equal(1, rows);
+            Assert.Equal("Record Count: 1", count);
+        }
+
+        [Fact]
+        public void CategoryTypedIntoTheCourseFormGoesUnderTheTop()
+        {
+            var form = Open(NewCourse());
+            string name = Unique("Typed ");
+            form.CourseCategoryText = name;
+            Answer<CourseCategoryForm>(f => f.DialogResult = DialogResult.OK);
+            ((EventHandler)typeof(CourseForm).GetField("NewCourseCategoryEntered", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form))(form, null);
+            Close(form);
+            Assert.Equal(-1, Db($"select \"ParentCourseCategory_ID\" from \"CourseCategory\" where \"CourseCategoryName\" = '{name}'"));
+            Assert.Equal(name, View.SelectedCategoryText);
+        }
+
+        [Fact]
         public void ExportWritesTheCourseList()
         {
             var c = NewCourse();

@@ -169,7 +169,7 @@ namespace TelreRo.TrainingManager.Forms
 
 				foreach(DataGridViewColumn colSearch in this.kzDataGridViewSearch.Columns)
 				{
-					if(colSearch.ValueType == System.Type.GetType("System.String"))
+					if((colSearch.ValueType ?? ((DataView)kzDataGridViewSearch.DataSource).Table.Columns[colSearch.DataPropertyName]?.DataType) == System.Type.GetType("System.String"))
 					{
 						filter += colSearch.DataPropertyName + " LIKE '%" + Utilities.EscapeSpecialCharactersFilter(kryptonTextBoxSearch.Text) + "%' OR ";
 					}
@@ -224,6 +224,7 @@ namespace TelreRo.TrainingManager.Forms
 		private void filterGridView()
 		{
 			((DataView)kzDataGridViewSearch.DataSource).RowFilter = SearchFilter;
+			updateRowCount();
 			FillColumnsEvenly();
 		}
 
@@ -258,6 +259,7 @@ namespace TelreRo.TrainingManager.Forms
 		#region Events
 		private void SearchForm_Load(object sender, EventArgs e)
 		{
+			updateRowCount();
 			if(this.kzDataGridViewSearch.Rows.Count > 0)
 			{
 				this.kzDataGridViewSearch.Rows[0].Selected = false;
