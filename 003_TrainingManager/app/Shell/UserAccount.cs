@@ -41,6 +41,8 @@ namespace TelreRo.TrainingManager.BLL
         /// <summary>Sets a new password for the current password's owner, or for anyone when a system administrator asks.</summary>
         public static void ChangePassword(string loginName, string newPassword, string currentPassword)
         {
+            if (string.IsNullOrEmpty(loginName))
+                throw new TrainingRecordAccessDeniedException();
             var user = new TrainingManagerUser(loginName);
             if (user.RowCount == 0 || (user.s_PASSWORDHASH != GetPasswordHash(currentPassword) && !Personnel.CurrentUser.IsSystemAdministrator))
                 throw new TrainingRecordAccessDeniedException();

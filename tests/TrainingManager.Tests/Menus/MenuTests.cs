@@ -194,6 +194,33 @@ namespace TrainingManager.Tests.Menus
         }
 
         [Fact]
+        public void PasswordMismatchAndFailedBackupKeepTheirDialogOpen()
+        {
+            foreach (var (menu, box, text) in new[] { ("Change Password", "textBoxConfirm", "other"), ("Backup", "textBoxFile", "/nonexistent/x.tbk") })
+            {
+                bool open = false;
+                Click("File", menu, f =>
+                {
+                    Field<KryptonTextBox>(f, box).Text = text;
+                    Field<KryptonButton>(f, "buttonOk").PerformClick();
+                    f.BeginInvoke((Action)(() => { open = f.Visible; f.DialogResult = DialogResult.Cancel; }));
+                });
+                Assert.True(open, menu);
+            }
+        }
+
+        [Fact]
+        public void PasswordChangeWithNoLoginNameIsRefused()
+        {
+            Click("File", "Change Password", f =>
+            {
+                foreach (var box in new[] { "textBoxCurrent", "textBoxNew", "textBoxConfirm" }) Field<KryptonTextBox>(f, box).Text = "admin";
+                Field<KryptonButton>(f, "buttonOk").PerformClick();
+            });
+            Assert.Equal("You do not have access to change the password for the selected user.", Messages.Last());
+        }
+
+        [Fact]
         public void LicenceFormRefusesAKeyAndTheTrialGoesOn()
         {
             bool enabled = true;

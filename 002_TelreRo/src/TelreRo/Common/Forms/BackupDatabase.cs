@@ -23,6 +23,7 @@ namespace TelreRo.Common.Forms
             browse.Click += (s, e) => Browse();
             panelMiddle.Controls.Add(browse);
             buttonOk.Text = "Backup";
+            buttonOk.DialogResult = DialogResult.None; // Mono closes a dialog once its result is set, even when set back
             buttonOk.Click += buttonOk_Click;
             AddHelpButton();
         }
@@ -46,7 +47,6 @@ namespace TelreRo.Common.Forms
 
         private void buttonOk_Click(object sender, EventArgs e)
         {
-            DialogResult = DialogResult.None;
             if (BackupFilePath.Length == 0 && !Browse()) return;
             error = null;
             FirebirdDatabase.GbakFailed += OnGbakFailed;

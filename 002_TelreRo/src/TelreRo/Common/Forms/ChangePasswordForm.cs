@@ -19,13 +19,13 @@ namespace TelreRo.Common.Forms
             panelMiddle.AddRow("Current password:", textBoxCurrent, 40);
             panelMiddle.AddRow("New password:", textBoxNew, 70);
             panelMiddle.AddRow("Confirm password:", textBoxConfirm, 100);
+            buttonOk.DialogResult = DialogResult.None; // Mono closes a dialog once its result is set, even when set back
             buttonOk.Click += (s, e) =>
             {
                 if (PasswordRules.Check(NewPassword, textBoxConfirm.Text) is string problem)
-                {
                     MessageBoxWarning.Show(problem, Text);
-                    DialogResult = DialogResult.None;
-                }
+                else
+                    DialogResult = DialogResult.OK;
             };
         }
 
