@@ -164,9 +164,24 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
 
         public void CommitDateChange() => pickerHireDate.DataBindings["Value"]?.WriteValue();
 
-        public void SaveJobRoles() => jobFunctions.SaveChanges();
+        public void SaveJobRoles()
+        {
+            CommitEdit(jobFunctions.Grid);
+            jobFunctions.SaveChanges();
+        }
 
-        public void SaveSystemRoles() => systemRoles.SaveChanges();
+        public void SaveSystemRoles()
+        {
+            CommitEdit(systemRoles.Grid);
+            systemRoles.SaveChanges();
+        }
+
+        // a box ticked in the grid's current row stays a pending edit of that row until it is committed
+        private static void CommitEdit(DataGridView grid)
+        {
+            grid.EndEdit();
+            grid.BindingContext[grid.DataSource].EndCurrentEdit();
+        }
 
         private static DataView WithMemberColumn(PickListValues values)
         {

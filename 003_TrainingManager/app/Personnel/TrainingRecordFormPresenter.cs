@@ -31,10 +31,12 @@ namespace TelreRo.TrainingManager.Presenters
             var courses = new CourseSelectionValues();
             courses.LoadAll();
             courses.AddStatusAndSortColumns();
+            form.SelectedCourseChanged += (s, e) => form.CourseVersionsDataSource = Versions(Convert.ToInt32(s));
             form.CoursesDataSource = courses;
             form.StatusDataSource = PickListValues.PickListDataSource(0, false);
-            form.SelectedCourseChanged += (s, e) => form.CourseVersionsDataSource = Versions(Convert.ToInt32(s));
             form.Datasource = transcript;
+            var saved = new ClassSessions();
+            if (mode == FormMode.Edit && saved.LoadByPrimaryKey(transcript.ClassSession_ID) && !saved.IsColumnNull("Hours")) form.Hours = saved.Hours.ToString();
             if (form.ShowDialog(owner) != DialogResult.OK)
                 return;
             try

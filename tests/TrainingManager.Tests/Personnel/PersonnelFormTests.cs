@@ -125,6 +125,58 @@ namespace TrainingManager.Tests.PersonnelTab
         }
 
         [Fact]
+        public void RoleTickedInTheCurrentRowAndTrainerTickedLastAreSaved()
+        {
+            int g = Group(), p = InGroup(g);
+            int role = (int)Scalar($"insert into \"PickListValues\" (\"PickList_ID\", \"DisplayText\") values (3, '{Unique("Role")}') returning \"PickListValueID\"");
+            var form = Open(g, p);
+            var grid = Field<TelreRo.TrainingManager.UserControls.Personnel.PersonnelJobFunctions>(form.PersonnelGeneralControl, "jobFunctions").Grid;
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => (int)((DataRowView)r.DataBoundItem)["PickListValueID"] == role).Cells[0];
+            grid.BeginEdit(false);
+            ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = true;
+            grid.NotifyCurrentCellDirty(true);
+            var trainer = Field<KryptonCheckBox>(form, "kryptonCheckBoxIsTrainer");
+            trainer.Checked = true;
+            SaveAndClose(form);
+            Assert.Equal(1L, Db($"select count(*) from \"PersonnelJobFunctions\" where \"Personnel_ID\" = {p} and \"JobFunction_ID\" = {role}"));
+            Assert.Equal((short)1, Db($"select \"IsTrainer\" from \"Personnel\" where \"PersonnelID\" = {p}"));
+        }
+
+        [Fact]
+        public void TrainingRecordFormShowsTheFirstCoursesVersionAndTheSavedHours()
+        {
+            int g = Group(), p = InGroup(g);
+            var c = NewCourse();
+            var s = new ClassSessions();
+            s.AddNew();
+            s.Course_ID = c.CourseID;
+            s.CourseVersion = 1;
+            s.StartDateTime = s.EndDateTime = DateTime.Today;
+            s.Hours = 4;
+            s.Save();
+            var t = new Transcript();
+            t.AddNew();
+            t.ClassSession_ID = s.ClassSessionID;
+            t.Course_ID = c.CourseID;
+            t.Personnel_ID = p;
+            t.Status_ID = 2;
+            t.CompletionDate = DateTime.Today;
+            t.StudentCost = 0;
+            t.Save();
+            var form = Open(g, p);
+            var transcript = form.TranscriptControl;
+            int versions = -1;
+            string hours = null;
+            Answer<TrainingRecordForm>(f => { versions = Field<ComboBox>(f, "comboBoxVersions").Items.Count; f.DialogResult = DialogResult.Cancel; });
+            Raise(transcript, "toolStripButtonNewTranscriptEntry_Click");
+            Answer<TrainingRecordForm>(f => { hours = f.Hours; f.DialogResult = DialogResult.Cancel; });
+            Raise(transcript, "Grid_ItemClicked", ((DataView)transcript.Grid.DataSource)[0]);
+            form.Close();
+            Assert.True(versions > 0);
+            Assert.Equal(4m, decimal.Parse(hours));
+        }
+
+        [Fact]
         public void ReassignDirectReportsMovesThemToTheNewSupervisor()
         {
             int from = InGroup(-1), to = InGroup(-1), report = InGroup(-1);

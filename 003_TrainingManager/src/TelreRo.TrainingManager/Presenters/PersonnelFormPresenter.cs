@@ -199,7 +199,7 @@ namespace TelreRo.TrainingManager.Presenters
         }
         public static bool SavePersonnelForm(PersonnelForm personnelForm)
         {
-            personnelForm.Validate();
+            personnelForm.ValidateChildren();
             try
             {
                 personnelForm.DataSource.Save();
