@@ -109,6 +109,7 @@ namespace TrainingManager.Tests.SessionsTab
             Raise(Program.AssignmentFormPresenter, "AssignTrainingView_NewAssignmentClicked");
             Assert.Equal("Individual", type);
             Assert.Equal($"{c} 4 {p} 0 1 3", Row((int)Scalar($"select max(\"TrainingTemplateItemID\") from \"TrainingTemplateItems\" where \"Course_ID\" = {c}")));
+            Scalar($"delete from \"TrainingTemplateItems\" where \"Course_ID\" = {c}");
         }
 
         [Fact]
