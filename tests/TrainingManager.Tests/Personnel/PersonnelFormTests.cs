@@ -172,6 +172,8 @@ namespace TrainingManager.Tests.PersonnelTab
             Answer<TrainingRecordForm>(f => { hours = f.Hours; f.DialogResult = DialogResult.Cancel; });
             Raise(transcript, "Grid_ItemClicked", ((DataView)transcript.Grid.DataSource)[0]);
             form.Close();
+            Scalar($"delete from \"Transcript\" where \"TranscriptID\" = {t.TranscriptID}");
+            Scalar($"delete from \"ClassSessions\" where \"ClassSessionID\" = {s.ClassSessionID}");
             Assert.True(versions > 0);
             Assert.Equal(4m, decimal.Parse(hours));
         }
