@@ -207,6 +207,7 @@ namespace TrainingManager.Tests.ReportsTab
         public void ReportsTabGroupFilterReloadedAfterAGroupSaveHoldsOnlyItsOwnRows()
         {
             var mainCourses = CourseList.GetValue(null);
+            CourseList.SetValue(null, null);
             var tab = new ReportUserControl();
             try
             {
