@@ -195,7 +195,7 @@ namespace TrainingManager.Tests.ReportsTab
         static readonly System.Reflection.FieldInfo CourseList = typeof(ReportUserControl).GetField("courses", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
 
         // Takes the tab's handlers off Application.Idle and the BLL's static save events, so later saves in other tests don't reach it.
-        static void Detach(object tab)
+        internal static void Detach(object tab)
         {
             Application.Idle -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), tab, "Application_Idle");
             foreach (Type t in new[] { typeof(Courses), typeof(Personnel), typeof(PersonnelGroups), typeof(CourseCategory), typeof(TelreRo.TrainingManager.Forms.SelectionFieldsManager) })

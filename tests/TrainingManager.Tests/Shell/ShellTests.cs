@@ -56,7 +56,9 @@ namespace TrainingManager.Tests.Shell
         /// its course catalog presenter and the static hooks are put back afterwards.</summary>
         internal static void WithNewMain(Action<Main> act)
         {
-            var statics = typeof(CourseCatalogPresenter).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Select(f => (f, v: f.GetValue(null))).ToList();
+            var reports = typeof(TelreRo.TrainingManager.UserControls.Reports.ReportUserControl);
+            var statics = new[] { typeof(CourseCatalogPresenter), reports }.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.NonPublic)).Where(f => !f.IsLiteral && !f.IsInitOnly).Select(f => (f, v: f.GetValue(null))).ToList();
+            reports.GetField("courses", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null); // the new Reports tab loads its own list
             var (main, presenter) = (Program.MainView, Program.CourseCatalogPresenter);
             var fresh = new Main(new Form());
             try
@@ -76,6 +78,7 @@ namespace TrainingManager.Tests.Shell
                 for (int i = 0; i < controls.Count; i++) controls.AddRange(controls[i].Controls.Cast<Control>());
                 foreach (var c in controls.Where(c => c.GetType().GetMethod("Application_Idle", BindingFlags.NonPublic | BindingFlags.Instance) != null))
                     Application.Idle -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), c, c.GetType().GetMethod("Application_Idle", BindingFlags.NonPublic | BindingFlags.Instance));
+                controls.OfType<TelreRo.TrainingManager.UserControls.Reports.ReportUserControl>().ToList().ForEach(ReportsTab.ReportTests.Detach);
                 fresh.Dispose();
             }
         }
