@@ -16,7 +16,7 @@ namespace TelreRo.TrainingManager.UserControls
         private readonly ToolStripComboBox comboDateFilter = new() { DropDownStyle = ComboBoxStyle.DropDownList, Size = new System.Drawing.Size(120, 21) };
         private readonly ToolStripTextSearchBox searchBox = new() { DefaultText = " Search Class Sessions", Size = new System.Drawing.Size(110, 21) };
         private readonly Label labelNoResults = new() { Dock = DockStyle.Top, Text = "No matching class sessions found.", Visible = false };
-        private readonly ToolStripButton buttonEdit, buttonDelete, buttonEnroll;
+        private readonly ToolStripButton buttonEdit, buttonCopy, buttonDelete, buttonEnroll;
 
         public event EventHandler ClassSessionListRowCountChanged, NewFilterSelected, EnrollStudentsClicked, DeleteClassSessionClicked,
             ExportSessionsClicked, ClassRosterButtonClicked, PrintCertificatesButtonClicked, EmailReminderClicked, RefreshClicked,
@@ -42,7 +42,7 @@ namespace TelreRo.TrainingManager.UserControls
             {
                 Button("&New", Resources.NewDocument16, (s, e) => NewClassSessionClicked?.Invoke(s, e)),
                 buttonEdit = Button("&Edit", Resources.EditTable16, (s, e) => ClassSessionClicked?.Invoke(s, e)),
-                Button("Copy", null, (s, e) => CopyToNewClicked?.Invoke(s, e)),
+                buttonCopy = Button("Copy", null, (s, e) => CopyToNewClicked?.Invoke(s, e)),
                 buttonDelete = Button("&Delete", Resources.Delete16, (s, e) => DeleteClassSessionClicked?.Invoke(s, e)),
                 buttonEnroll = Button("Enroll", Resources.personal16, (s, e) => EnrollStudentsClicked?.Invoke(s, e)),
                 roster,
@@ -76,7 +76,7 @@ namespace TelreRo.TrainingManager.UserControls
         /// <summary>Loads the list (through ClassSessionsData) when the tab first shows, and merges changes each time it is selected again.</summary>
         private void Application_Idle(object sender, EventArgs e)
         {
-            buttonEdit.Enabled = buttonDelete.Enabled = buttonEnroll.Enabled = grid.GridView.SelectedRows.Count > 0;
+            buttonEdit.Enabled = buttonCopy.Enabled = buttonDelete.Enabled = buttonEnroll.Enabled = grid.GridView.SelectedRows.Count > 0;
             if (Refreshed || Program.ClassSessionListPresenter == null || Program.MainView?.SelectedTab?.Name != "tabPageClassSessions")
                 return;
             Refreshed = true;

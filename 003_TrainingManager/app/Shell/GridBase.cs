@@ -15,7 +15,7 @@ namespace TelreRo.TrainingManager.UserControls
         private readonly KZDataGridView gridView = new()
         {
             Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
-            SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersVisible = false, AutoGenerateColumns = true
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersVisible = false, AutoGenerateColumns = false
         };
         private readonly ContextMenuStrip contextMenu = new();
         private readonly ToolStripMenuItem menuNew = new(), menuCopyToNew = new(), menuDelete = new("Delete");
@@ -34,7 +34,7 @@ namespace TelreRo.TrainingManager.UserControls
             {
                 menuNew.Text = "New " + GridItemType;
                 menuCopyToNew.Text = "Copy to New " + GridItemType;
-                menuDelete.Enabled = gridView.SelectedRows.Count > 0;
+                menuCopyToNew.Enabled = menuDelete.Enabled = gridView.SelectedRows.Count > 0;
             };
             gridView.ContextMenuStrip = contextMenu;
             gridView.DoubleClick += (s, e) => RaiseItemClicked();
@@ -42,6 +42,13 @@ namespace TelreRo.TrainingManager.UserControls
             gridView.DataBindingComplete += (s, e) => RaiseRowCountChanged();
             gridView.RowsAdded += (s, e) => RaiseRowCountChanged();
             gridView.RowsRemoved += (s, e) => RaiseRowCountChanged();
+            // Mono re-lists the rows of a changed sorted view without RowsAdded: the count follows the bound list too
+            gridView.DataSourceChanged += (s, e) =>
+            {
+                if (boundList != null) boundList.ListChanged -= BoundList_ListChanged;
+                if ((boundList = ListBindingHelper.GetList(gridView.DataSource) as IBindingList) != null) boundList.ListChanged += BoundList_ListChanged;
+            };
+            gridView.HandleCreated += (s, e) => RaiseRowCountChanged();
             Controls.Add(gridView);
         }
 
@@ -91,13 +98,14 @@ namespace TelreRo.TrainingManager.UserControls
                 return;
             var fields = new Fields();
             fields.LoadAll();
+            var properties = ListBindingHelper.GetListItemProperties(gridView.DataSource); // the view's names, as in DataSource
             do
             {
                 fields.Filter = Fields.ColumnNames.FieldID + " = " + chosen.Field_ID;
                 if (fields.RowCount > 0)
                     gridView.Columns.Add(new DataGridViewTextBoxColumn
                     {
-                        Name = fields.FieldName, DataPropertyName = fields.FieldName, HeaderText = chosen.ColumnName,
+                        Name = fields.FieldName, DataPropertyName = properties.Find(fields.FieldName, true)?.Name ?? fields.FieldName, HeaderText = chosen.ColumnName,
                         Width = chosen.ColumnWidth, SortMode = DataGridViewColumnSortMode.Automatic
                     });
             } while (chosen.MoveNext());
@@ -138,6 +146,9 @@ namespace TelreRo.TrainingManager.UserControls
         }
 
         private bool countPending;
+        private IBindingList boundList;
+
+        private void BoundList_ListChanged(object sender, ListChangedEventArgs e) => RaiseRowCountChanged();
 
         /// <summary>Tells the count once a burst of row changes is over (Mono removes and re-adds rows while it binds).</summary>
         private void RaiseRowCountChanged()

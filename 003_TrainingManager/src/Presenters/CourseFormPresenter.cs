@@ -186,7 +186,7 @@ namespace TelreRo.TrainingManager.Presenters
         }
         public static bool SaveCourseForm(CourseForm courseForm)
         {
-            courseForm.Validate();
+            courseForm.ValidateChildren();
             if (!changesAreValidated(courseForm))
             {
                 return false;

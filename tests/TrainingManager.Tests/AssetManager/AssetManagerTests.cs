@@ -111,6 +111,30 @@ namespace TrainingManager.Tests.AM
         }
 
         [Fact]
+        public void DeletedGroupsAndLocationsTakeTheirSubGroupsAlong()
+        {
+            int top = NewGroup(Unique("A"), 0), sub = NewGroup(Unique("B"), top);
+            new AssetGroupsManager().DeleteEntity(new AssetGroup { Id = top });
+            Assert.False(new AssetGroupsRepository().LoadByPrimaryKey(sub));
+
+            int Location(int parent) { var l = new AssetLocationsRepository(); l.AddNew(); l.LocationName = Unique("Room "); l.ParentLocation_ID = parent; l.Save(); return l.LocationID; }
+            int room = Location(0), desk = Location(room);
+            new AssetLocationsManager().DeleteEntity(new AssetLocation { Id = room });
+            Assert.False(new AssetLocationsRepository().LoadByPrimaryKey(desk));
+
+            int Department(int parent) { var g = new PersonnelGroupsRepository(); g.AddNew(); g.PersonnelGroupName = Unique("Dept "); g.ParentPersonnelGroup_ID = parent; g.Save(); return g.PersonnelGroupID; }
+            int department = Department(0), team = Department(department);
+            var person = new Personnel();
+            person.AddNew();
+            person.LastName = Unique("Lee");
+            person.PersonnelGroup_ID = team;
+            person.Save();
+            new PersonnelGroupsManager(0).DeleteEntity(new PersonnelGroup { Id = department });
+            Assert.False(new PersonnelGroupsRepository().LoadByPrimaryKey(team));
+            Assert.False(new Personnel().LoadByPrimaryKey(person.PersonnelID));
+        }
+
+        [Fact]
         public void OverdueCheckOutGivesReminderAndCheckInClearsIt()
         {
             var person = NewPerson(Unique("Lee"), "lee@example.com");

@@ -1,4 +1,8 @@
 using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using FirebirdSql.Data.FirebirdClient;
 using TelreRo.Common.DAL;
 using TelreRo.TrainingManager.BLL;
@@ -21,6 +25,25 @@ namespace TrainingManager.Tests.Bll
         }
 
         public static string Unique(string s) => s + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        /// <summary>Takes target's handlers off the static events of these types, so later tests don't reach it.</summary>
+        public static void Unhook(object target, params Type[] types)
+        {
+            foreach (var field in types.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.NonPublic)).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
+                field.SetValue(null, ((Delegate)field.GetValue(null))?.GetInvocationList().Where(d => d.Target != target).Aggregate((Delegate)null, Delegate.Combine));
+        }
+
+        /// <summary>Runs act with a fake xdg-open first on PATH and returns what it was asked to open.</summary>
+        public static string XdgOpen(Action act)
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Unique("xdg"))).FullName, path = System.Environment.GetEnvironmentVariable("PATH");
+            File.WriteAllText(Path.Combine(dir, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + dir + "/log\n");
+            Process.Start("chmod", "+x " + dir + "/xdg-open").WaitForExit();
+            System.Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            try { act(); }
+            finally { System.Environment.SetEnvironmentVariable("PATH", path); }
+            return File.ReadAllText(Path.Combine(dir, "log")).Trim();
+        }
 
         public static object Scalar(string sql)
         {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting.Preview;
@@ -112,13 +111,7 @@ namespace TrainingManager.Tests.SessionsTab
         public void StudentRemovedInTheSelectDialogIsUnenrolled()
         {
             int c = Course(), id = Session(c, 2), p = Person();
-            var t = new Transcript();
-            t.AddNew();
-            t.ClassSession_ID = id;
-            t.Personnel_ID = p;
-            t.Status_ID = 0;
-            t.StudentCost = 7;
-            t.Save();
+            Enroll(id, p);
             Program.ClassSessionFormPresenter.openClassSessionForm(FormMode.Edit, id);
             Application.DoEvents();
             var form = Form;
@@ -213,18 +206,11 @@ namespace TrainingManager.Tests.SessionsTab
         [Fact]
         public void ReminderOpensMailtoLinkToStudents()
         {
-            string dir = Path.Combine(Path.GetTempPath(), Unique("tm")), path = System.Environment.GetEnvironmentVariable("PATH");
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + dir + "/log\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + dir + "/xdg-open").WaitForExit();
             int id = Session(Course(), 4);
             Enroll(id, Person(Unique("s") + "@x.org"));
             Show("tabPageClassSessions");
             Select(View.Grid, "CLASSSESSIONID", id);
-            System.Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
-            try { Raise(List, "classSessionsView_EmailReminderClicked"); }
-            finally { System.Environment.SetEnvironmentVariable("PATH", path); }
-            Assert.StartsWith("mailto:s", File.ReadAllText(dir + "/log"));
+            Assert.StartsWith("mailto:s", XdgOpen(() => Raise(List, "classSessionsView_EmailReminderClicked")));
         }
     }
 }

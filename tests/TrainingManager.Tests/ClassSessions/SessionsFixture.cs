@@ -71,7 +71,7 @@ namespace TrainingManager.Tests.SessionsTab
             (int)Scalar($"insert into \"Personnel\" (\"FirstName\", \"LastName\", LOGINNAME, \"EmailAddress\", \"Status_ID\", \"HireDate\", \"PersonnelGroup_ID\", \"DateCreated\", \"DateUpdated\") values ('Ann', '{Unique("Lee")}', '{Unique("u")}', '{email}', 5, current_date, -1, current_timestamp, current_timestamp) returning \"PersonnelID\"");
 
         public static void Enroll(int session, int person, int status = 0) =>
-            Scalar($"insert into \"Transcript\" (\"ClassSession_ID\", \"Personnel_ID\", \"Status_ID\", \"StudentCost\", \"DateCreated\", \"DateUpdated\") values ({session}, {person}, {status}, 7, current_timestamp, current_timestamp)");
+            Scalar($"insert into \"Transcript\" (\"ClassSession_ID\", \"Personnel_ID\", \"Status_ID\", \"StudentCost\", \"TransactionID\", \"DateCreated\", \"DateUpdated\") values ({session}, {person}, {status}, 7, 0, current_timestamp, current_timestamp)");
 
         /// <summary>Makes the row of this key current and selected, as a click on it does.</summary>
         public static void Select(GridBase grid, string key, int id)

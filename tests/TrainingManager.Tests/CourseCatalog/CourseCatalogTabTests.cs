@@ -33,9 +33,7 @@ namespace TrainingManager.Tests.CatalogTab
         {
             if (!Program.MainView.Visible) { Program.MainView.Show(); Application.DoEvents(); }
             // the Reports tab's course-combo refresh (its own job, tested there) is left out of these tests
-            var f = typeof(Courses).GetField("CourseSaved", BindingFlags.Static | BindingFlags.NonPublic);
-            var reports = Field<object>(Program.MainView, "reportUserControl1");
-            f.SetValue(null, ((Delegate)f.GetValue(null))?.GetInvocationList().Where(d => d.Target != reports).Aggregate((Delegate)null, Delegate.Combine));
+            Unhook(Field<object>(Program.MainView, "reportUserControl1"), typeof(Courses));
         }
 
         static CourseCategory NewCategory(int parent = -1)
@@ -279,7 +277,7 @@ namespace TrainingManager.Tests.CatalogTab
             Assert.Equal(FormMode.Edit, form.Mode);
             Assert.Equal(c.CourseTitle, Field<Control>(form, "textBoxCourseName").Text);
             Assert.Equal(1, ((DataView)form.TrainingPlanControl.Grid.GridView.DataSource).Count);
-            Type(form, "textBoxCourseName", "Edited " + c.CourseTitle);
+            Field<Control>(form, "textBoxCourseName").Text = "Edited " + c.CourseTitle; // typed, the box not left: saving validates it
             using (Then(DialogResult.No, form)) Raise(form, "toolStripButtonSave_Click");
             Assert.Equal("Edited " + c.CourseTitle, Db($"select \"CourseTitle\" from \"Courses\" where \"CourseID\" = {c.CourseID}"));
         }
@@ -354,35 +352,20 @@ namespace TrainingManager.Tests.CatalogTab
             trainer.IsTrainer = true;
             trainer.Save();
             var form = Open(NewCourse());
+            int rows = -1;
+            string count = null;
             Answer<SearchForm>(f =>
             {
+                Field<Control>(f, "kryptonTextBoxSearch").Text = trainer.LastName;
+                count = Field<Control>(f, "kryptonLabelRecordCount").Text;
                 var grid = Field<DataGridView>(f, "kzDataGridViewSearch");
+                rows = grid.Rows.Count;
                 grid.ClearSelection();
                 grid.Rows.Cast<DataGridViewRow>().First(r => (int)((DataRowView)r.DataBoundItem)["PERSONNELID"] == trainer.PersonnelID).Selected = true;
                 f.DialogResult = DialogResult.OK;
             });
             Raise(form, "kryptonButtonSearchTrainers_Click");
             Assert.Equal(trainer.PersonnelID, form.DataSource.DefaultTrainer_ID);
-            Close(form);
-        }
-
-        [Fact]
-        public void SearchPickListQuickSearchFiltersAndCounts()
-        {
-            var trainer = NewPerson();
-            trainer.IsTrainer = true;
-            trainer.Save();
-            var form = Open(NewCourse());
-            int rows = -1;
-            string count = null;
-            Answer<SearchForm>(f =>
-            {
-                Field<Control>(f, "kryptonTextBoxSearch").Text = trainer.LastName;
-                rows = Field<DataGridView>(f, "kzDataGridViewSearch").Rows.Count;
-                count = Field<Control>(f, "kryptonLabelRecordCount").Text;
-                f.DialogResult = DialogResult.Cancel;
-            });
-            Raise(form, "kryptonButtonSearchTrainers_Click");
             Close(form);
             Assert.Equal(1, rows);
             Assert.Equal("Record Count: 1", count);

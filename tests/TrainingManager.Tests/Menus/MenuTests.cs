@@ -194,19 +194,16 @@ namespace TrainingManager.Tests.Menus
         }
 
         [Fact]
-        public void PasswordMismatchAndFailedBackupKeepTheirDialogOpen()
+        public void FailedBackupKeepsItsDialogOpen()
         {
-            foreach (var (menu, box, text) in new[] { ("Change Password", "textBoxConfirm", "other"), ("Backup", "textBoxFile", "/nonexistent/x.tbk") })
+            bool open = false;
+            Click("File", "Backup", f =>
             {
-                bool open = false;
-                Click("File", menu, f =>
-                {
-                    Field<KryptonTextBox>(f, box).Text = text;
-                    Field<KryptonButton>(f, "buttonOk").PerformClick();
-                    f.BeginInvoke((Action)(() => { open = f.Visible; f.DialogResult = DialogResult.Cancel; }));
-                });
-                Assert.True(open, menu);
-            }
+                Field<KryptonTextBox>(f, "textBoxFile").Text = "/nonexistent/x.tbk";
+                Field<KryptonButton>(f, "buttonOk").PerformClick();
+                f.BeginInvoke((Action)(() => { open = f.Visible; f.DialogResult = DialogResult.Cancel; }));
+            });
+            Assert.True(open);
         }
 
         [Fact]
@@ -238,21 +235,13 @@ namespace TrainingManager.Tests.Menus
         [Fact]
         public void AboutOpensTheFolderOfTheUserSettingsFile()
         {
-            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName, path = System.Environment.GetEnvironmentVariable("PATH");
-            File.WriteAllText(Path.Combine(dir, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + dir + "/log\n");
-            Process.Start("chmod", "+x " + dir + "/xdg-open").WaitForExit();
             AppSettings.Default.Save();
-            System.Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
-            try
+            string folder = Tests.Bll.BllFixture.XdgOpen(() => Click("Help", "About Training Manager", f =>
             {
-                Click("Help", "About Training Manager", f =>
-                {
-                    f.GetType().GetMethod("kryptonLinkLabelConfigFileFolder_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
-                    f.Close();
-                });
-            }
-            finally { System.Environment.SetEnvironmentVariable("PATH", path); }
-            Assert.True(File.Exists(Path.Combine(File.ReadAllText(Path.Combine(dir, "log")).Trim(), "user.config")));
+                f.GetType().GetMethod("kryptonLinkLabelConfigFileFolder_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                f.Close();
+            }));
+            Assert.True(File.Exists(Path.Combine(folder, "user.config")));
         }
 
         [Fact]

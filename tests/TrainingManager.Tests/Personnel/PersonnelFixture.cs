@@ -26,8 +26,7 @@ namespace TrainingManager.Tests.PersonnelTab
             Application.DoEvents();
             // the Reports tab's refresh on saved people (its own job, tested there) is left out of these tests
             var reports = Field<object>(Program.MainView, "reportUserControl1");
-            foreach (var f in new[] { typeof(Personnel), typeof(PersonnelGroups), typeof(Transcript), typeof(Courses) }.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.NonPublic)).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
-                f.SetValue(null, ((Delegate)f.GetValue(null))?.GetInvocationList().Where(d => d.Target != reports).Aggregate((Delegate)null, Delegate.Combine));
+            Bll.BllFixture.Unhook(reports, typeof(Personnel), typeof(PersonnelGroups), typeof(Transcript), typeof(Courses));
         }
 
         public static int Group(int parent = -1) =>

@@ -96,8 +96,11 @@ namespace TrainingManager.Tests.PersonnelTab
             var page = Field<TabPage>(form, "tabPageTranscript");
             ((TabControl)page.Parent).SelectedTab = page;
             Application.DoEvents();
+            int versions = -1;
+            string hours = null;
             Answer<TrainingRecordForm>(f =>
             {
+                versions = Field<ComboBox>(f, "comboBoxVersions").Items.Count; // the first course's versions
                 f.CourseID = c.CourseID;
                 f.CourseVersion = 1;
                 f.Status = 2;
@@ -111,9 +114,11 @@ namespace TrainingManager.Tests.PersonnelTab
             var rows = (DataView)transcript.Grid.DataSource;
             Assert.Equal(t, (int)rows[0]["TRANSCRIPTID"]);
 
-            Answer<TrainingRecordForm>(f => { f.Score = "75"; Application.RaiseIdle(EventArgs.Empty); Field<KryptonButton>(f, "buttonOk").PerformClick(); });
+            Assert.True(versions > 0);
+            Answer<TrainingRecordForm>(f => { hours = f.Hours; f.Score = "75"; Application.RaiseIdle(EventArgs.Empty); Field<KryptonButton>(f, "buttonOk").PerformClick(); });
             Raise(transcript, "Grid_ItemClicked", rows[0]);
             Assert.Equal(75m, Db($"select \"Score\" from \"Transcript\" where \"TranscriptID\" = {t}"));
+            Assert.Equal(2m, decimal.Parse(hours));
 
             transcript.Grid.GridView.Rows[0].Selected = true;
             Answer(DialogResult.Yes);
@@ -140,42 +145,6 @@ namespace TrainingManager.Tests.PersonnelTab
             SaveAndClose(form);
             Assert.Equal(1L, Db($"select count(*) from \"PersonnelJobFunctions\" where \"Personnel_ID\" = {p} and \"JobFunction_ID\" = {role}"));
             Assert.Equal((short)1, Db($"select \"IsTrainer\" from \"Personnel\" where \"PersonnelID\" = {p}"));
-        }
-
-        [Fact]
-        public void TrainingRecordFormShowsTheFirstCoursesVersionAndTheSavedHours()
-        {
-            int g = Group(), p = InGroup(g);
-            var c = NewCourse();
-            var s = new ClassSessions();
-            s.AddNew();
-            s.Course_ID = c.CourseID;
-            s.CourseVersion = 1;
-            s.StartDateTime = s.EndDateTime = DateTime.Today;
-            s.Hours = 4;
-            s.Save();
-            var t = new Transcript();
-            t.AddNew();
-            t.ClassSession_ID = s.ClassSessionID;
-            t.Course_ID = c.CourseID;
-            t.Personnel_ID = p;
-            t.Status_ID = 2;
-            t.CompletionDate = DateTime.Today;
-            t.StudentCost = 0;
-            t.Save();
-            var form = Open(g, p);
-            var transcript = form.TranscriptControl;
-            int versions = -1;
-            string hours = null;
-            Answer<TrainingRecordForm>(f => { versions = Field<ComboBox>(f, "comboBoxVersions").Items.Count; f.DialogResult = DialogResult.Cancel; });
-            Raise(transcript, "toolStripButtonNewTranscriptEntry_Click");
-            Answer<TrainingRecordForm>(f => { hours = f.Hours; f.DialogResult = DialogResult.Cancel; });
-            Raise(transcript, "Grid_ItemClicked", ((DataView)transcript.Grid.DataSource)[0]);
-            form.Close();
-            Scalar($"delete from \"Transcript\" where \"TranscriptID\" = {t.TranscriptID}");
-            Scalar($"delete from \"ClassSessions\" where \"ClassSessionID\" = {s.ClassSessionID}");
-            Assert.True(versions > 0);
-            Assert.Equal(4m, decimal.Parse(hours));
         }
 
         [Fact]

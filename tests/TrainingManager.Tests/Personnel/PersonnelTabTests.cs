@@ -94,9 +94,10 @@ namespace TrainingManager.Tests.PersonnelTab
             Raise(List, "PersonnelTreeView_EditPersonnelGroupClicked");
             Assert.Equal(-1, Db($"select \"ParentPersonnelGroup_ID\" from \"PersonnelGroups\" where \"PersonnelGroupID\" = {id}"));
 
+            int sub = Group(id);
             Answer(DialogResult.Yes);
             Raise(List, "PersonnelTreeView_DeletePersonnelGroupClicked");
-            Assert.Null(Db($"select \"PersonnelGroupID\" from \"PersonnelGroups\" where \"PersonnelGroupID\" = {id}"));
+            Assert.Null(Db($"select \"PersonnelGroupID\" from \"PersonnelGroups\" where \"PersonnelGroupID\" in ({id}, {sub})"));
             Assert.Empty(Field<TreeView>(Tab.PersonnelTreeView, "treeView").Nodes.Find(id.ToString(), true));
         }
 

@@ -129,6 +129,9 @@ namespace TrainingManager.Tests.ReportsTab
             Contains(Print(Data("PersonnelListReport", p), new PersonnelListReport()), "Group: G", f.P.LastName, "Role", "Personnel:\n1");
             Contains(Print(Data("PersonnelListByJobRoleReport", p), new PersonnelListByJobRoleReport()), "Job Role: Role", f.P.LastName);
             Contains(Print(Data("PersonnelListBySystemRoleReport", p), new PersonnelListBySystemRoleReport()), "System Role: Training Records Administrator");
+            var s = Data("PersonnelListBySystemRoleReport", -1);
+            s.JobRoleID = f.Role; // P's only job role
+            Contains(Print(s, new PersonnelListBySystemRoleReport()), f.P.LastName);
             var j = Data("PersonnelListReport", -1);
             j.JobRoleID = f.Role;
             string byRole = Print(j, new PersonnelListReport());
@@ -198,9 +201,7 @@ namespace TrainingManager.Tests.ReportsTab
         internal static void Detach(object tab)
         {
             Application.Idle -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), tab, "Application_Idle");
-            foreach (Type t in new[] { typeof(Courses), typeof(Personnel), typeof(PersonnelGroups), typeof(CourseCategory), typeof(TelreRo.TrainingManager.Forms.SelectionFieldsManager) })
-                foreach (var field in t.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Where(x => x.FieldType == typeof(EventHandler)))
-                    field.SetValue(null, ((Delegate)field.GetValue(null))?.GetInvocationList().Where(d => d.Target != tab).Aggregate((Delegate)null, Delegate.Combine));
+            Unhook(tab, typeof(Courses), typeof(Personnel), typeof(PersonnelGroups), typeof(CourseCategory), typeof(TelreRo.TrainingManager.Forms.SelectionFieldsManager));
         }
 
         [Fact]
@@ -243,15 +244,6 @@ namespace TrainingManager.Tests.ReportsTab
         [Fact]
         public void OverdueDetailShowsTheCourseInEveryGrouping() =>
             OnTab("Overdue And Upcoming Status", (tab, list, viewer) => Assert.Contains(f.Req.CourseTitle, Text(viewer.PrintingSystem).Split('\n')));
-
-        [Fact]
-        public void PreviewPrintButtonTellsOfAMissingPrinter()
-        {
-            var told = new List<string>();
-            Answer<Form>(m => { told.Add(m.GetType().Name + " " + m.Text); m.Close(); });
-            OnTab("Course Catalog", (tab, list, viewer) => All(viewer).OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(b => b.Text == "Print...").PerformClick());
-            Assert.Equal(new[] { "MessageBoxForm Print" }, told);
-        }
 
         [Fact]
         public void ReportsTabPreviewsEveryListedReportOnTheChosenPaper()

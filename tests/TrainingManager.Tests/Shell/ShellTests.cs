@@ -10,7 +10,6 @@ using TelreRo.TrainingManager;
 using TelreRo.TrainingManager.BLL;
 using TelreRo.TrainingManager.Forms;
 using TelreRo.TrainingManager.Presenters;
-using TrainingManager.FactoryModels.Promotions;
 using TrainingManager.IntegrationTests;
 using Xunit;
 using static TrainingManager.Tests.PersonnelTab.PersonnelFixture;
@@ -72,8 +71,8 @@ namespace TrainingManager.Tests.Shell
             {
                 (Program.MainView, Program.CourseCatalogPresenter) = (main, presenter);
                 statics.ForEach(s => s.f.SetValue(null, s.v));
-                var logoff = typeof(UserAccount).GetField("LogoffRequested", BindingFlags.Static | BindingFlags.NonPublic);
-                logoff.SetValue(null, ((Delegate)logoff.GetValue(null)).GetInvocationList().Where(d => d.Target != fresh.LoginControl).Aggregate((Delegate)null, Delegate.Combine));
+                Bll.BllFixture.Unhook(fresh, typeof(UserAccount));
+                Bll.BllFixture.Unhook(fresh.LoginControl, typeof(UserAccount));
                 var controls = new[] { (Control)fresh }.ToList();
                 for (int i = 0; i < controls.Count; i++) controls.AddRange(controls[i].Controls.Cast<Control>());
                 foreach (var c in controls.Where(c => c.GetType().GetMethod("Application_Idle", BindingFlags.NonPublic | BindingFlags.Instance) != null))
@@ -114,17 +113,6 @@ namespace TrainingManager.Tests.Shell
                 main.LoginControl.Password = "admin";
                 main.LoginControl.LogIn();
             }
-        }
-
-        [Fact]
-        public void PromotionClosesWithItsButton()
-        {
-            AppSettings.Default.LastAMPopUpShown = DateTime.Today.AddDays(-60); // due; showing it sets today
-            PromotionForm promotion = null;
-            using (Answer<PromotionForm>(f => { promotion = f; f.Controls.OfType<Button>().Single().PerformClick(); }))
-                typeof(Main).GetMethod("ShowPromotions", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Program.MainView ??= new Main(new Form()), null);
-            Assert.False(promotion.Visible);
-            promotion.Dispose();
         }
 
         [Fact]

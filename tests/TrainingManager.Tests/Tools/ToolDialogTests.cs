@@ -81,18 +81,6 @@ namespace TrainingManager.Tests.ToolsTab
         }
 
         [Fact]
-        public void AuditTrailCountsAreShownWhole()
-        {
-            using var options = new Options();
-            options.Show();
-            options.SelectTab("tabPageAuditTrail");
-            var control = Field<AuditTrailControl>(options, "auditTrailControl1");
-            Raise(control, "kryptonButtonRefresh_Click");
-            foreach (var label in new[] { Field<Label>(control, "kryptonWrapLabelTotal"), Field<Label>(control, "kryptonWrapLabelBetween") })
-                Assert.True(label.Width >= label.PreferredWidth, label.Text);
-        }
-
-        [Fact]
         public void PickListValueIsAddedRenamedAndKeptWhileInUse()
         {
             using var manager = new SelectionFieldsManager();

@@ -169,7 +169,7 @@ namespace TelreRo.TrainingManager.Presenters
         {
             ClassSessionForm classSessionForm = (ClassSessionForm)sender;
 
-            classSessionForm.Validate();
+            classSessionForm.ValidateChildren();
 
             classSessionForm.CommitDateChange();
 
@@ -470,7 +470,7 @@ namespace TelreRo.TrainingManager.Presenters
         public static bool SaveClassSessionForm(ClassSessionForm classSessionForm)
         {
             classSessionForm.CommitDateChange();
-            classSessionForm.Validate();
+            classSessionForm.ValidateChildren();
 
             try
             {

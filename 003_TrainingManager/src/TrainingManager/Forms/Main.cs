@@ -911,8 +911,6 @@ public class Main : KryptonForm
 
     protected override void Dispose(bool disposing)
     {
-        UserAccount.LoginCompleted -= UserAccount_LoginCompleted;
-        UserAccount.LogoffRequested -= UserAccount_LogoffRequested;
         if (disposing && (components != null))
         {
             components.Dispose();

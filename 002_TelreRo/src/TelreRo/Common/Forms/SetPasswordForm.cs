@@ -18,13 +18,13 @@ namespace TelreRo.Common.Forms
             ClientSize = new Size(420, 130);
             panelMiddle.AddRow("New password:", textBoxNew, 10);
             panelMiddle.AddRow("Confirm password:", textBoxConfirm, 40);
+            buttonOk.DialogResult = DialogResult.None; // Mono closes a dialog once its result is set, even when set back
             buttonOk.Click += (s, e) =>
             {
                 if (PasswordRules.Check(textBoxNew.Text, textBoxConfirm.Text) is string problem)
-                {
                     MessageBoxWarning.Show(problem, Text);
-                    DialogResult = DialogResult.None;
-                }
+                else
+                    DialogResult = DialogResult.OK;
             };
         }
 

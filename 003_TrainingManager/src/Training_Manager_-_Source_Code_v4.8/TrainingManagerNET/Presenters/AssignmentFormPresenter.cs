@@ -496,7 +496,7 @@ namespace TelreRo.TrainingManager.Presenters
 			try
 			{
 				AssignmentForm form = (AssignmentForm)sender;
-				form.Validate();
+				form.ValidateChildren();
 
                 if (form.IsDirty == false)
                 {
