@@ -48,7 +48,6 @@ namespace TelreRo.TrainingManager.UserControls
                 if (boundList != null) boundList.ListChanged -= BoundList_ListChanged;
                 if ((boundList = ListBindingHelper.GetList(gridView.DataSource) as IBindingList) != null) boundList.ListChanged += BoundList_ListChanged;
             };
-            gridView.HandleCreated += (s, e) => RaiseRowCountChanged();
             Controls.Add(gridView);
         }
 

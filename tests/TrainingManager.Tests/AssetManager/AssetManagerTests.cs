@@ -124,9 +124,7 @@ namespace TrainingManager.Tests.AM
 
             int Department(int parent) { var g = new PersonnelGroupsRepository(); g.AddNew(); g.PersonnelGroupName = Unique("Dept "); g.ParentPersonnelGroup_ID = parent; g.Save(); return g.PersonnelGroupID; }
             int department = Department(0), team = Department(department);
-            var person = new Personnel();
-            person.AddNew();
-            person.LastName = Unique("Lee");
+            var person = NewPerson(Unique("Lee"), "");
             person.PersonnelGroup_ID = team;
             person.Save();
             new PersonnelGroupsManager(0).DeleteEntity(new PersonnelGroup { Id = department });
