@@ -177,7 +177,7 @@ namespace TelreRo.Common.Forms
                 nodeToSelect = this.DestinationNode;
             }
 
-            if (e.Data.GetFormats().Length > 1 && e.Data.GetFormats()[1] == "System.Windows.Forms.TreeNode")
+            if (e.Data.GetDataPresent(typeof(TreeNode))) // Mono lists the TreeNode format alone
             {
                 if (this.DestinationNode != null && this.TreeViewNodeDropped != null && this.DestinationNode != this.DraggingNode)
                 {

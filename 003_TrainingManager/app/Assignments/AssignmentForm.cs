@@ -67,8 +67,7 @@ namespace TelreRo.TrainingManager.Forms
             get => comboType.Text.Length > 0 ? comboType.Text : "All";
             set
             {
-                int index = comboType.FindStringExact(value);
-                if (index >= 0) comboType.SelectedIndex = index;
+                comboType.SelectedIndex = comboType.FindStringExact(value); // none for "All": the user picks the type
                 checkSubGroups.Visible = value == "Group";
             }
         }

@@ -39,6 +39,9 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
             Controls.Add(toolStrip);
         }
 
+        /// <summary>The drops land on the inner tree.</summary>
+        public override bool AllowDrop { get => treeView.AllowDrop; set => treeView.AllowDrop = value; }
+
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public int SelectedGroupID
         {

@@ -45,6 +45,7 @@ namespace TelreRo.TrainingManager.UserControls
             // Mono re-lists the rows of a changed sorted view without RowsAdded: the count follows the bound list too
             gridView.DataSourceChanged += (s, e) =>
             {
+                MapColumnsToView();
                 if (boundList != null) boundList.ListChanged -= BoundList_ListChanged;
                 if ((boundList = ListBindingHelper.GetList(gridView.DataSource) as IBindingList) != null) boundList.ListChanged += BoundList_ListChanged;
             };
@@ -58,14 +59,7 @@ namespace TelreRo.TrainingManager.UserControls
         public object DataSource
         {
             get => gridView.DataSource;
-            set
-            {
-                // the Fields names are mixed case, the views' columns upper case: Mono sorts only by the exact name
-                var properties = ListBindingHelper.GetListItemProperties(value);
-                foreach (DataGridViewColumn column in gridView.Columns)
-                    column.DataPropertyName = properties.Find(column.DataPropertyName, true)?.Name ?? column.DataPropertyName;
-                gridView.DataSource = value;
-            }
+            set => gridView.DataSource = value;
         }
 
         public int GridID { get; set; } = -1;
@@ -97,17 +91,25 @@ namespace TelreRo.TrainingManager.UserControls
                 return;
             var fields = new Fields();
             fields.LoadAll();
-            var properties = ListBindingHelper.GetListItemProperties(gridView.DataSource); // the view's names, as in DataSource
             do
             {
                 fields.Filter = Fields.ColumnNames.FieldID + " = " + chosen.Field_ID;
                 if (fields.RowCount > 0)
                     gridView.Columns.Add(new DataGridViewTextBoxColumn
                     {
-                        Name = fields.FieldName, DataPropertyName = properties.Find(fields.FieldName, true)?.Name ?? fields.FieldName, HeaderText = chosen.ColumnName,
+                        Name = fields.FieldName, DataPropertyName = fields.FieldName, HeaderText = chosen.ColumnName,
                         Width = chosen.ColumnWidth, SortMode = DataGridViewColumnSortMode.Automatic
                     });
             } while (chosen.MoveNext());
+            MapColumnsToView();
+        }
+
+        /// <summary>The Fields names are mixed case, the views' columns upper case: Mono sorts only by the exact name.</summary>
+        private void MapColumnsToView()
+        {
+            var properties = ListBindingHelper.GetListItemProperties(gridView.DataSource);
+            foreach (DataGridViewColumn column in gridView.Columns)
+                column.DataPropertyName = properties.Find(column.DataPropertyName, true)?.Name ?? column.DataPropertyName;
         }
 
         public void FillColumnsEvenly()

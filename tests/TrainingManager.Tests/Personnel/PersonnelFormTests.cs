@@ -11,6 +11,7 @@ using TelreRo.TrainingManager.Forms;
 using Xunit;
 using static TrainingManager.Tests.Bll.BllFixture;
 using static TrainingManager.Tests.PersonnelTab.PersonnelFixture;
+using static TrainingManager.Tests.SessionsTab.SessionsFixture;
 
 namespace TrainingManager.Tests.PersonnelTab
 {
@@ -127,6 +128,19 @@ namespace TrainingManager.Tests.PersonnelTab
             Assert.Equal(0, ((DataView)transcript.Grid.DataSource).Count);
             form.Close();
             Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void TranscriptGridSortsByAHeaderOfItsChosenColumns()
+        {
+            int g = Group(), p = InGroup(g);
+            int course = Course();
+            foreach (int days in new[] { -9, -3 }) Enroll(Session(course, days), p);
+            var grid = Open(g, p).TranscriptControl.Grid.GridView;
+            grid.Sort(grid.Columns["StartDateTime"], System.ComponentModel.ListSortDirection.Descending);
+            var starts = grid.Rows.Cast<DataGridViewRow>().Select(r => (DateTime)((DataRowView)r.DataBoundItem)["STARTDATETIME"]).ToArray();
+            Assert.Equal(new[] { DateTime.Today.AddDays(-3).AddHours(9), DateTime.Today.AddDays(-9).AddHours(9) }, starts);
+            Form.Close();
         }
 
         [Fact]

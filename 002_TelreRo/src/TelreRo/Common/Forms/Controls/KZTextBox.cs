@@ -37,6 +37,15 @@ namespace TelreRo.Common.Forms.Controls
             base.OnLeave(e);
         }
 
+        /// <summary>A Decimal or Float box takes only the keys of a number: digits, one decimal separator, a leading minus and editing keys.</summary>
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            string separator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, rest = Text.Remove(SelectionStart, SelectionLength);
+            e.Handled = AllowKeysType != EnforcedDataType.Any && !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) &&
+                !(e.KeyChar == '-' && SelectionStart == 0 && !rest.Contains("-")) && !(e.KeyChar.ToString() == separator && !rest.Contains(separator));
+            base.OnKeyPress(e);
+        }
+
         protected override void OnValidating(CancelEventArgs e)
         {
             base.OnValidating(e);
