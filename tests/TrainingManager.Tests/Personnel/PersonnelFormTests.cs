@@ -162,6 +162,28 @@ namespace TrainingManager.Tests.PersonnelTab
         }
 
         [Fact]
+        public void SupervisorAndGroupPickedByKeyboardAreSavedAtOnce()
+        {
+            int g = Group(), g2 = Group(), p = InGroup(g), boss = InGroup(g);
+            Scalar($"update \"Personnel\" set \"IsSupervisor\" = 1 where \"PersonnelID\" = {boss}");
+            var form = Open(g, p);
+            // Down then Return on Mono: the item is shown, then the key typed clears SelectedIndex, as Save & Close keeps the focus
+            void PickByKeyboard(string name, int value)
+            {
+                var box = Field<ComboBox>(form, name);
+                box.SelectedValue = value;
+                typeof(ComboBox).GetMethod("OnTextKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(box, new object[] { box, new KeyPressEventArgs('\r') });
+            }
+            PickByKeyboard("comboBoxSupervisor", boss);
+            PickByKeyboard("comboBoxPersonnelGroup", g2);
+            using (Answer<PersonnelGroupForm>(f => f.Close())) // the New Group dialog, had the name gone unmatched
+                SaveAndClose(form);
+            Assert.Equal(boss, Db($"select SUPERVISOR_ID from \"Personnel\" where \"PersonnelID\" = {p}"));
+            Assert.Equal(g2, Db($"select \"PersonnelGroup_ID\" from \"Personnel\" where \"PersonnelID\" = {p}"));
+        }
+
+        [Fact]
         public void ReassignDirectReportsMovesThemToTheNewSupervisor()
         {
             int from = InGroup(-1), to = InGroup(-1), report = InGroup(-1);
