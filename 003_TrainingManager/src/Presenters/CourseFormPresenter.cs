@@ -50,7 +50,7 @@ namespace TelreRo.TrainingManager.Presenters
             if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 int newCategoryID = CourseCatalogPresenter.AddCourseCategory(frm);
-                bindComboBoxSelections((CourseForm)sender);
+                bindCourseCategoryComboBox((CourseForm)sender);
                 ((CourseForm)sender).CourseCategoryText = frm.CourseCategoryText;
                 ((CourseForm)sender).SetCourseCategoryValue(newCategoryID);
             }

@@ -372,15 +372,21 @@ namespace TrainingManager.Tests.CatalogTab
         }
 
         [Fact]
-        public void CategoryTypedIntoTheCourseFormGoesUnderTheTop()
+        public void CategoryTypedIntoTheCourseFormGoesUnderTheTopAndKeepsTheStatus()
         {
-            var form = Open(NewCourse());
+            var c = NewCourse();
+            var form = Open(c);
             string name = Unique("Typed ");
+            Field<ComboBox>(form, "comboBoxCourseStatus").SelectedValue = 16; // Inactive
+            var category = Field<ComboBox>(form, "comboBoxCourseCategory");
+            category.Focus(); // the name typed into the box, then Save & Close clicked
             form.CourseCategoryText = name;
-            Answer<CourseCategoryForm>(f => f.DialogResult = DialogResult.OK);
-            ((EventHandler)typeof(CourseForm).GetField("NewCourseCategoryEntered", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form))(form, null);
+            TypedKey(category);
+            using (Answer<CourseCategoryForm>(f => f.DialogResult = DialogResult.OK))
+                Raise(form, "toolStripButtonSave_Click");
             Close(form);
             Assert.Equal(-1, Db($"select \"ParentCourseCategory_ID\" from \"CourseCategory\" where \"CourseCategoryName\" = '{name}'"));
+            Assert.Equal(16, Db($"select \"Status_ID\" from \"Courses\" where \"CourseID\" = {c.CourseID}"));
             Assert.Equal(name, View.SelectedCategoryText);
         }
 

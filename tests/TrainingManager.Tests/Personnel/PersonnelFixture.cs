@@ -60,6 +60,10 @@ namespace TrainingManager.Tests.PersonnelTab
             return timer;
         }
 
+        /// <summary>A key typed into an editable combo box, as Mono takes it: the box's SelectedIndex is cleared.</summary>
+        public static void TypedKey(ComboBox box, char key = 'a') =>
+            typeof(ComboBox).GetMethod("OnTextKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { box, new KeyPressEventArgs(key) });
+
         public static Timer Answer(DialogResult result) => Answer<Form>(f => f.DialogResult = result);
     }
 }

@@ -172,8 +172,7 @@ namespace TrainingManager.Tests.PersonnelTab
             {
                 var box = Field<ComboBox>(form, name);
                 box.SelectedValue = value;
-                typeof(ComboBox).GetMethod("OnTextKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(box, new object[] { box, new KeyPressEventArgs('\r') });
+                TypedKey(box, '\r');
             }
             PickByKeyboard("comboBoxSupervisor", boss);
             PickByKeyboard("comboBoxPersonnelGroup", g2);
@@ -181,6 +180,25 @@ namespace TrainingManager.Tests.PersonnelTab
                 SaveAndClose(form);
             Assert.Equal(boss, Db($"select SUPERVISOR_ID from \"Personnel\" where \"PersonnelID\" = {p}"));
             Assert.Equal(g2, Db($"select \"PersonnelGroup_ID\" from \"Personnel\" where \"PersonnelID\" = {p}"));
+        }
+
+        [Fact]
+        public void NewGroupTypedAtSaveKeepsTheSupervisorAndClassification()
+        {
+            int g = Group(), p = InGroup(g), boss = InGroup(g);
+            Scalar($"update \"Personnel\" set \"IsSupervisor\" = 1 where \"PersonnelID\" = {boss}");
+            var form = Open(g, p);
+            Field<ComboBox>(form, "comboBoxSupervisor").SelectedValue = boss;
+            Field<ComboBox>(form.PersonnelGeneralControl, "comboClassification").SelectedValue = 7; // Employee
+            string name = Unique("Delta");
+            var group = Field<ComboBox>(form, "comboBoxPersonnelGroup");
+            group.Text = name;
+            TypedKey(group);
+            using (Answer<PersonnelGroupForm>(f => f.DialogResult = DialogResult.OK))
+                SaveAndClose(form);
+            Assert.Equal(Db($"select \"PersonnelGroupID\" from \"PersonnelGroups\" where \"PersonnelGroupName\" = '{name}'"), Db($"select \"PersonnelGroup_ID\" from \"Personnel\" where \"PersonnelID\" = {p}"));
+            Assert.Equal(boss, Db($"select SUPERVISOR_ID from \"Personnel\" where \"PersonnelID\" = {p}"));
+            Assert.Equal(7, Db($"select \"Classification_ID\" from \"Personnel\" where \"PersonnelID\" = {p}"));
         }
 
         [Fact]

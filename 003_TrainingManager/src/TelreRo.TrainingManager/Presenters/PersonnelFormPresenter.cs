@@ -374,7 +374,7 @@ namespace TelreRo.TrainingManager.Presenters
                 if (newPersonnelGroupForm.ShowDialog() == DialogResult.OK)
                 {
                     int personnelGroupID = PersonnelListPresenter.AddNewPersonnelGroup(newPersonnelGroupForm);
-                    bindComboBoxSelections((PersonnelForm)sender);
+                    bindPersonnelGroupComboBox((PersonnelForm)sender);
 
                     ((PersonnelForm)sender).PersonnelGroupText = newPersonnelGroupForm.PersonnelGroupText;
                     ((PersonnelForm)sender).SetPersonnelGroupValue(personnelGroupID);
