@@ -384,7 +384,7 @@ namespace TrainingManager.Tests.CatalogTab
             TypedKey(category);
             using (Answer<CourseCategoryForm>(f => f.DialogResult = DialogResult.OK))
                 Raise(form, "toolStripButtonSave_Click");
-            Close(form);
+            Assert.True(form.IsDisposed);
             Assert.Equal(-1, Db($"select \"ParentCourseCategory_ID\" from \"CourseCategory\" where \"CourseCategoryName\" = '{name}'"));
             Assert.Equal(16, Db($"select \"Status_ID\" from \"Courses\" where \"CourseID\" = {c.CourseID}"));
             Assert.Equal(name, View.SelectedCategoryText);
