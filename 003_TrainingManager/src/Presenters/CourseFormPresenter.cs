@@ -54,6 +54,10 @@ namespace TelreRo.TrainingManager.Presenters
                 ((CourseForm)sender).CourseCategoryText = frm.CourseCategoryText;
                 ((CourseForm)sender).SetCourseCategoryValue(newCategoryID);
             }
+            else
+            {
+                ((CourseForm)sender).CourseCategoryText = string.Empty;
+            }
         }
         private static RequiredCoursesAllDistinct configureCoursesAssignmentsGrid(CourseForm courseForm)
         {

@@ -391,6 +391,24 @@ namespace TrainingManager.Tests.CatalogTab
         }
 
         [Fact]
+        public void CategoryCancelledAtSaveIsAskedOnceAndTheCourseClosesWithoutIt()
+        {
+            var c = NewCourse();
+            var form = Open(c);
+            var category = Field<ComboBox>(form, "comboBoxCourseCategory");
+            category.Focus();
+            form.CourseCategoryText = Unique("Typed ");
+            TypedKey(category);
+            int asked = 0; // every dialog is cancelled: New Category, and a "save your changes?" prompt if one comes
+            Action<Form> cancel = null;
+            cancel = f => { if (f.DialogResult == DialogResult.None) asked++; f.DialogResult = DialogResult.Cancel; Answer(cancel); };
+            using (Answer(cancel)) Raise(form, "toolStripButtonSave_Click");
+            Assert.Equal(1, asked);
+            Assert.True(form.IsDisposed);
+            Assert.Equal(-1, Db($"select \"CourseCategory_ID\" from \"Courses\" where \"CourseID\" = {c.CourseID}"));
+        }
+
+        [Fact]
         public void ExportWritesTheCourseList()
         {
             var c = NewCourse();

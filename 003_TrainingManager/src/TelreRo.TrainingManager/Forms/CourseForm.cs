@@ -277,6 +277,7 @@ namespace TelreRo.TrainingManager.Forms
             if ( !value )
             {
                DataSource.DefaultView.Table.RejectChanges();
+               this.comboBoxCourseCategory.DataBindings[0].ReadValue();
             }
          }
       }

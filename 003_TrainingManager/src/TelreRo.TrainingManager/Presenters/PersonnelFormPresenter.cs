@@ -380,6 +380,10 @@ namespace TelreRo.TrainingManager.Presenters
                     ((PersonnelForm)sender).SetPersonnelGroupValue(personnelGroupID);
 
                 }
+                else
+                {
+                    ((PersonnelForm)sender).PersonnelGroupText = string.Empty;
+                }
             }
             catch (TrainingRecordAccessDeniedException)
             {
