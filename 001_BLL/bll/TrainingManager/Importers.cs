@@ -235,6 +235,8 @@ namespace TelreRo.TrainingManager.BLL
                         added.PickList_ID = field.PickListID;
                         added.DisplayText = text;
                         added.Save();
+                        pickListValues = new PickListValues();
+                        pickListValues.LoadAll();
                     }
                 }
             }
