@@ -361,7 +361,7 @@ namespace AssetManager.BLL
             do
             {
                 System.Text.StringBuilder description = new System.Text.StringBuilder();
-                description.Append(TelreRo.Common.Utilities.ConvertByteArrayToString(NOTES));
+                description.Append(TelreRo.Common.Utilities.ConvertByteArrayToString(NOTES).ConvertRtfToText(convertLineBreaksToHtml));
                 description.Append(lineBreakConversion);
                 description.Append(TelreRo.Common.Utilities.ConvertByteArrayToString(ADDITIONALNOTES).ConvertRtfToText(convertLineBreaksToHtml));
                 DataRow["NotesText"] = description;
