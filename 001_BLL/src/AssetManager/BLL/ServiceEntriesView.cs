@@ -25,6 +25,7 @@ namespace AssetManager.BLL
                 {
                     do
                     {
+                        if (!Convert.IsDBNull(DataRow["NOTES"]))
                         DataRow["RTFNotes"] = TelreRo.Common.Utilities.ConvertByteArrayToString((Byte[])DataRow["NOTES"]);                      
                     } while (MoveNext());
                 }
