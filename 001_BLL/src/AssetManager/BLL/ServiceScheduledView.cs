@@ -25,7 +25,8 @@ namespace AssetManager.BLL
                 {
                     do
                     {
-                        DataRow["RTFNotes"] = TelreRo.Common.Utilities.ConvertByteArrayToString((Byte[])DataRow["NOTES"]);
+                        if (!(DataRow["NOTES"] is DBNull))
+                            DataRow["RTFNotes"] = TelreRo.Common.Utilities.ConvertByteArrayToString((Byte[])DataRow["NOTES"]);
                     } while (MoveNext());
                 }
             }
