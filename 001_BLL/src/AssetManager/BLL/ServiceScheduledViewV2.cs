@@ -25,7 +25,7 @@ namespace AssetManager.BLL
                 {
                     do
                     {
-                        DataRow["RTFNotes"] = TelreRo.Common.Utilities.ConvertByteArrayToString((Byte[])DataRow["NOTES"]);
+                        DataRow["RTFNotes"] = DataRow["NOTES"] == DBNull.Value ? (object)DBNull.Value : TelreRo.Common.Utilities.ConvertByteArrayToString((Byte[])DataRow["NOTES"]);
                     } while (MoveNext());
                 }
             }
