@@ -46,6 +46,7 @@ namespace AssetManager.BLL
             addColumn(ColumnNames.Hierarchy);
 
             base.Rewind();
+            if (DataRow == null) return;
             do
             {
                 if (DataRow[ColumnNames.PersonnelGroupName] == DBNull.Value) DataRow[ColumnNames.PersonnelGroupName] = string.Empty;
