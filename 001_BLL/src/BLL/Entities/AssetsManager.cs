@@ -123,7 +123,7 @@ namespace BLL.Entities
         public string s_LoanAgreement_ID { get { return _assets.s_LoanAgreement_ID; } set { _assets.s_LoanAgreement_ID = value; } }
         public string s_RECOVERYPERIOD { get { return _assets.s_RECOVERYPERIOD; } set { _assets.s_RECOVERYPERIOD = value; } }
         public string s_DEPRECIATIONMETHOD_ID { get { return _assets.s_DEPRECIATIONMETHOD_ID; } set { _assets.s_DEPRECIATIONMETHOD_ID = value; } }
-        public AssetManager.DAL._Assets.WhereClause Where { get; }
+        public AssetManager.DAL._Assets.WhereClause Where { get { return _assets.Where; } }
         public AssetManager.DAL._Assets.AggregateClause Aggregate { get; }
 
         string IAssetsEntity.QuerySource { get => throw new NotImplementedException(); set => throw new NotImplementedException(); }
