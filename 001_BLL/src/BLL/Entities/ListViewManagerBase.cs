@@ -67,15 +67,18 @@ namespace BLL.Entities
             userGridColumnFields.Where.GRIDNAME.Value = listViewName;
             userGridColumnFields.Query.AddResultColumn("FIELDNAME");
             userGridColumnFields.Query.AddResultColumn("GRIDNAME");
-            userGridColumnFields.Query.Load();
+            bool loaded = userGridColumnFields.Query.Load();
 
             var result = new List<string>();
-            do
+            if (loaded)
             {
-                var fieldName = userGridColumnFields.FIELDNAME;
-                result.Add(fieldName);
+                do
+                {
+                    var fieldName = userGridColumnFields.FIELDNAME;
+                    result.Add(fieldName);
+                }
+                while (userGridColumnFields.MoveNext());
             }
-            while (userGridColumnFields.MoveNext());
             return result;
         }
     }
