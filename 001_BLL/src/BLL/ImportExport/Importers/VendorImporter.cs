@@ -109,7 +109,7 @@ public class VendorImporter : BusinessEntityImporterBase, IBusinessEntityImporte
                 var vendorNumber = getStringValue("Vendor Number");
 
                 var saveAsAddNew = true;
-                if (updateMatchingRecords)
+                if (updateMatchingRecords && vendorNumber.Length > 0)
                 {
                     ((Vendors)BusinessEntity).FlushData();
                     ((Vendors)BusinessEntity).Where.VendorNumber.Value = vendorNumber;
