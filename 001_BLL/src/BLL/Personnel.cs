@@ -233,6 +233,11 @@ namespace AssetManager.BLL
             this.Query.AddResultColumn("PersonnelID");
             this.Query.AddResultColumn("PersonnelBarcode");
 
+            if (personnelBarcode == null || personnelBarcode.Length > maxPersonnelBarcodeLength)
+            {
+                return null;
+            }
+
             if (personnelBarcode.Length <= maxPersonnelBarcodeLength)
             {
                 this.Where.PersonnelBarcode.Value = personnelBarcode;
