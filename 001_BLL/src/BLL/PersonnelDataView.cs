@@ -189,7 +189,7 @@ namespace AssetManager.BLL
         {
             var systemParams = new SystemParams();
             systemParams.Where.ParameterKey.Value = "PersonnelNameFormat";
-            if (systemParams.Query.Load())
+            if (systemParams.Query.Load() && !string.IsNullOrEmpty(systemParams.ParameterValue))
             {
                 DisplayNameFormatString = systemParams.ParameterValue;
             }
