@@ -127,7 +127,7 @@ public static class PressedKeyQueue
         //Aggregate all timings and keys into the current sequence till we find the terminating character
         while (KeyPressCount > 0)
         {
-            curQueue += lastKeyInfo.PressedKey;
+            curQueue = lastKeyInfo.PressedKey + curQueue;
             var lastTimeKey = lastKeyInfo.PressedTime;
 
             TimeSpan ts;
@@ -136,7 +136,7 @@ public static class PressedKeyQueue
             if (ts.TotalMilliseconds < maxScannerTimeBetweenKeyPress)
             {
                 // If current queue contains enter (indicating end of stream of barcode)
-                if (curQueue.EndsWith(BarcodeTerminationCharacter))
+                if (curQueue == BarcodeTerminationCharacter)
                 {
                     // This is a scan..
                     itemscanned = true;
