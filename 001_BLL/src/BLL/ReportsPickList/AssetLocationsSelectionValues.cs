@@ -54,6 +54,7 @@ public class AssetLocationsSelectionValues : FirebirdSqlEntity
         dataView = new DataView(DefaultView.Table.Copy());
         addColumn("HIERARCHY");
         Rewind();
+        if (DataRow == null) return;
 
         do
         {
@@ -88,7 +89,7 @@ public class AssetLocationsSelectionValues : FirebirdSqlEntity
         {
             if (dataView[0]["LOCATIONNAME"] == DBNull.Value)
             {
-                DataRow["LOCATIONNAME"] = string.Empty;
+                dataView[0].Row["LOCATIONNAME"] = string.Empty;
             }
 
             paramReturn = dataView[0]["LOCATIONNAME"] + " >> " + LocationName.TrimStart();
