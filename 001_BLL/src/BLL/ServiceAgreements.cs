@@ -51,7 +51,7 @@ namespace AssetManager.BLL
 
         public void FormatBarcode()
         {
-            if (this.AutoBarcode && this.ServiceAgreementNumber.Length < 7)
+            if (this.AutoBarcode && this.ServiceAgreementNumber.Length <= 7)
             {
                 this.ServiceAgreementNumber = "SVC" + this.ServiceAgreementNumber.PadLeft(7, '0');
             }
