@@ -72,6 +72,8 @@ namespace TelreRo.TrainingManager.BLL
             Authorization.CheckModifyPriviliges();
 
             int AuditTranID = AuditTrailLog.UniqueID;
+            int deletedTranID = AuditTranID;
+            bool hasChanges = false;
 
              if (this.DataRow.RowState != DataRowState.Deleted)
             {
@@ -86,17 +88,19 @@ namespace TelreRo.TrainingManager.BLL
                         DateCreated = DateTime.UtcNow;
                         DateUpdated = DateTime.UtcNow;
                         this.TransactionID = AuditTranID;
+                        hasChanges = true;
                         
                         break;
 
                     case DataRowState.Modified:                        
                         DateUpdated = DateTime.UtcNow;
                         this.TransactionID = AuditTranID;
+                        hasChanges = true;
                         break;
 
                     case DataRowState.Deleted:
                         int cCourseCategoryID = Convert.ToInt32(this.DataRow["CourseCategoryID", DataRowVersion.Original]);
-                        AuditTranID = Convert.ToInt32(this.DataRow["TransactionID", DataRowVersion.Original]);
+                        deletedTranID = Convert.ToInt32(this.DataRow["TransactionID", DataRowVersion.Original]);
 
                         break;
 
@@ -112,7 +116,10 @@ namespace TelreRo.TrainingManager.BLL
 
             base.Save();
 
-            AuditTrailLog.UpdateLogEntryWithUserDetails(AuditTranID, this.AuditSource);
+            if (hasChanges || deletedTranID == AuditTranID)
+                AuditTrailLog.UpdateLogEntryWithUserDetails(AuditTranID, this.AuditSource);
+            if (deletedTranID != AuditTranID)
+                AuditTrailLog.UpdateLogEntryWithUserDetails(deletedTranID, this.AuditSource);
 
             // Fire Event for whoever is listening that data has been saved.
             if (CourseCategorySaved != null)
