@@ -804,10 +804,19 @@ namespace TelreRo.TrainingManager.BLL
             if (p.RowCount == 0)
                 return;
 
+            ArrayList personnelIDs = new ArrayList();
             do
             {
-                p.SetJobRoleSummary();
+                personnelIDs.Add(p.PersonnelID);
             } while (p.MoveNext());
+
+            foreach (int personnelID in personnelIDs)
+            {
+                Personnel person = new Personnel();
+                person.LoadByPrimaryKey(personnelID);
+                if (person.RowCount > 0)
+                    person.SetJobRoleSummary();
+            }
 
         }
 
@@ -932,15 +941,18 @@ namespace TelreRo.TrainingManager.BLL
                     totalResults += allTranscriptIDs.RowCount;
                     allTranscriptIDs = new Transcript();
                     allTranscriptIDs.Query.AddResultColumn(Transcript.ColumnNames.TranscriptID);
-                    tearOffCount = 0;
+                    tearOffCount = -1;
                 }
 
                 tearOffCount++;
             }
 
             //finish off the last count - if there is any left
-            allTranscriptIDs.Query.Load();
-            totalResults += allTranscriptIDs.RowCount;
+            if (tearOffCount > 0)
+            {
+                allTranscriptIDs.Query.Load();
+                totalResults += allTranscriptIDs.RowCount;
+            }
 
             return totalResults;
         }
