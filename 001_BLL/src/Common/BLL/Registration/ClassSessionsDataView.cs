@@ -41,7 +41,7 @@ namespace TelreRo.TrainingManager.BLL
             {
                 if (value == null || value.ToString() == string.Empty)
                 {
-                    base.DefaultView.Table.Select("CLASSSESSIONID = " + CLASSSESSIONID.ToString())[0]["LOCATION_ID"] = DBNull.Value;
+                    base.DataRow["LOCATION_ID"] = DBNull.Value;
                 }
                 else
                 {
@@ -67,7 +67,7 @@ namespace TelreRo.TrainingManager.BLL
             {
                 if (value == null || value.ToString() == string.Empty)
                 {
-                    base.DefaultView.Table.Select("CLASSSESSIONID = " + CLASSSESSIONID.ToString())[0]["TRAINER_ID"] = DBNull.Value;
+                    base.DataRow["TRAINER_ID"] = DBNull.Value;
                 }
                 else
                 {
@@ -93,7 +93,7 @@ namespace TelreRo.TrainingManager.BLL
             {
                 if (value == null || value.ToString() == string.Empty)
                 {
-                    base.DefaultView.Table.Select("CLASSSESSIONID = " + CLASSSESSIONID.ToString())[0]["COURSE_ID"] = DBNull.Value;
+                    base.DataRow["COURSE_ID"] = DBNull.Value;
                 }
                 else
                 {
