@@ -78,11 +78,25 @@ namespace AssetManager.BLL
                     {
                         if (dr["FileData"] != DBNull.Value && dr["FileData"] != null)
                         {
-                            Image resizedImage = ResizeImage(Image.FromStream(new MemoryStream((byte[])dr["FileData"])));
-                            MemoryStream imageStream = new MemoryStream();
-                            resizedImage.Save(imageStream, System.Drawing.Imaging.ImageFormat.Jpeg);
+                            using (MemoryStream sourceStream = new MemoryStream((byte[])dr["FileData"]))
+                            using (Image sourceImage = Image.FromStream(sourceStream))
+                            using (MemoryStream imageStream = new MemoryStream())
+                            {
+                                Image resizedImage = ResizeImage(sourceImage);
+                                try
+                                {
+                                    resizedImage.Save(imageStream, System.Drawing.Imaging.ImageFormat.Jpeg);
+                                }
+                                finally
+                                {
+                                    if (!ReferenceEquals(resizedImage, sourceImage))
+                                    {
+                                        resizedImage.Dispose();
+                                    }
+                                }
 
-                            dr["FileData"] = imageStream.ToArray();
+                                dr["FileData"] = imageStream.ToArray();
+                            }
                         }
                     }
                     catch (Exception rre) { };
