@@ -29,5 +29,10 @@ public class TextFileLoggerService : ITextFileLoggerService
         }
 
         _fileSystem.AppendTextToFile(_filePath, textToLog);
+
+        if (_fileSystem.GetFileSize(_filePath) > _maxFileSize)
+        {
+            _fileSystem.OverwriteFile(_filePath, textToLog);
+        }
     }
 }
