@@ -179,7 +179,7 @@ namespace TelreRo.Common.Forms
 
             if (e.Data.GetDataPresent(typeof(TreeNode))) // Mono lists the TreeNode format alone
             {
-                if (this.DestinationNode != null && this.TreeViewNodeDropped != null && this.DestinationNode != this.DraggingNode)
+                if (this.DestinationNode != null && this.TreeViewNodeDropped != null && this.DestinationNode != this.DraggingNode && !IsAncestorOf(this.DraggingNode, this.DestinationNode))
                 {
                     this.TreeViewNodeDropped?.Invoke(sender, new TreeNodeDroppedEventArgs(this.DraggingNode, this.DestinationNode));
                     this.MoveNode(this.DraggingNode, this.DestinationNode);
@@ -283,7 +283,27 @@ namespace TelreRo.Common.Forms
         /// <param name="e">Event arguements.</param>
         private void toolStripMenuItemRename_Click(object sender, EventArgs e)
         {
+            this.cancelEdit = false;
             this.SelectedNode.BeginEdit();
+        }
+
+        /// <summary>
+        /// Determines whether a node is the given ancestor or lies beneath it.
+        /// </summary>
+        /// <param name="ancestor">The possible ancestor node.</param>
+        /// <param name="node">The node to check.</param>
+        /// <returns>True if node is ancestor or one of its descendants.</returns>
+        private static bool IsAncestorOf(TreeNode ancestor, TreeNode node)
+        {
+            for (TreeNode n = node; n != null; n = n.Parent)
+            {
+                if (n == ancestor)
+                {
+                    return true;
+                }
+            }
+
+            return false;
         }
         #endregion Constructor
 
@@ -582,6 +602,11 @@ namespace TelreRo.Common.Forms
         /// <param name="disposing">if set to <c>true</c> dispose the components.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Application.Idle -= this.Application_Idle;
+            }
+
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
