@@ -65,11 +65,15 @@ public class ReportOptions : UserControl
 	{
 		get
 		{
+			if (kryptonListBoxReports.SelectedValue == null)
+			{
+				return string.Empty;
+			}
 			return kryptonListBoxReports.SelectedValue.ToString();
 		}
 		set
 		{
-			kryptonListBoxReports.SelectedItem = value;
+			kryptonListBoxReports.SelectedValue = value;
 		}
 	}
 
@@ -85,7 +89,7 @@ public class ReportOptions : UserControl
 		}
 		set
 		{
-			kryptonComboBoxHeaders.SelectedItem = value;
+			kryptonComboBoxHeaders.SelectedValue = value;
 		}
 	}
 
@@ -101,7 +105,7 @@ public class ReportOptions : UserControl
 		}
 		set
 		{
-			kryptonComboBoxFooters.SelectedItem = value;
+			kryptonComboBoxFooters.SelectedValue = value;
 		}
 	}
 
