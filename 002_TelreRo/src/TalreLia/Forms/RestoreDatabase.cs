@@ -145,7 +145,9 @@ namespace TelreRo.Common.Forms
 
             enableForm(true);
 
-            if ((bool)e.Result == true)
+            if (e.Error != null)
+                MessageBoxWarning.Show(e.Error.Message, "Restore Operation failed");
+            else if ((bool)e.Result == true)
             {
                 if (this.RestoreCompleted != null)
                     this.RestoreCompleted(null, null);
