@@ -64,7 +64,7 @@ public class CachedCsvReader : IDisposable
             Delimiter = delimiter.ToString(),
             Quote = quoted ? quote : '"',
             Escape = quoted ? escape : '"',
-            Mode = !quoted ? CsvMode.NoEscape : escape == quote ? CsvMode.RFC4180 : CsvMode.Escape,
+            Mode = !quoted ? CsvMode.NoEscape : CsvMode.RFC4180,
             AllowComments = comment != '\0',
             Comment = comment == '\0' ? '#' : comment,
             TrimOptions = ((trimmingOptions & ValueTrimmingOptions.UnquotedOnly) != 0 ? TrimOptions.Trim : TrimOptions.None)
