@@ -26,7 +26,7 @@ public class MailToLinkBuilder
             {
                 mailToLink = mailToLink.Remove(mailToLink.Length - delimiter.Length);
             }
-            mailToLink += "?subject=" + _clientMessage.EmailSubject + "&body=" + _clientMessage.EmailBody + "&CC=";
+            mailToLink += "?subject=" + System.Uri.EscapeDataString(_clientMessage.EmailSubject ?? string.Empty) + "&body=" + System.Uri.EscapeDataString(_clientMessage.EmailBody ?? string.Empty) + "&CC=";
             foreach (string item in _clientMessage.EmailCC)
             {
                 mailToLink += item + delimiter;
