@@ -37,7 +37,7 @@ public class MailToLinkSender
         {
             mailToLink = mailToLink.Remove(mailToLink.Length - delimiter.Length);
         }
-        mailToLink += "?subject=" + EmailSubject + "&body=" + EmailBody + "&CC=";
+        mailToLink += "?subject=" + HttpUtility.UrlEncode(EmailSubject)?.Replace("+", " ") + "&body=" + EmailBody + "&CC=";
         foreach (string item in EmailCC)
         {
             mailToLink += item + delimiter;
