@@ -660,6 +660,7 @@ namespace TelreRo.TrainingManager.Reports
                     }
                 }
                 personnelData.Query.CloseParenthesis();
+                needsAnd = true;
             }
             if (JobRoleID != (int)BusinessEntity.SpecialIDs.ALL_PICKLIST)
             {
@@ -766,6 +767,7 @@ namespace TelreRo.TrainingManager.Reports
                     }
                 }
                 personnelData.Query.CloseParenthesis();
+                needsAnd = true;
             }
             if (JobRoleID != (int)BusinessEntity.SpecialIDs.ALL_PICKLIST)
             {
