@@ -693,6 +693,7 @@ namespace TelreRo.TrainingManager.UserControls
         {
             if (disposing)
             {
+                System.Windows.Forms.Application.Idle -= new EventHandler(Application_Idle);
                 if (components != null)
                 {
                     components.Dispose();
