@@ -127,10 +127,10 @@ namespace TelreRo.TrainingManager.UserControls
         {
             get
             {
-                if (comboBoxFieldDelimiter.SelectedItem == null)
+                if (comboBoxFieldDelimiter.SelectedItem == null && comboBoxFieldDelimiter.Text.Length == 0)
                     comboBoxFieldDelimiter.SelectedIndex = 0;
 
-                switch (comboBoxFieldDelimiter.SelectedItem.ToString().ToLower())
+                switch (comboBoxFieldDelimiter.Text.ToLower())
                 {
                     case "{tab}":
                         return '\t';
@@ -139,7 +139,7 @@ namespace TelreRo.TrainingManager.UserControls
                     case "{quote}":
                         return '"';
                     default:
-                        return comboBoxFieldDelimiter.SelectedItem.ToString().ToCharArray()[0];
+                        return comboBoxFieldDelimiter.Text.ToCharArray()[0];
                 }
             }
             set
@@ -167,10 +167,10 @@ namespace TelreRo.TrainingManager.UserControls
         {
             get
             {
-                if (comboBoxTextQualifier.SelectedItem == null)
+                if (comboBoxTextQualifier.SelectedItem == null && comboBoxTextQualifier.Text.Length == 0)
                     comboBoxTextQualifier.SelectedIndex = 0;
 
-                switch (comboBoxTextQualifier.SelectedItem.ToString().ToLower())
+                switch (comboBoxTextQualifier.Text.ToLower())
                 {
                     case "{tab}":
                         return '\t';
@@ -181,7 +181,7 @@ namespace TelreRo.TrainingManager.UserControls
                     case "{none}":
                         return '\0';
                     default:
-                        return comboBoxTextQualifier.SelectedItem.ToString().ToCharArray()[0];
+                        return comboBoxTextQualifier.Text.ToCharArray()[0];
                 }
             }
             set
