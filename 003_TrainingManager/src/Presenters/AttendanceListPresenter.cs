@@ -18,6 +18,10 @@ namespace TelreRo.TrainingManager.Presenters
 
         public AttendanceListPresenter()
         {
+            if (attendanceByStudentView == null)
+            {
+                attendanceByStudentView = new AttendanceByStudentView();
+            }
             attendanceByStudentView.Grid.GridID = 3;
             attendanceByStudentView.Grid.GridItemType = "Attendance Record";
             attendanceByStudentView.Grid.RecordType = "TranscriptView";
