@@ -189,6 +189,8 @@ namespace TelreRo.TrainingManager.UserControls.ClassSessions
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+                Application.Idle -= Application_Idle;
             if (disposing && components != null)
                 components.Dispose();
             base.Dispose(disposing);
