@@ -122,13 +122,16 @@ namespace TelreRo.TrainingManager.Forms
       {
          get
          {
-            return (RequiredCoursesAllDistinct)this.assignmentsForCourse1.Grid.GridView.DataSource;
+            return this.trainingPlanDataSource;
          }
          set
          {
+            this.trainingPlanDataSource = value;
             this.assignmentsForCourse1.Grid.GridView.DataSource = value.DefaultView;
          }
       }
+
+      private RequiredCoursesAllDistinct trainingPlanDataSource;
 
       /// <summary>
       /// Returns the courses TrainingPlan user control
