@@ -71,13 +71,16 @@ namespace TelreRo.TrainingManager.UserControls.CourseCatalog
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public TelreRo.TrainingManager.BLL.CourseVersionHistory DataSource
 		{
-			get { return (TelreRo.TrainingManager.BLL.CourseVersionHistory)this.courseVersionHistoryGrid1.GridView.DataSource; }
+			get { return this.dataSource; }
 			set
 			{
 				if (value == null) return;
+				this.dataSource = value;
 				this.courseVersionHistoryGrid1.GridView.DataSource = value.DefaultView;
 			}
 		}
+
+		private TelreRo.TrainingManager.BLL.CourseVersionHistory dataSource;
 
     private void GridView_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
     {
