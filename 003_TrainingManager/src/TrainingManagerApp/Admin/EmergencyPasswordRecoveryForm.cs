@@ -231,6 +231,11 @@ namespace TelreRo.TrainingManager.Forms
                 systemRole.SystemRole_ID = systemRoleID;
                 systemRole.Save();
             }
+            else if (systemRole.RowCount > 0 && !kryptonCheckBoxAdministrator.Checked)
+            {
+                systemRole.DeleteAll();
+                systemRole.Save();
+            }
         }
 
         private void viewLog()
