@@ -71,7 +71,9 @@ namespace TelreRo.TrainingManager.Forms
         private void kryptonLabelSessionID_Click(object sender, EventArgs e)
         {
             Program.ClassSessionFormPresenter.openClassSessionForm(FormMode.Edit, ((DAL._Transcript)this.Datasource).ClassSession_ID);
+            ClassSessions.ClassSessionSaved -= new EventHandler(ClassSessions_ClassSessionSaved);
             ClassSessions.ClassSessionSaved += new EventHandler(ClassSessions_ClassSessionSaved);
+            Transcript.TranscriptChanged -= new EventHandler(Transcript_TranscriptChanged);
             Transcript.TranscriptChanged += new EventHandler(Transcript_TranscriptChanged);
         }
 
