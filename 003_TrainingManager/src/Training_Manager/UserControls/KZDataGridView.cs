@@ -27,6 +27,7 @@ namespace TelreRo.TrainingManager.UserControls
 			if (hit.RowIndex < 0 || ctrlOrShiftKeyDown)
 			{
 				// Let the base event handle the deafult behaviour.
+				this.mouseDownEventSkipped = false;
 				base.OnMouseDown(e);
 				return;
 			}
@@ -58,7 +59,7 @@ namespace TelreRo.TrainingManager.UserControls
 		{
 			if (this.mouseDownEventSkipped)
 			{
-				
+				this.mouseDownEventSkipped = false;
 				base.OnMouseDown(e); // Do the clear and select we deferred earlier on.
 			}
 			base.OnMouseClick(e);
@@ -160,7 +161,7 @@ namespace TelreRo.TrainingManager.UserControls
 				// The grid may contain drop-down combo boxes for aggregate grids.
 				// If these selected values are null (which is quite plausible), 
 				// we must skip conversion to int lest the value error out.
-				if (((DataRowView)row.DataBoundItem)[IDColumnName] != System.DBNull.Value)
+				if (row.DataBoundItem != null && ((DataRowView)row.DataBoundItem)[IDColumnName] != System.DBNull.Value)
 				{
 					retVal[i] = Convert.ToInt32(((DataRowView)row.DataBoundItem)[IDColumnName]);
 					i++;
