@@ -256,13 +256,15 @@ namespace TelreRo.TrainingManager.Presenters
 				item.Course_ID = Assignment.Course_ID;
 				item.RecertificationRequirement_ID = Assignment.RecertificationRequirement_ID;
 				item.RecertificationUnit = Assignment.RecertificationUnit;
-				item.RecertificationUnit_ID = Assignment.RecertificationUnit_ID;
+				if (Assignment.IsColumnNull("RecertificationUnit_ID") == false)
+					item.RecertificationUnit_ID = Assignment.RecertificationUnit_ID;
 				item.RecertificationValue = Assignment.RecertificationValue;
 				item.RetrainingDateBasedOn = Assignment.RetrainingDateBasedOn;
 				item.TemplateType_ID = Assignment.TemplateType_ID;
 
 				form.DataSource = item;
 				form.AssignmentType = assignmentType;
+				form.SubGroupsCheckboxState = item.TemplateType_ID == 6 ? CheckState.Unchecked : (item.TemplateType_ID == 5 ? CheckState.Indeterminate : CheckState.Checked);
 
 				form.ShowDialog();
 
@@ -350,6 +352,7 @@ namespace TelreRo.TrainingManager.Presenters
                 form.AssignmentType = assignmentType;
 
                 setDefaultFormValues(mode, form);
+                setIncludeSubGroupsCheckState(form);
 
                 /* Get subject personnel ID */
                 if (mode == FormMode.New && assignmentType == "Individual" && personForm != null)
