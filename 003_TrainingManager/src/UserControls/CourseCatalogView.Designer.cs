@@ -217,6 +217,9 @@ namespace TelreRo.TrainingManager.UserControls {
         /// </summary>
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing) {
+            if (disposing) {
+                Application.Idle -= new EventHandler(Application_Idle);
+            }
             if (disposing && (components != null)) {
                 components.Dispose();
             }
