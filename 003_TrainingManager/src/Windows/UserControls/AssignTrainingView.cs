@@ -35,9 +35,10 @@ namespace TelreRo.TrainingManager.UserControls
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public PersonnelGroups AssignmentsGroupFilterDataSource
 		{
-			get { return (PersonnelGroups)toolStripComboBoxFilterValue.ComboBox.DataSource; }
+			get { return groupFilterDataSource; }
 			set
 			{
+				groupFilterDataSource = value;
 				loadingCombo = true;
 				toolStripComboBoxFilterValue.ComboBox.DataSource = null;
 				toolStripComboBoxFilterValue.ComboBox.DisplayMember = "PersonnelGroupName";
@@ -50,9 +51,10 @@ namespace TelreRo.TrainingManager.UserControls
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public PickListValues AssignmentsJobsFilterDataSource
 		{
-			get { return (PickListValues)toolStripComboBoxFilterValue.ComboBox.DataSource; }
+			get { return jobsFilterDataSource; }
 			set
 			{
+				jobsFilterDataSource = value;
 				loadingCombo = true;
 				toolStripComboBoxFilterValue.ComboBox.DataSource = null;
 				toolStripComboBoxFilterValue.ComboBox.DisplayMember = "DisplayText";
@@ -65,9 +67,10 @@ namespace TelreRo.TrainingManager.UserControls
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public PersonnelDataView AssignmentsIndividualFilterDataSource
 		{
-			get { return (PersonnelDataView)toolStripComboBoxFilterValue.ComboBox.DataSource; }
+			get { return individualFilterDataSource; }
 			set
 			{
+				individualFilterDataSource = value;
 				loadingCombo = true;
 				toolStripComboBoxFilterValue.ComboBox.DataSource = null;
 				toolStripComboBoxFilterValue.ComboBox.DisplayMember = "DISPLAYNAME";
@@ -76,6 +79,10 @@ namespace TelreRo.TrainingManager.UserControls
 				loadingCombo = false;
 			}
 		}
+
+		private PersonnelGroups groupFilterDataSource;
+		private PickListValues jobsFilterDataSource;
+		private PersonnelDataView individualFilterDataSource;
 
 		public string RequirementTypeFilter
 		{
