@@ -297,6 +297,8 @@ namespace TelreRo.TrainingManager.Presenters
 
         private void classSessionsView_EnrollStudentsClicked(object sender, EventArgs e)
         {
+            if (classSessionsView.Grid.GridView.SelectedRows.Count == 0)
+                return;
             try
             {
                 var studentSelect = new SelectStudents();
