@@ -94,9 +94,9 @@ public class PersonnelJobFunctions : System.Windows.Forms.UserControl
         foreach(System.Data.DataRow row in ((System.Data.DataView)Grid.DataSource).Table.Select(toBeDeletedColumn + " = 1"))
         {
             row.Delete();
+            if (row.RowState == System.Data.DataRowState.Deleted)
+                row.AcceptChanges();
         }
-
-        dataTable.AcceptChanges();
     }
 
     private void mergeAllJobRoles(System.Data.DataTable dtDatabaseRecords)
@@ -228,6 +228,11 @@ public class PersonnelJobFunctions : System.Windows.Forms.UserControl
 
     protected override void Dispose(bool disposing)
     {
+        if (disposing)
+        {
+            BLL.PickListValues.PickListValuesUpdated -= new System.EventHandler(PickListValues_PickListValuesUpdated);
+            BLL.PickListValues.JobRoleDeleted -= new System.EventHandler(PickListValues_JobRoleDeleted);
+        }
         if (disposing && (components != null))
         {
             components.Dispose();
