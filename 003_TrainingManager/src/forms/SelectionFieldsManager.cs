@@ -571,6 +571,8 @@ namespace TelreRo.TrainingManager.Forms
 
         private void SelectionFieldsManager_FormClosed(object sender, FormClosedEventArgs e)
         {
+            Application.Idle -= Application_Idle;
+            PickListValues.JobRolesChanged -= PickListValues_JobRolesChanged;
             if (this.jobRolesChanged)
             {
                 JobRolesChanged(null, null);
