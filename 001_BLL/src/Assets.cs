@@ -630,7 +630,7 @@ namespace AssetManager.BLL
             // Sending the hugely long barcode to the server causes an "integer overflow" exception
             // It can return the wrong number also.  So if the barcode is too long, we don't
             // need to send it to the sql server.  
-            if (assetBarcode.Length <= MaxAssetBarcodeLength)
+            if (assetBarcode != null && assetBarcode.Length <= MaxAssetBarcodeLength)
             {
                 Where.AssetBarcode.Value = assetBarcode;
                 Where.AssetBarcode.Operator = WhereParameter.Operand.Equal;
