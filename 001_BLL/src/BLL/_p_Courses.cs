@@ -637,14 +637,17 @@ namespace TelreRo.TrainingManager.BLL
                     total += tti.RowCount;
                     tti = new TrainingTemplateItems();
                     tti.Query.AddResultColumn(TrainingTemplateItems.ColumnNames.TrainingTemplateItemID);
-                    parametersSnippet = 0;
+                    parametersSnippet = -1;
                 }
 
                 parametersSnippet++;
             }
 
-            tti.Query.Load();
-            total += tti.RowCount;
+            if (parametersSnippet > 0)
+            {
+                tti.Query.Load();
+                total += tti.RowCount;
+            }
             return total;
         }
 
@@ -674,14 +677,17 @@ namespace TelreRo.TrainingManager.BLL
                     total += esv.RowCount ;
                     esv = new EnrolledStudentsView();
                     esv.Query.AddResultColumn(EnrolledStudentsView.ColumnNames.TranscriptID);
-                    parametersSnippet = 0;
+                    parametersSnippet = -1;
                 }
 
                 parametersSnippet++;
             }
 
-            esv.Query.Load();
-            total += esv.RowCount;
+            if (parametersSnippet > 0)
+            {
+                esv.Query.Load();
+                total += esv.RowCount;
+            }
             return total;
         }
 
