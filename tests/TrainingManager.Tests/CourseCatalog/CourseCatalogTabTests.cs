@@ -124,6 +124,21 @@ namespace TrainingManager.Tests.CatalogTab
         }
 
         [Fact]
+        public void CategoryDroppedOnItsOwnSubcategoryStaysWhereItIs()
+        {
+            var top = NewCategory();
+            var sub = NewCategory(top.CourseCategoryID);
+            Show(sub.CourseCategoryID);
+            var tree = (KZTreeView)Tree;
+            TreeNode parent = Tree.Nodes.Find(top.CourseCategoryID.ToString(), true)[0], child = Tree.Nodes.Find(sub.CourseCategoryID.ToString(), true)[0];
+            tree.DraggingNode = parent;
+            var at = Tree.PointToScreen(new System.Drawing.Point(child.Bounds.X + 2, child.Bounds.Y + 2));
+            Raise(tree, "KZTreeView_DragDrop", tree, new DragEventArgs(new DataObject(parent), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move));
+            Assert.Same(parent, child.Parent);
+            Assert.Equal(top.ParentCourseCategory_ID, Db($"select \"ParentCourseCategory_ID\" from \"CourseCategory\" where \"CourseCategoryID\" = {top.CourseCategoryID}"));
+        }
+
+        [Fact]
         public void CategoryDeleteRemovesItsSubcategoriesAndCourses()
         {
             var top = NewCategory();

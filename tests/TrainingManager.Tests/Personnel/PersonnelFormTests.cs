@@ -162,6 +162,22 @@ namespace TrainingManager.Tests.PersonnelTab
         }
 
         [Fact]
+        public void RoleTickedBeforeAnotherRoleIsDeletedIsStillSaved()
+        {
+            int g = Group(), p = InGroup(g);
+            int role = (int)Scalar($"insert into \"PickListValues\" (\"PickList_ID\", \"DisplayText\") values (3, '{Unique("Role")}') returning \"PickListValueID\"");
+            int other = (int)Scalar($"insert into \"PickListValues\" (\"PickList_ID\", \"DisplayText\", \"TransactionID\") values (3, '{Unique("Role")}', 0) returning \"PickListValueID\"");
+            var form = Open(g, p);
+            form.JobRolesDataSource.DefaultView.Cast<DataRowView>().First(r => (int)r["PickListValueID"] == role)["IsMember"] = true;
+            var deleted = new PickListValues();
+            deleted.LoadByPrimaryKey(other);
+            deleted.MarkAsDeleted();
+            deleted.Save();
+            SaveAndClose(form);
+            Assert.Equal(1L, Db($"select count(*) from \"PersonnelJobFunctions\" where \"Personnel_ID\" = {p} and \"JobFunction_ID\" = {role}"));
+        }
+
+        [Fact]
         public void SupervisorAndGroupPickedByKeyboardAreSavedAtOnce()
         {
             int g = Group(), g2 = Group(), p = InGroup(g), boss = InGroup(g);

@@ -137,6 +137,13 @@ namespace TrainingManager.Tests.ReportsTab
             string byRole = Print(j, new PersonnelListReport());
             Contains(byRole, f.P.LastName);
             Assert.DoesNotContain(f.Q.LastName, byRole);
+            foreach (var (key, report) in new (string, TelreRoReport)[] { ("PersonnelListReport", new PersonnelListReport()), ("PersonnelListByJobRoleReport", new PersonnelListByJobRoleReport()) })
+            {
+                var inGroupWithRole = Data(key, -1);
+                inGroupWithRole.PersonnelGroupID = f.Group;
+                inGroupWithRole.JobRoleID = f.Role;
+                Contains(Print(inGroupWithRole, report), f.P.LastName);
+            }
             var all = Data("PersonnelListReport", -2);
             var paged = new PersonnelListReport { PageBreak = true };
             Print(all, paged);

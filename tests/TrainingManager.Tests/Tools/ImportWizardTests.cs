@@ -31,7 +31,7 @@ namespace TrainingManager.Tests.ToolsTab
             form.Show();
             var source = Field<ImportDataSource>(form, "importDataSource1");
             bool semicolons = csv.Contains(";");   // a ;-file is also read with the {none} text qualifier
-            source.FieldDelimiter = semicolons ? ';' : ',';
+            source.FieldDelimiter = csv.Contains("|") ? '|' : semicolons ? ';' : ',';
             source.TextQualifier = semicolons ? '\0' : '"';
             source.FileName = file;
             Raise(form, "buttonNext_Click");
@@ -54,6 +54,15 @@ namespace TrainingManager.Tests.ToolsTab
             Assert.Equal("Skipped records: 1", Label(p, "labelSkippedRecords"));
             Assert.Equal("Smith", Scalar($"select \"LastName\" from \"Personnel\" where \"PersonnelBarcode\" = '{n1}'"));
             Assert.Contains("Record 2 skipped (MissingFirstAndLastNameException)", File.ReadAllText(BusinessEntityImporterBase.ImportErrorLog.FullName));
+        }
+
+        [Fact]
+        public void DelimiterTypedOutsideTheListSplitsTheColumns()
+        {
+            string n = Unique("P");
+            var p = Import("PersonnelView", $"Number|First|Last\n{n}|Ann|Pipe\n", "Personnel Number", "First Name", "Last Name");
+            Assert.Equal("Imported records: 1", Label(p, "labelImportedRecords"));
+            Assert.Equal("Pipe", Scalar($"select \"LastName\" from \"Personnel\" where \"PersonnelBarcode\" = '{n}'"));
         }
 
         [Fact]
