@@ -22,9 +22,9 @@ namespace TelreRo.TrainingManager.Presenters
             {
                 SearchForm.HeaderText = "Search Courses";
                 SearchForm.AutoGenerateColumns = false;
-                SearchForm.AddColumn("CourseID", string.Empty, hidden: false);
-                SearchForm.AddColumn("CourseTitleWithStatus", "Course Title", hidden: true);
-                SearchForm.AddColumn("CourseNumber", "Course Number", hidden: true);
+                SearchForm.AddColumn("CourseID", string.Empty, visible: false);
+                SearchForm.AddColumn("CourseTitleWithStatus", "Course Title", visible: true);
+                SearchForm.AddColumn("CourseNumber", "Course Number", visible: true);
                 SearchForm.ComboBoxSearchSource = CoursesComboBox;
 
                 SearchForm.SortData("SortColumn, CourseTitle");
@@ -47,8 +47,8 @@ namespace TelreRo.TrainingManager.Presenters
             {
                 SearchForm.HeaderText = "Search Job Roles";
                 SearchForm.AutoGenerateColumns = false;
-                SearchForm.AddColumn("PickListValueID", string.Empty, hidden: false);
-                SearchForm.AddColumn("DisplayText", "Job Role", hidden: true);
+                SearchForm.AddColumn("PickListValueID", string.Empty, visible: false);
+                SearchForm.AddColumn("DisplayText", "Job Role", visible: true);
 
                 SearchForm.ComboBoxSearchSource = JobRolesComboBox;
                 SearchForm.SortGrid("DisplayText");
@@ -70,10 +70,10 @@ namespace TelreRo.TrainingManager.Presenters
                 SearchForm.HeaderText = "Search Personnel Groups";
                 SearchForm.AutoGenerateColumns = false;
                 SearchForm.HideEmptyRows = false; //show all rows and set the starting hierarechary group to not allow selection
-                SearchForm.AddColumn("CHILDGROUPID", string.Empty, hidden: false);
-                SearchForm.AddColumn("PERSONNELGROUPNAME", "Personnel Group", hidden: true);
-                SearchForm.AddColumn("HIERARCHY", "Hierarchy", hidden: true);
-                SearchForm.AddColumn("SORTORDER", "Sort Order", hidden: false);
+                SearchForm.AddColumn("CHILDGROUPID", string.Empty, visible: false);
+                SearchForm.AddColumn("PERSONNELGROUPNAME", "Personnel Group", visible: true);
+                SearchForm.AddColumn("HIERARCHY", "Hierarchy", visible: true);
+                SearchForm.AddColumn("SORTORDER", "Sort Order", visible: false);
 
                 var DataSource = new PersonnelGroupsSelectionValues();
                 DataSource.Load();
@@ -97,8 +97,8 @@ namespace TelreRo.TrainingManager.Presenters
             {
                 SearchForm.HeaderText = "Search Personnel Groups";
                 SearchForm.AutoGenerateColumns = false;
-                SearchForm.AddColumn("PersonnelGroupID", string.Empty, hidden: false);
-                SearchForm.AddColumn("PersonnelGroupName", "Personnel Group", hidden: true);
+                SearchForm.AddColumn("PersonnelGroupID", string.Empty, visible: false);
+                SearchForm.AddColumn("PersonnelGroupName", "Personnel Group", visible: true);
 
                 SearchForm.ComboBoxSearchSource = GroupComboBox;
                 SearchForm.SortGrid("PersonnelGroupName");
@@ -119,8 +119,8 @@ namespace TelreRo.TrainingManager.Presenters
             {
                 SearchForm.HeaderText = "Search Course Categories";
                 SearchForm.AutoGenerateColumns = false;
-                SearchForm.AddColumn("CourseCategoryID", string.Empty, hidden: false);
-                SearchForm.AddColumn("CourseCategoryName", "Course Category", hidden: true);
+                SearchForm.AddColumn("CourseCategoryID", string.Empty, visible: false);
+                SearchForm.AddColumn("CourseCategoryName", "Course Category", visible: true);
 
                 SearchForm.ComboBoxSearchSource = CategoryComboBox;
                 SearchForm.SortGrid("CourseCategoryName");
@@ -142,10 +142,10 @@ namespace TelreRo.TrainingManager.Presenters
                 SearchForm.HeaderText = "Search Course Categories";
                 SearchForm.AutoGenerateColumns = false;
                 SearchForm.HideEmptyRows = false; //show all rows and set the starting hierarechary group to not allow selection
-                SearchForm.AddColumn("CHILDCATEGORYID", string.Empty, hidden: false);
-                SearchForm.AddColumn("CATEGORYNAME", "Course Category", hidden: true);
-                SearchForm.AddColumn("HIERARCHY", "Hierarchy", hidden: true);
-                SearchForm.AddColumn("SORTORDER", "Sort Order", hidden: false);
+                SearchForm.AddColumn("CHILDCATEGORYID", string.Empty, visible: false);
+                SearchForm.AddColumn("CATEGORYNAME", "Course Category", visible: true);
+                SearchForm.AddColumn("HIERARCHY", "Hierarchy", visible: true);
+                SearchForm.AddColumn("SORTORDER", "Sort Order", visible: false);
 
                 var DataSource = new CourseCategorySelectionValues();
                 DataSource.Load();
@@ -169,8 +169,8 @@ namespace TelreRo.TrainingManager.Presenters
             {
                 SearchForm.HeaderText = "Search Locations";
                 SearchForm.AutoGenerateColumns = false;
-                SearchForm.AddColumn("PickListValueID", string.Empty, hidden: false);
-                SearchForm.AddColumn("DisplayText", "Location", hidden: true);
+                SearchForm.AddColumn("PickListValueID", string.Empty, visible: false);
+                SearchForm.AddColumn("DisplayText", "Location", visible: true);
 
                 SearchForm.ComboBoxSearchSource = LocationsComboBox;
                 SearchForm.SortGrid("DisplayText");
@@ -191,13 +191,13 @@ namespace TelreRo.TrainingManager.Presenters
             {
                 SearchForm.HeaderText = "Search Personnel";
                 SearchForm.AutoGenerateColumns = false;
-                SearchForm.AddColumn("PersonnelID", string.Empty, hidden: false);
-                SearchForm.AddColumn("PersonnelName", "Personnel", hidden: true);
-                SearchForm.AddColumn("PersonnelBarcode", "Personnel Number", hidden: true);
-                SearchForm.AddColumn("PersonnelGroupName", "Personnel Group", hidden: true);
-                SearchForm.AddColumn("SUPERVISORNAME", "Supervisor", hidden: true);
-                SearchForm.AddColumn("SortColumn", "SortColumn", hidden: true);
-                SearchForm.AddColumn("FIRSTANDLAST", "FirstAndLast", hidden: false);
+                SearchForm.AddColumn("PersonnelID", string.Empty, visible: false);
+                SearchForm.AddColumn("PersonnelName", "Personnel", visible: true);
+                SearchForm.AddColumn("PersonnelBarcode", "Personnel Number", visible: true);
+                SearchForm.AddColumn("PersonnelGroupName", "Personnel Group", visible: true);
+                SearchForm.AddColumn("SUPERVISORNAME", "Supervisor", visible: true);
+                SearchForm.AddColumn("SortColumn", "SortColumn", visible: true);
+                SearchForm.AddColumn("FIRSTANDLAST", "FirstAndLast", visible: false);
 
                 SearchForm.ComboBoxSearchSource = PersonnelComboBox;
                 SearchForm.SortData("[SortColumn], [PersonnelName]");
@@ -221,13 +221,13 @@ namespace TelreRo.TrainingManager.Presenters
             {
                 SearchForm.HeaderText = "Search Personnel";
                 SearchForm.AutoGenerateColumns = false;
-                SearchForm.AddColumn("PersonnelID", string.Empty, hidden: false);
-                SearchForm.AddColumn("PersonnelName", "Personnel", hidden: true);
-                SearchForm.AddColumn("PersonnelBarcode", "Personnel Number", hidden: true);
-                SearchForm.AddColumn("PersonnelGroupName", "Personnel Group", hidden: true);
-                SearchForm.AddColumn("SUPERVISORNAME", "Supervisor", hidden: true);
-                SearchForm.AddColumn("SortColumn", "SortColumn", hidden: false);
-                SearchForm.AddColumn("FIRSTANDLAST", "FirstAndLast", hidden: false);
+                SearchForm.AddColumn("PersonnelID", string.Empty, visible: false);
+                SearchForm.AddColumn("PersonnelName", "Personnel", visible: true);
+                SearchForm.AddColumn("PersonnelBarcode", "Personnel Number", visible: true);
+                SearchForm.AddColumn("PersonnelGroupName", "Personnel Group", visible: true);
+                SearchForm.AddColumn("SUPERVISORNAME", "Supervisor", visible: true);
+                SearchForm.AddColumn("SortColumn", "SortColumn", visible: false);
+                SearchForm.AddColumn("FIRSTANDLAST", "FirstAndLast", visible: false);
 
                 SearchForm.DataSource = DataSource;
                 SearchForm.SortData("[SortColumn], [PersonnelName]");
@@ -253,8 +253,8 @@ namespace TelreRo.TrainingManager.Presenters
             {
                 SearchForm.HeaderText = "Search Classifications";
                 SearchForm.AutoGenerateColumns = false;
-                SearchForm.AddColumn("ClassificationID", string.Empty, hidden: false);
-                SearchForm.AddColumn("DisplayText", "Classification", hidden: true);
+                SearchForm.AddColumn("ClassificationID", string.Empty, visible: false);
+                SearchForm.AddColumn("DisplayText", "Classification", visible: true);
 
                 SearchForm.ComboBoxSearchSource = ClassificationsComboBox;
                 SearchForm.SortGrid("DisplayText");

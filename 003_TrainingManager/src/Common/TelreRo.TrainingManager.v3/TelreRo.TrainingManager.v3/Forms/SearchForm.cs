@@ -40,7 +40,7 @@ namespace TelreRo.TrainingManager.Forms
 		}
 
 		#region Methods
-		public void AddColumn(string DataPropertyName, string ColumnHeaderText, bool hidden)
+		public void AddColumn(string DataPropertyName, string ColumnHeaderText, bool visible)
 		{
 			DataGridViewColumn kzDataGridViewColumn;
 			kzDataGridViewColumn = new DataGridViewTextBoxColumn();
@@ -48,7 +48,7 @@ namespace TelreRo.TrainingManager.Forms
 			kzDataGridViewColumn.DataPropertyName = DataPropertyName.ToUpperInvariant();
 			kzDataGridViewColumn.Name = DataPropertyName.ToUpperInvariant();
 			kzDataGridViewColumn.HeaderText = ColumnHeaderText;
-			kzDataGridViewColumn.Visible = hidden;
+			kzDataGridViewColumn.Visible = visible;
 			
 			this.kzDataGridViewSearch.Columns.Add(kzDataGridViewColumn);
 		}
