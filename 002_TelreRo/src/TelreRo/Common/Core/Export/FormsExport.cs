@@ -2,7 +2,7 @@ using System.Data;
 
 namespace TelreRo.Common.Forms;
 
-// The export writer under the name and nested format enum that Main.cs uses (S3 §4 M4).
+// The export writer under the name and nested format enum that Main.cs uses.
 public class Export : global::TelreRo.Common.Export.Export
 {
     public Export(string appType) : base(appType) { }
