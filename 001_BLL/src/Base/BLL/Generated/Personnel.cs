@@ -804,19 +804,10 @@ namespace TelreRo.TrainingManager.BLL
             if (p.RowCount == 0)
                 return;
 
-            ArrayList personnelIDs = new ArrayList();
             do
             {
-                personnelIDs.Add(p.PersonnelID);
+                p.SetJobRoleSummary();
             } while (p.MoveNext());
-
-            foreach (int personnelID in personnelIDs)
-            {
-                Personnel person = new Personnel();
-                person.LoadByPrimaryKey(personnelID);
-                if (person.RowCount > 0)
-                    person.SetJobRoleSummary();
-            }
 
         }
 
