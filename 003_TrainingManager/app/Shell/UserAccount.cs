@@ -14,10 +14,10 @@ namespace TelreRo.TrainingManager.BLL
 
         public static bool Login(string loginName, string password) => LoginWithHash(loginName, GetPasswordHash(password));
 
-        /// <summary>Makes the user current and raises LoginCompleted when the login name exists and the hash matches.</summary>
+        /// <summary>Makes the user current and raises LoginCompleted when the login name exists and the hash matches; a person with no password set can't log in.</summary>
         public static bool LoginWithHash(string loginName, string passwordHash)
         {
-            if (string.IsNullOrWhiteSpace(loginName))
+            if (string.IsNullOrWhiteSpace(loginName) || string.IsNullOrEmpty(passwordHash))
                 return false;
             var user = new TrainingManagerUser(loginName.Trim());
             if (user.RowCount == 0 || user.s_PASSWORDHASH != passwordHash)

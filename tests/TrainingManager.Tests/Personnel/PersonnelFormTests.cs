@@ -70,6 +70,8 @@ namespace TrainingManager.Tests.PersonnelTab
             int id = (int)Db($"select \"PersonnelID\" from \"Personnel\" where \"LastName\" = '{last}' and LOGINNAME = '{login}' and \"PersonnelGroup_ID\" = {g}");
             Assert.Equal(1L, Db($"select count(*) from \"PersonnelJobFunctions\" where \"Personnel_ID\" = {id} and \"JobFunction_ID\" = {role}"));
             Assert.Contains(id, Ids);
+            // no password until one is set: what a new person holds logs no one in
+            Assert.False(UserAccount.LoginWithHash(login, (string)Db($"select PASSWORDHASH from \"Personnel\" where \"PersonnelID\" = {id}") ?? ""));
 
             form = Open(g, id);
             Assert.Equal(FormMode.Edit, form.Mode);

@@ -63,7 +63,7 @@ namespace TelreRo.TrainingManager.Presenters
             person.IsTrainer = false;
             person.ExcludeFromAssignments = false;
             person.PersonnelGroup_ID = personnelView.PersonnelTreeView.SelectedGroupID;
-            person.PASSWORDHASH = "9XZXAlhyWOk=";
+            person.PASSWORDHASH = null;
 
             return person;
         }
