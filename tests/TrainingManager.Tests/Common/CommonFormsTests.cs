@@ -60,18 +60,20 @@ namespace TrainingManager.Tests.Common
             data.Columns.Add("A");
             data.Columns.Add("B");
             data.Columns.Add("C");
+            data.Columns.Add("D");
             var source = new Source(data);
             using var form = new ExportTemplateForm(source);
             form.Show();
             var fields = Field<DataTable>(form, "fields");
             fields.Rows[0]["Export"] = false;
             fields.Rows[2]["Header"] = "Cee";
+            fields.Rows[3]["Header"] = DBNull.Value; // a cleared cell
             Field<KryptonButton>(form, "buttonOk").PerformClick();
             var saved = new ExportTemplates(TestDatabase.TrainingManager);
             saved.Where.RECORDTYPE.Value = source.SelectedRecordType;
             Assert.True(saved.Query.Load());
             Assert.Equal("NEW", saved.TEMPLATENAME);
-            Assert.Equal(new[] { "B", "C=Cee" }, saved.s_FIELDLIST.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
+            Assert.Equal(new[] { "B", "C=Cee", "D=" }, saved.s_FIELDLIST.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
         }
         [Fact]
         public void ReportOptionsListsFilteredReportsAndSavesLogoChoice()
