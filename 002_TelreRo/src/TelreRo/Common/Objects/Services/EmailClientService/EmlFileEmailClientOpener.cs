@@ -24,9 +24,10 @@ public class EmlFileEmailClientOpener : EmailClientOpenerBase, IEMailClientOpene
             Directory.CreateDirectory(TempFileManager.FolderPath);
         }
 
-        // Create and send the message before searching. The message contains no content
-        //  but to, from, and subject lines are defaulted.
-        using var msg = new MailMessage("remove@temp.com", string.Join(",", clientMessage.EmailTo.ToArray()), string.Empty, string.Empty);
+        // Create and send the message before searching. The from line is defaulted; to, CC, subject and body
+        //  are the message's.
+        using var msg = new MailMessage("remove@temp.com", string.Join(",", clientMessage.EmailTo.ToArray()), clientMessage.EmailSubject, clientMessage.EmailBody);
+        foreach (string cc in clientMessage.EmailCC) msg.CC.Add(cc);
         // Create and send it to the temp folder
         using (var client = new SmtpClient())
         {
