@@ -73,6 +73,10 @@ namespace TelreRo.TrainingManager.Presenters
                 attendanceByStudentView = new AttendanceByStudentView();
             }
 
+            transcriptView = new TranscriptView();
+            transcriptView.Where.PERSONNELID.Value = personnelID;
+            transcriptView.Where.PERSONNELID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
+            transcriptView.Query.Load();
             setBindingSource();
             attendanceByStudentView.Grid.DataSource = bindingSource;
         }
